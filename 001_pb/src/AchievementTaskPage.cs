@@ -1,7 +1,5 @@
 using UnityEngine;
-using GNet.Generic;
 using System.Collections.Generic;
-using AppMsg;
 
 /// <summary>
 /// Achievement page: builds one row per achievement task, shows only the rows of the selected

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using pb = global::proto.Protocol;
 
 /// <summary>
 /// 状态/基地buff面板

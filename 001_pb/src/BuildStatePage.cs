@@ -1,4 +1,3 @@
-using pb = global::proto.Protocol;
 using UnityEngine;
 using System.Collections.Generic;
 

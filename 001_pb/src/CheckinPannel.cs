@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb = proto.ErProto;
 
 public class CheckinPannel : MonoBehaviour
 {

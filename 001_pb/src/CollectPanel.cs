@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using pb;
-using JaldeLio.Table;
 
 /// <summary>
 /// Lists the player's map bookmarks, split into person and non-person pages, and applies the

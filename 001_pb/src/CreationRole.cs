@@ -163,7 +163,7 @@ public class CreationRole : MonoBehaviour
 			
 			Debug.Log("movie start time: " + System.DateTime.Now);
 			Handheld.PlayFullScreenMovie("Movie.MP4", Color.black, FullScreenMovieControlMode.Hidden);
-			BattlePlay.BattlePlay.ShowGameMoive();
+			b.BattlePlay.ShowGameMoive();
 			Debug.Log("1movie time: " + System.DateTime.Now);
 			SceneManager.LoadToScene(SceneManager.Scenes.Fight);
 			Debug.Log("2movie time: " + System.DateTime.Now);

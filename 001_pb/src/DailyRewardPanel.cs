@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb = proto.ErProto;
 using System.Collections.Generic;
 
 public class DailyRewardPanel : MonoBehaviour

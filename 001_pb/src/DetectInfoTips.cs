@@ -1,6 +1,5 @@
 using UnityEngine;
 using pb;
-using JaldeLio.Table;
 
 
 /// <summary>

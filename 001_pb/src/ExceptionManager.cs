@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameEngine;
-using GameEngine.UI.Forms;
 
 public class ExceptionManager
 {

@@ -1,9 +1,5 @@
 using System;
 using UnityEngine;
-using GameEngine.CutscenesSystem;
-using GameEngine.Sequences;
-using GameEngine.UI.Forms;
-using Vectrosity;
 using pb;
 
 public static class GameController

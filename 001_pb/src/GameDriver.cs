@@ -10,7 +10,7 @@ public class GameDriver : MonoBehaviour
 	{
 		Debug.Log("GameDriver:: Awake()");
 		// GameEngine shares this GameObject, so destroying it removes both.
-		gameObject.AddComponent<GameEngine>();
+		gameObject.AddComponent<GameEngine.GameEngine>();
 	}
 	
 }

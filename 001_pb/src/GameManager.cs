@@ -204,7 +204,7 @@ public static class GameManager{
 			}
 			else if (field == "levelBufs")
 			{
-				List<LevelBuf> levelBufs = PlayerData.playerInfo.levelBufs;
+				List<pb.LevelBuf> levelBufs = PlayerData.playerInfo.levelBufs;
 				levelBufs.Clear();
 				count = bytes.playerInfo.levelBufs.Count;
 				for (int i = 0; i < count; i++)

@@ -100,7 +100,7 @@ public class GuideArrowMono : MonoBehaviour
         isBottom = false;
 
 
-        if (nowGuide.arrowDirect == ArrowDirect.None)
+        if (nowGuide.arrowDirect == ArrowDirect.none)
         {
             isNone = true;
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections;
-using GameGUIEditer;
 
 /// <summary>
 /// 引导配置

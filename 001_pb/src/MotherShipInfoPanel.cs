@@ -1,5 +1,3 @@
-using com.game.manager;
-using com.game.sound;
 using pb;
 using System;
 using System.Collections.Generic;

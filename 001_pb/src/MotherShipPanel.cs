@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb = global::proto.mem;
 
 /// <summary>
 /// Screen for browsing mother ship types, starting, speeding up or cancelling a build, and

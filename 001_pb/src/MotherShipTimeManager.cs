@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using pb = global::proto.mem;
 using UnityEngine;
 
 /// <summary>

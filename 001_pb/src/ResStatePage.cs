@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Games.Global;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using pb = com.nucleus.p38.protocol;
 
 /// <summary>
 /// Static countdown for resource buildings in progress. It ticks once per second, sends a finish

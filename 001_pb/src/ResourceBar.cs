@@ -1,4 +1,3 @@
-using pb = com.nucleus.p38.protocol;
 using UnityEngine;
 using System;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using pb = com.nucleus.p38.protocol;
 
 //资源基地总控
 public class ResourceCtrl : MonoBehaviour {

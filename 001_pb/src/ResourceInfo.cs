@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb = com.nucleus.p38.protocol;
 
 /// <summary>
 /// 资源模型信息

@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb = com.nucleus.p38.protocol;
 
 /// <summary>
 /// Overlay for the resource base: slides the resource panel and the chat strip in and out, and

@@ -1,5 +1,4 @@
 using System;
-using pb = com.nucleus.p38.protocol;
 using UnityEngine;
 
 public class ResourcePanel : MonoBehaviour {

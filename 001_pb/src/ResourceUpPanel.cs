@@ -1,5 +1,4 @@
 using UnityEngine;
-using pb = global::proto.ErProto;
 using System;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using GNet.Generic;
-using AppMsg;
 
 /// <summary>
 /// Page for the ship upgrade queue: shows one queued entry at a time with its neighbours on the

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GNet.Generic;
-using AppMsg;
 
 /// <summary>
 /// Global one-second countdown for the upgrade that is currently producing, which is the queue

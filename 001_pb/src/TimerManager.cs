@@ -47,7 +47,7 @@ public class TimerManager
         return timer.timerID;
     }
 
-    public static uint Register(float interval, Callback callback, int Frequency)
+    public static uint Register(float interval, Callback callback, int Frequency = 1)
     {
         TimerInfo timer = new TimerInfo();
         timer.time = interval;

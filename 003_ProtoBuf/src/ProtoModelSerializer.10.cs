@@ -968,16 +968,16 @@ public sealed partial class ProtoModelSerializer : TypeModel
     {
         if (obj.GetType() != typeof(pb.MailContent)) { ThrowUnexpectedSubtype(typeof(pb.MailContent), obj.GetType()); }
         pb.MailType val_1 = obj.type;
-        // Normal is the skipped default, so the Normal case inside this switch is never reached
+        // Mail is the skipped default, so the Mail case inside this switch is never reached
         // from here. Only Report reaches the wire, as 2.
-        if(val_1 != pb.MailType.Normal)
+        if(val_1 != pb.MailType.Mail)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            // Wire numbers are fixed here and do not follow the enum's own values: Normal is 1 and
+            // Wire numbers are fixed here and do not follow the enum's own values: Mail is 1 and
             // Report is 2. Any other enum value throws instead of being written.
             switch(val_1)
             {
-                case pb.MailType.Normal:
+                case pb.MailType.Mail:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 case pb.MailType.Report:
@@ -1031,7 +1031,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                 switch(val_17)
                 {
                     case 1:
-                        val_5 = pb.MailType.Normal;
+                        val_5 = pb.MailType.Mail;
                         break;
                     case 2:
                         val_5 = pb.MailType.Report;

@@ -26,7 +26,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         bool val1 = value.isMale;
         if (val1) 
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val1, writer);
         }
         // Zero is left out for the same reason: a reader whose default is zero gets 0 back. A
@@ -35,13 +35,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int val2 = value.level;
         if (val2 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val2, writer);
         }
         int val3 = value.vipLevel;
         if (val3 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val3, writer);
         }
         String val4 = value.RoleName;
@@ -57,67 +57,67 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long val5 = value.exp;
         if (val5 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val5, writer);
         }
         long val6 = value.expLimit;
         if (val6 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val6, writer);
         }
         int val7 = value.combatPower;
         if (val7 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val7, writer);
         }
         long val8 = value.power;
         if (val8 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val8, writer);
         }
         long val9 = value.powerLimit;
         if (val9 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val9, writer);
         }
         int val10 = value.vipExp;
         if (val10 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val10, writer);
         }
         int val11 = value.vipExpLimit;
         if (val11 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val11, writer);
         }
         int val12 = value.governingLevel;
         if (val12 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val12, writer);
         }
         int val13 = value.reputation;
         if (val13 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val13, writer);
         }
         int val14 = value.limitReputation;
         if (val14 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val14, writer);
         }
         int val15 = value.reputationLevel;
         if (val15 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val15, writer);
         }
         // From field 16 onward the header needs two bytes. (16 << 3) | 0 = 128 is encoded as 0x80
@@ -125,7 +125,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int val16 = value.diamond;
         if (val16 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val16, writer);
         }
         Energy val17 = value.energy as Energy;
@@ -220,19 +220,19 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long val24 = value.PlayerID;
         if (val24 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val24, writer);
         }
         int val25 = value.leadTroops;
         if (val25 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val25, writer);
         }
-        List<LevelBuf> val26 = value.levelBufs;
+        List<pb.LevelBuf> val26 = value.levelBufs;
         if(val26 != null)
         {
-        	foreach (LevelBuf oo in val26)
+        	foreach (pb.LevelBuf oo in val26)
 	            {
                 ProtoWriter.WriteFieldHeader(26, WireType.String, writer);
                 SubItemToken token2
@@ -402,49 +402,49 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int val41 = value.nowPlayerGuideID;
         if (val41 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(41, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(41, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val41, writer);
         }
         bool val42 = value.isBuyDailyReputation;
         if (val42) 
         {
-            ProtoWriter.WriteFieldHeader(42, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(42, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val42, writer);
         }
         int val43 = value.otherTroops;
         if (val43 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(43, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(43, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val43, writer);
         }
         int val44 = value.achievement;
         if (val44 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(44, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(44, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val44, writer);
         }
         int val45 = value.achievementLimit;
         if (val45 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(45, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(45, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val45, writer);
         }
         long val46 = value.dailyTaskuID;
         if (val46 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(46, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(46, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val46, writer);
         }
         int val47 = value.nextFreshTime;
         if (val47 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(47, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(47, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val47, writer);
         }
         int val48 = value.isFinishedDailyTaskCount;
         if (val48 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(48, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(48, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val48, writer);
         }
         List<RankInfo> val49 = value.rankInfos;
@@ -462,7 +462,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int val50 = value.technologyPoint;
         if (val50 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(50, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(50, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val50, writer);
         }
         List<Production> val51 = value.productions;
@@ -480,7 +480,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long val52 = value.protectProduc;
         if (val52 != (long)0) 
         {
-            ProtoWriter.WriteFieldHeader(52, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(52, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val52, writer);
         }
         List<BuffInfo> val53 = value.buffInfos;
@@ -507,59 +507,62 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int val55 = value.buyPowerCount;
         if (val55 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(55, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(55, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val55, writer);
         }
         int val56 = value.baseBuildCount;
         if (val56 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(56, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(56, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val56, writer);
         }
         int val57 = value.otherBuildCount;
         if (val57 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(57, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(57, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val57, writer);
         }
         int val58 = value.rechargeDiamond;
         if (val58 != 0) 
         {
-            ProtoWriter.WriteFieldHeader(58, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(58, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val58, writer);
         }
-        bool val59 = value.isFirstRecharge;
-        if (val59) 
-        {
-            ProtoWriter.WriteFieldHeader(59, WireType.Varint, writer);
-            ProtoWriter.WriteBoolean(val59, writer);
-        }
-        List<FriendInfo> val60 = value.friendInfos;
+        RewardInfo val60 = value.recharges;
         if(val60 != null)
         {
-	        foreach (FriendInfo oo in val60)
+            ProtoWriter.WriteFieldHeader(60, WireType.String, writer);
+            SubItemToken token1
+                 = ProtoWriter.StartSubItem(val60, writer);
+            ProtoModelSerializer.Write(val60, writer);
+            ProtoWriter.EndSubItem(token1, writer);
+        }
+        List<FriendInfo> val61 = value.friendInfos;
+        if(val61 != null)
+        {
+	        foreach (FriendInfo oo in val61)
 	            {
-                ProtoWriter.WriteFieldHeader(60, WireType.String, writer);
+                ProtoWriter.WriteFieldHeader(61, WireType.String, writer);
                 SubItemToken token2
                      = ProtoWriter.StartSubItem(oo, writer);
                 ProtoModelSerializer.Write(oo, writer);
                 ProtoWriter.EndSubItem(token2, writer);
             }
         }
-        bool val61 = value.isInGuild;
-        if (val61) 
+        bool val62 = value.isInGuild;
+        if (val62) 
         {
-            ProtoWriter.WriteFieldHeader(61, WireType.Varint, writer);
-            ProtoWriter.WriteBoolean(val61, writer);
+            ProtoWriter.WriteFieldHeader(62, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(val62, writer);
         }
         // enemyTeamInfos shares the WarshipTeamInfo writer with warshipTeamInfos (field 36) and is
-        // told apart by field 62.
-        List<WarshipTeamInfo> val62 = value.enemyTeamInfos;
-        if(val62 != null)
+        // told apart by field 63.
+        List<WarshipTeamInfo> val63 = value.enemyTeamInfos;
+        if(val63 != null)
         {
-        	foreach (WarshipTeamInfo oo in val62)
+        	foreach (WarshipTeamInfo oo in val63)
 	            {
-                ProtoWriter.WriteFieldHeader(62, WireType.String, writer);
+                ProtoWriter.WriteFieldHeader(63, WireType.String, writer);
                 SubItemToken token2
                      = ProtoWriter.StartSubItem(oo, writer);
                 ProtoModelSerializer.Write(oo, writer);
@@ -567,46 +570,43 @@ public sealed partial class ProtoModelSerializer : TypeModel
             }
         }
 
-        bool val63 = value.isProtected;
-        if (val63) 
+        bool val64 = value.isProtected;
+        if (val64) 
         {
-            ProtoWriter.WriteFieldHeader(63, WireType.Varint, writer);
-            ProtoWriter.WriteBoolean(val63, writer);
+            ProtoWriter.WriteFieldHeader(64, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(val64, writer);
         }
         // isBuyVipPack is written unpacked, with one header before every element. Unlike the
         // single bools above, false elements are written too, so list length and positions survive
-        // a round trip. The header for field 64 is (64 << 3) | 0 = 512, encoded as 0x80 0x04. Each
+        // a round trip. The header for field 65 is (65 << 3) | 0 = 520, encoded as 0x88 0x04. Each
         // element therefore costs 3 bytes, and [true, false, true] takes 9 bytes.
-        List<bool> val64 = value.isBuyVipPack;
-        if(val64 != null)
+        List<bool> val65 = value.isBuyVipPack;
+        if(val65 != null)
         {
-	        foreach (Boolean val in val64)
+	        foreach (Boolean val in val65)
 	        {
-                ProtoWriter.WriteFieldHeader(64, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(65, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(val, writer);
 	        }
         }
-        List<RewardInfo> val65 = value.weekRewards;
-        if(val65 != null)
-        {
-        	foreach (RewardInfo oo in val65)
-	            {
-                ProtoWriter.WriteFieldHeader(65, WireType.String, writer);
-                SubItemToken token2
-                     = ProtoWriter.StartSubItem(oo, writer);
-                ProtoModelSerializer.Write(oo, writer);
-                ProtoWriter.EndSubItem(token2, writer);
-            }
-        }
-        // A nested record is written whenever the reference is non-null, even if all of its own
-        // fields are defaults. In that case the field still appears with a zero length.
-        DailyReward val66 = value.dailyReward as DailyReward;
+        WeekReward val66 = value.weekRewards;
         if(val66 != null)
         {
             ProtoWriter.WriteFieldHeader(66, WireType.String, writer);
             SubItemToken token1
                  = ProtoWriter.StartSubItem(val66, writer);
             ProtoModelSerializer.Write(val66, writer);
+            ProtoWriter.EndSubItem(token1, writer);
+        }
+        // A nested record is written whenever the reference is non-null, even if all of its own
+        // fields are defaults. In that case the field still appears with a zero length.
+        DailyReward val67 = value.dailyReward as DailyReward;
+        if(val67 != null)
+        {
+            ProtoWriter.WriteFieldHeader(67, WireType.String, writer);
+            SubItemToken token1
+                 = ProtoWriter.StartSubItem(val67, writer);
+            ProtoModelSerializer.Write(val67, writer);
             ProtoWriter.EndSubItem(token1, writer);
         }
         // This writes back any extension data held on the object, such as fields from a previous

@@ -1077,7 +1077,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     instance.rechargeDiamond = value;
                     continue;
                 }
-                case 0x3b:
+                case 60:
                 {
                     if (instance == null)
                     {
@@ -1085,13 +1085,16 @@ public sealed partial class ProtoModelSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         instance = created;
                     }
-                    // A boolean is one varint. Field 59 has header 59<<3|0 = 472, written 0xD8
-                    // 0x03.
-                    bool value = source.ReadBoolean();
-                    instance.isFirstRecharge = value;
+                    token = ProtoReader.StartSubItem(source);
+                    pb.RewardInfo readRecharges = Read(instance.recharges, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (readRecharges != null)
+                    {
+                        instance.recharges = readRecharges;
+                    }
                     continue;
                 }
-                case 60:
+                case 0x3d:
                 {
                     if (instance == null)
                     {
@@ -1118,7 +1121,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     while (source.TryReadFieldHeader(repeatedField));
                     continue;
                 }
-                case 0x3d:
+                case 0x3e:
                 {
                     if (instance == null)
                     {
@@ -1130,7 +1133,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     instance.isInGuild = value;
                     continue;
                 }
-                case 0x3e:
+                case 0x3f:
                 {
                     if (instance == null)
                     {
@@ -1159,7 +1162,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     while (source.TryReadFieldHeader(repeatedField));
                     continue;
                 }
-                case 0x3f:
+                case 0x40:
                 {
                     if (instance == null)
                     {
@@ -1173,7 +1176,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     instance.isProtected = value;
                     continue;
                 }
-                case 0x40:
+                case 0x41:
                 {
                     if (instance == null)
                     {
@@ -1191,8 +1194,8 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     // A repeated scalar can arrive in two encodings, and a reader has to accept
                     // both. Unpacked means one varint per entry, each with its own header of wire
                     // type Variant. Packed means a single length-delimited blob (WireType.String)
-                    // that holds every varint. For example, true, false, true on field 64 unpacked
-                    // is 0x80 0x04 0x01 0x80 0x04 0x00 0x80 0x04 0x01. Packed, it is 0x82 0x04
+                    // that holds every varint. For example, true, false, true on field 65 unpacked
+                    // is 0x88 0x04 0x01 0x88 0x04 0x00 0x88 0x04 0x01. Packed, it is 0x8A 0x04
                     // 0x03 0x01 0x00 0x01.
                     if (source.WireType != WireType.String)
                     {
@@ -1226,7 +1229,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     }
                     continue;
                 }
-                case 0x41:
+                case 0x42:
                 {
                     if (instance == null)
                     {
@@ -1234,26 +1237,16 @@ public sealed partial class ProtoModelSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         instance = created;
                     }
-                    List<pb.RewardInfo> weekRewards = instance.weekRewards;
-                    if (weekRewards == null)
+                    token = ProtoReader.StartSubItem(source);
+                    pb.WeekReward readWeekRewards = Read(instance.weekRewards, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (readWeekRewards != null)
                     {
-                        weekRewards = new List<pb.RewardInfo>();
+                        instance.weekRewards = readWeekRewards;
                     }
-                    repeatedField = source.FieldNumber;
-                    do
-                    {
-                        List<pb.RewardInfo> target = weekRewards;
-                        token = ProtoReader.StartSubItem(source);
-                        // Week rewards append one new RewardInfo per entry, in the order they are
-                        // read.
-                        pb.RewardInfo item = Read((pb.RewardInfo)null, source);
-                        ProtoReader.EndSubItem(token, source);
-                        target.Add(item);
-                    }
-                    while (source.TryReadFieldHeader(repeatedField));
                     continue;
                 }
-                case 0x42:
+                case 0x43:
                 {
                     if (instance == null)
                     {

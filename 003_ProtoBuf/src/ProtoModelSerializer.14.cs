@@ -533,26 +533,26 @@ public sealed partial class ProtoModelSerializer : TypeModel
 			ProtoWriter.WriteInt64(capacityLimit, writer);
 		}
 		global::pb.ResourceType type = obj.type;
-		// UnknownRes is treated as the default and never written, so a reader keeps the
-		// constructor's value. The wire numbers are fixed by this switch (wood 2, food 3, mine 4),
+		// GOLD is treated as the default and never written, so a reader keeps the
+		// constructor's value. The wire numbers are fixed by this switch (SILICATE 2, CRYSTAL 3, URANIUM 4),
 		// not by the members' numeric values in C#.
-		if(type != global::pb.ResourceType.UnknownRes)
+		if(type != global::pb.ResourceType.GOLD)
 		{
 			ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			switch(type) {
 			default:
 				ProtoWriter.ThrowEnumException(writer, type);
 				break;
-			case global::pb.ResourceType.UnknownRes:
+			case global::pb.ResourceType.GOLD:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::pb.ResourceType.wood:
+			case global::pb.ResourceType.SILICATE:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case global::pb.ResourceType.food:
+			case global::pb.ResourceType.CRYSTAL:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case global::pb.ResourceType.mine:
+			case global::pb.ResourceType.URANIUM:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
 			}
@@ -605,16 +605,16 @@ public sealed partial class ProtoModelSerializer : TypeModel
 					reader.ThrowEnumException(typeof(global::pb.ResourceType), enumValue);
 					break;
 				case 1:
-					tmp38 = global::pb.ResourceType.UnknownRes;
+					tmp38 = global::pb.ResourceType.GOLD;
 					break;
 				case 2:
-					tmp38 = global::pb.ResourceType.wood;
+					tmp38 = global::pb.ResourceType.SILICATE;
 					break;
 				case 3:
-					tmp38 = global::pb.ResourceType.food;
+					tmp38 = global::pb.ResourceType.CRYSTAL;
 					break;
 				case 4:
-					tmp38 = global::pb.ResourceType.mine;
+					tmp38 = global::pb.ResourceType.URANIUM;
 					break;
 				}
 				obj.type = tmp38;
@@ -644,22 +644,22 @@ public sealed partial class ProtoModelSerializer : TypeModel
 		if(((object)(obj)).GetType() != typeof(global::pb.RankInfo))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pb.RankInfo), ((object)(obj)).GetType());
 		global::pb.RankType type = obj.type;
-		// RtNone is skipped like a zero. On the wire RtPower is 2 and RtKill is 3, the same
+		// COMBAT_POWER_TYPE is skipped like a zero. On the wire LEVEL_STAR_TYPE is 2 and ACHIVE_TYPE is 3, the same
 		// numbers the standalone RankType writer uses.
-		if(type != global::pb.RankType.RtNone)
+		if(type != global::pb.RankType.COMBAT_POWER_TYPE)
 		{
 			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch(type) {
 			default:
 				ProtoWriter.ThrowEnumException(writer, type);
 				break;
-			case global::pb.RankType.RtNone:
+			case global::pb.RankType.COMBAT_POWER_TYPE:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::pb.RankType.RtPower:
+			case global::pb.RankType.LEVEL_STAR_TYPE:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case global::pb.RankType.RtKill:
+			case global::pb.RankType.ACHIVE_TYPE:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
 			}
@@ -708,13 +708,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
 					reader.ThrowEnumException(typeof(global::pb.RankType), enumValue);
 					break;
 				case 1:
-					tmp40 = global::pb.RankType.RtNone;
+					tmp40 = global::pb.RankType.COMBAT_POWER_TYPE;
 					break;
 				case 2:
-					tmp40 = global::pb.RankType.RtPower;
+					tmp40 = global::pb.RankType.LEVEL_STAR_TYPE;
 					break;
 				case 3:
-					tmp40 = global::pb.RankType.RtKill;
+					tmp40 = global::pb.RankType.ACHIVE_TYPE;
 					break;
 				}
 				obj.type = tmp40;
@@ -795,13 +795,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
-		case global::pb.RankType.RtNone:
+		case global::pb.RankType.COMBAT_POWER_TYPE:
 			ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::pb.RankType.RtPower:
+		case global::pb.RankType.LEVEL_STAR_TYPE:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::pb.RankType.RtKill:
+		case global::pb.RankType.ACHIVE_TYPE:
 			ProtoWriter.WriteInt32(3, writer);
 			break;
 		}
@@ -820,13 +820,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
 			reader.ThrowEnumException(typeof(global::pb.RankType), enumValue);
 			break;
 		case 1:
-			tmp36 = global::pb.RankType.RtNone;
+			tmp36 = global::pb.RankType.COMBAT_POWER_TYPE;
 			break;
 		case 2:
-			tmp36 = global::pb.RankType.RtPower;
+			tmp36 = global::pb.RankType.LEVEL_STAR_TYPE;
 			break;
 		case 3:
-			tmp36 = global::pb.RankType.RtKill;
+			tmp36 = global::pb.RankType.ACHIVE_TYPE;
 			break;
 		}
 		return tmp36;

@@ -18,7 +18,7 @@ private static void Write(ReputationBuyRep message, ProtoWriter writer)
 		// isSuccess as the new object holds it.
 		if ((isSuccess = message.isSuccess) == true)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isSuccess, writer);
 		}
 		int reputation;
@@ -27,19 +27,19 @@ private static void Write(ReputationBuyRep message, ProtoWriter writer)
 			// Example: reputation 150 encodes as header byte 0x10 (field 2 shifted left three
 			// bits, varint wire type 0) followed by 0x96 0x01. A negative int takes ten bytes as a
 			// varint.
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reputation, writer);
 		}
 		int limitReputation;
 		if ((limitReputation = message.limitReputation) != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(limitReputation, writer);
 		}
 		int reputationLevel;
 		if ((reputationLevel = message.reputationLevel) != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reputationLevel, writer);
 		}
 		// Writes back any unknown fields captured by Read, so data from a peer with a newer schema
@@ -140,32 +140,32 @@ private static void Write(ReputationBuyReq message, ProtoWriter writer)
 	{
 		if (ReferenceEquals(((object)message).GetType(), typeof(ReputationBuyReq)) == false) ThrowUnexpectedSubtype(typeof(ReputationBuyReq), ((object)message).GetType());
 		ReputationType type;
-		// REPUTATION_BATTLE is never written. A reader that gets no field 1 leaves type as the
+		// FIRST_TYPE is never written. A reader that gets no field 1 leaves type as the
 		// constructed object holds it, so both sides must agree on that starting value.
-		if ((type = message.type) != ReputationType.REPUTATION_BATTLE)
+		if ((type = message.type) != ReputationType.FIRST_TYPE)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// The wire numbers 1 to 4 are fixed here per member and do not depend on the enum's
 			// underlying values. Renumbering them breaks compatibility with already encoded data
 			// and with peers.
 			switch (type)
 			{
-				case ReputationType.REPUTATION_BATTLE:
+				case ReputationType.FIRST_TYPE:
 					{
 						ProtoWriter.WriteInt32(1, writer);
 						break;
 					}
-				case ReputationType.REPUTATION_CHALLANGE:
+				case ReputationType.SECOND_TYPE:
 					{
 						ProtoWriter.WriteInt32(2, writer);
 						break;
 					}
-				case ReputationType.REPUTATION_ARENA:
+				case ReputationType.THIRD_TYPE:
 					{
 						ProtoWriter.WriteInt32(3, writer);
 						break;
 					}
-				case ReputationType.REPUTATION_LOOT:
+				case ReputationType.FOURTH_TYPE:
 					{
 						ProtoWriter.WriteInt32(4, writer);
 						break;
@@ -203,16 +203,16 @@ private static ReputationBuyReq Read(ReputationBuyReq message, ProtoReader reade
 						switch (wireValue = reader.ReadInt32())
 						{
 							case 1:
-								type = ReputationType.REPUTATION_BATTLE;
+								type = ReputationType.FIRST_TYPE;
 								break;
 							case 2:
-								type = ReputationType.REPUTATION_CHALLANGE;
+								type = ReputationType.SECOND_TYPE;
 								break;
 							case 3:
-								type = ReputationType.REPUTATION_ARENA;
+								type = ReputationType.THIRD_TYPE;
 								break;
 							case 4:
-								type = ReputationType.REPUTATION_LOOT;
+								type = ReputationType.FOURTH_TYPE;
 								break;
 							default:
 								// An unknown wire number throws. It is not kept as extension data,
@@ -250,25 +250,25 @@ private static ReputationBuyReq Read(ReputationBuyReq message, ProtoReader reade
 /// </summary>
 private static void Write(ReputationType value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-			case ReputationType.REPUTATION_BATTLE:
+			case ReputationType.FIRST_TYPE:
 				{
 					ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-			case ReputationType.REPUTATION_CHALLANGE:
+			case ReputationType.SECOND_TYPE:
 				{
 					ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-			case ReputationType.REPUTATION_ARENA:
+			case ReputationType.THIRD_TYPE:
 				{
 					ProtoWriter.WriteInt32(3, writer);
 					break;
 				}
-			case ReputationType.REPUTATION_LOOT:
+			case ReputationType.FOURTH_TYPE:
 				{
 					ProtoWriter.WriteInt32(4, writer);
 					break;
@@ -290,16 +290,16 @@ private static ReputationType Read(ReputationType value, ProtoReader reader)
 		switch (wireValue = reader.ReadInt32())
 		{
 			case 1:
-				type = ReputationType.REPUTATION_BATTLE;
+				type = ReputationType.FIRST_TYPE;
 				break;
 			case 2:
-				type = ReputationType.REPUTATION_CHALLANGE;
+				type = ReputationType.SECOND_TYPE;
 				break;
 			case 3:
-				type = ReputationType.REPUTATION_ARENA;
+				type = ReputationType.THIRD_TYPE;
 				break;
 			case 4:
-				type = ReputationType.REPUTATION_LOOT;
+				type = ReputationType.FOURTH_TYPE;
 				break;
 			default:
 				reader.ThrowEnumException(typeof(ReputationType), wireValue);
@@ -312,25 +312,25 @@ private static ReputationType Read(ReputationType value, ProtoReader reader)
 /// </summary>
 private static void Write(ResourceType value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-			case ResourceType.RESOURCE_DIAMOND:
+			case ResourceType.GOLD:
 				{
 					ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-			case ResourceType.RESOURCE_GOLD:
+			case ResourceType.SILICATE:
 				{
 					ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-			case ResourceType.RESOURCE_ENERGY:
+			case ResourceType.CRYSTAL:
 				{
 					ProtoWriter.WriteInt32(3, writer);
 					break;
 				}
-			case ResourceType.RESOURCE_AWARD_POINT:
+			case ResourceType.URANIUM:
 				{
 					ProtoWriter.WriteInt32(4, writer);
 					break;
@@ -349,16 +349,16 @@ private static ResourceType Read(ResourceType value, ProtoReader reader)
 		switch (wireValue = reader.ReadInt32())
 		{
 			case 1:
-				type = ResourceType.RESOURCE_DIAMOND;
+				type = ResourceType.GOLD;
 				break;
 			case 2:
-				type = ResourceType.RESOURCE_GOLD;
+				type = ResourceType.SILICATE;
 				break;
 			case 3:
-				type = ResourceType.RESOURCE_ENERGY;
+				type = ResourceType.CRYSTAL;
 				break;
 			case 4:
-				type = ResourceType.RESOURCE_AWARD_POINT;
+				type = ResourceType.URANIUM;
 				break;
 			default:
 				reader.ThrowEnumException(typeof(ResourceType), wireValue);
@@ -390,7 +390,7 @@ private static void Write(RewardInfo message, ProtoWriter writer)
 		bool received;
 		if ((received = message.received) == true)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(received, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)message, writer);
@@ -677,28 +677,28 @@ private static void Write(Server message, ProtoWriter writer)
 		int id;
 		if ((id = message.ID) != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(id, writer);
 		}
 		ServerStatus status;
-		// SERVER_STATUS_NORMAL is omitted on the wire, like other defaults, so the reader keeps
+		// NewAndHot is omitted on the wire, like other defaults, so the reader keeps
 		// the constructed value for it.
-		if ((status = message.status) != ServerStatus.SERVER_STATUS_NORMAL)
+		if ((status = message.status) != ServerStatus.NewAndHot)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			switch (status)
 			{
-				case ServerStatus.SERVER_STATUS_NORMAL:
+				case ServerStatus.NewAndHot:
 					{
 						ProtoWriter.WriteInt32(1, writer);
 						break;
 					}
-				case ServerStatus.SERVER_STATUS_HOT:
+				case ServerStatus.Open:
 					{
 						ProtoWriter.WriteInt32(2, writer);
 						break;
 					}
-				case ServerStatus.SERVER_STATUS_NEW:
+				case ServerStatus.Close:
 					{
 						ProtoWriter.WriteInt32(3, writer);
 						break;
@@ -754,13 +754,13 @@ private static Server Read(Server message, ProtoReader reader)
 						switch (wireValue = reader.ReadInt32())
 						{
 							case 1:
-								status = ServerStatus.SERVER_STATUS_NORMAL;
+								status = ServerStatus.NewAndHot;
 								break;
 							case 2:
-								status = ServerStatus.SERVER_STATUS_HOT;
+								status = ServerStatus.Open;
 								break;
 							case 3:
-								status = ServerStatus.SERVER_STATUS_NEW;
+								status = ServerStatus.Close;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(ServerStatus), wireValue);
@@ -882,20 +882,20 @@ private static ServerList Read(ServerList message, ProtoReader reader)
 	}
 private static void Write(ServerStatus value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-			case ServerStatus.SERVER_STATUS_NORMAL:
+			case ServerStatus.NewAndHot:
 				{
 					ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-			case ServerStatus.SERVER_STATUS_HOT:
+			case ServerStatus.Open:
 				{
 					ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-			case ServerStatus.SERVER_STATUS_NEW:
+			case ServerStatus.Close:
 				{
 					ProtoWriter.WriteInt32(3, writer);
 					break;
@@ -914,13 +914,13 @@ private static ServerStatus Read(ServerStatus value, ProtoReader reader)
 		switch (wireValue = reader.ReadInt32())
 		{
 			case 1:
-				status = ServerStatus.SERVER_STATUS_NORMAL;
+				status = ServerStatus.NewAndHot;
 				break;
 			case 2:
-				status = ServerStatus.SERVER_STATUS_HOT;
+				status = ServerStatus.Open;
 				break;
 			case 3:
-				status = ServerStatus.SERVER_STATUS_NEW;
+				status = ServerStatus.Close;
 				break;
 			default:
 				reader.ThrowEnumException(typeof(ServerStatus), wireValue);
@@ -936,7 +936,7 @@ private static void Write(SyncPlayerInfo message, ProtoWriter writer)
 		// truncation.
 		if ((playerID = message.playerID) != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(playerID, writer);
 		}
 		List<string> syncFields;

@@ -42,25 +42,25 @@ public sealed partial class ProtoModelSerializer : TypeModel
             global::ProtoBuf.ProtoWriter.WriteString(str, writer);
         }
         pb.TaskType num2 = instance.type;
-        // RandTask is treated as the default and never written. Reading leaves type untouched when
-        // field 3 is missing, so the value only comes back as RandTask if the target instance
+        // MAIN_TYPE is treated as the default and never written. Reading leaves type untouched when
+        // field 3 is missing, so the value only comes back as MAIN_TYPE if the target instance
         // already holds it.
-        if(num2 != (pb.TaskType.RandTask))
+        if(num2 != (pb.TaskType.MAIN_TYPE))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             // The member's own integer is written, while the reader maps wire 1, 2 and 3 to
-            // RandTask, MianTask and AchiveTask. Both sides agree only while those members keep
+            // MAIN_TYPE, DAY_TYPE and ACHIVEMENT_TYPE. Both sides agree only while those members keep
             // the numbers 1, 2 and 3.
             switch(num2)
             {
-                case (pb.TaskType.RandTask):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.RandTask)), writer);
+                case (pb.TaskType.MAIN_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.MAIN_TYPE)), writer);
                     break;
-                case (pb.TaskType.MianTask):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.MianTask)), writer);
+                case (pb.TaskType.DAY_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.DAY_TYPE)), writer);
                     break;
-                case (pb.TaskType.AchiveTask):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.AchiveTask)), writer);
+                case (pb.TaskType.ACHIVEMENT_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.ACHIVEMENT_TYPE)), writer);
                     break;
                 // A value outside the listed members, such as a cast integer, throws after the
                 // field header is already written. The writer's output is then incomplete and
@@ -71,30 +71,30 @@ public sealed partial class ProtoModelSerializer : TypeModel
             }
         }
         pb.MainTaskType num3 = instance.mainTaskType;
-        // MainNone is the skipped default here. The reader maps wire 1 to MainNone and 2 to 6 to
+        // ROLE_TYPE is the skipped default here. The reader maps wire 1 to ROLE_TYPE and 2 to 6 to
         // the other five members in this order, so those six must keep the numbers 1 to 6.
-        if(num3 != (pb.MainTaskType.MainNone))
+        if(num3 != (pb.MainTaskType.ROLE_TYPE))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             switch(num3)
             {
-                case (pb.MainTaskType.MainNone):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.MainNone)), writer);
+                case (pb.MainTaskType.ROLE_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.ROLE_TYPE)), writer);
                     break;
-                case (pb.MainTaskType.MainAutoMerge):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.MainAutoMerge)), writer);
+                case (pb.MainTaskType.ARMY_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.ARMY_TYPE)), writer);
                     break;
-                case (pb.MainTaskType.MainAutosale):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.MainAutosale)), writer);
+                case (pb.MainTaskType.BUILD_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.BUILD_TYPE)), writer);
                     break;
-                case (pb.MainTaskType.MainAutoBuild):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.MainAutoBuild)), writer);
+                case (pb.MainTaskType.LEVEL_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.LEVEL_TYPE)), writer);
                     break;
-                case (pb.MainTaskType.MainAutoBreak):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.MainAutoBreak)), writer);
+                case (pb.MainTaskType.TECH_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.TECH_TYPE)), writer);
                     break;
-                case (pb.MainTaskType.MainSweep):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.MainSweep)), writer);
+                case (pb.MainTaskType.RESOURCE_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.MainTaskType.RESOURCE_TYPE)), writer);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, num3);
@@ -102,21 +102,21 @@ public sealed partial class ProtoModelSerializer : TypeModel
             }
         }
         pb.AchiveType num4 = instance.achiveType;
-        // AchDay is the skipped default. The reader expects AchDay, AchWeek and AchMonth as 1, 2
+        // BASIC_TYPE is the skipped default. The reader expects BASIC_TYPE, MILITARY_TYPE and HONOUR_TYPE as 1, 2
         // and 3.
-        if(num4 != (pb.AchiveType.AchDay))
+        if(num4 != (pb.AchiveType.BASIC_TYPE))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             switch(num4)
             {
-                case (pb.AchiveType.AchDay):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.AchiveType.AchDay)), writer);
+                case (pb.AchiveType.BASIC_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.AchiveType.BASIC_TYPE)), writer);
                     break;
-                case (pb.AchiveType.AchWeek):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.AchiveType.AchWeek)), writer);
+                case (pb.AchiveType.MILITARY_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.AchiveType.MILITARY_TYPE)), writer);
                     break;
-                case (pb.AchiveType.AchMonth):
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.AchiveType.AchMonth)), writer);
+                case (pb.AchiveType.HONOUR_TYPE):
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.AchiveType.HONOUR_TYPE)), writer);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, num4);
@@ -243,19 +243,19 @@ public sealed partial class ProtoModelSerializer : TypeModel
                         instance = _TaskInfo_loc_267430246_211;
                     }
                     global::System.Int32 _Type_loc_2048087871_212 = reader.ReadInt32();
-                    // Wire values map to members by number: 1 is RandTask, 2 is MianTask and 3 is
-                    // AchiveTask. Any other integer, such as 0 or 4, throws instead of producing
+                    // Wire values map to members by number: 1 is MAIN_TYPE, 2 is DAY_TYPE and 3 is
+                    // ACHIVEMENT_TYPE. Any other integer, such as 0 or 4, throws instead of producing
                     // an undefined enum value.
                     switch(_Type_loc_2048087871_212)
                     {
                         case (1):
-                            _Type_loc_2048153591_213 = (pb.TaskType.RandTask);
+                            _Type_loc_2048153591_213 = (pb.TaskType.MAIN_TYPE);
                             break;
                         case (2):
-                            _Type_loc_2048153591_213 = (pb.TaskType.MianTask);
+                            _Type_loc_2048153591_213 = (pb.TaskType.DAY_TYPE);
                             break;
                         case (3):
-                            _Type_loc_2048153591_213 = (pb.TaskType.AchiveTask);
+                            _Type_loc_2048153591_213 = (pb.TaskType.ACHIVEMENT_TYPE);
                             break;
                         default:
                             reader.ThrowEnumException(typeof(pb.TaskType), _Type_loc_2048087871_212);
@@ -272,27 +272,27 @@ public sealed partial class ProtoModelSerializer : TypeModel
                         instance = _TaskInfo_loc_267430246_216;
                     }
                     global::System.Int32 _MainTaskType_loc_2072308484_217 = reader.ReadInt32();
-                    // Wire 1 becomes MainNone. A peer that sends MainNone explicitly and one that
-                    // omits it give the same result only if the target already holds MainNone.
+                    // Wire 1 becomes ROLE_TYPE. A peer that sends ROLE_TYPE explicitly and one that
+                    // omits it give the same result only if the target already holds ROLE_TYPE.
                     switch(_MainTaskType_loc_2072308484_217)
                     {
                         case (1):
-                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.MainNone);
+                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.ROLE_TYPE);
                             break;
                         case (2):
-                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.MainAutoMerge);
+                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.ARMY_TYPE);
                             break;
                         case (3):
-                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.MainAutosale);
+                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.BUILD_TYPE);
                             break;
                         case (4):
-                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.MainAutoBuild);
+                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.LEVEL_TYPE);
                             break;
                         case (5):
-                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.MainAutoBreak);
+                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.TECH_TYPE);
                             break;
                         case (6):
-                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.MainSweep);
+                            _MainTaskType_loc_2072373993_214 = (pb.MainTaskType.RESOURCE_TYPE);
                             break;
                         default:
                             reader.ThrowEnumException(typeof(pb.MainTaskType), _MainTaskType_loc_2072308484_217);
@@ -312,13 +312,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     switch(_AchiveType_loc_2118739802_221)
                     {
                         case (1):
-                            _AchiveType_loc_2118820733_220 = (pb.AchiveType.AchDay);
+                            _AchiveType_loc_2118820733_220 = (pb.AchiveType.BASIC_TYPE);
                             break;
                         case (2):
-                            _AchiveType_loc_2118820733_220 = (pb.AchiveType.AchWeek);
+                            _AchiveType_loc_2118820733_220 = (pb.AchiveType.MILITARY_TYPE);
                             break;
                         case (3):
-                            _AchiveType_loc_2118820733_220 = (pb.AchiveType.AchMonth);
+                            _AchiveType_loc_2118820733_220 = (pb.AchiveType.HONOUR_TYPE);
                             break;
                         default:
                             reader.ThrowEnumException(typeof(pb.AchiveType), _AchiveType_loc_2118739802_221);
@@ -453,7 +453,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         return instance;
     }
     /// <summary>
-    /// Writes a bare TaskType as field 1. Unlike the TaskInfo field, RandTask is written here too,
+    /// Writes a bare TaskType as field 1. Unlike the TaskInfo field, MAIN_TYPE is written here too,
     /// so the field is always present.
     /// </summary>
     private static void Write(pb.TaskType value, global::ProtoBuf.ProtoWriter writer)
@@ -461,14 +461,14 @@ public sealed partial class ProtoModelSerializer : TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(value)
         {
-            case (pb.TaskType.RandTask):
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.RandTask)), writer);
+            case (pb.TaskType.MAIN_TYPE):
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.MAIN_TYPE)), writer);
                 break;
-            case (pb.TaskType.MianTask):
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.MianTask)), writer);
+            case (pb.TaskType.DAY_TYPE):
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.DAY_TYPE)), writer);
                 break;
-            case (pb.TaskType.AchiveTask):
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.AchiveTask)), writer);
+            case (pb.TaskType.ACHIVEMENT_TYPE):
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(pb.TaskType.ACHIVEMENT_TYPE)), writer);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -477,7 +477,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
     }
     /// <summary>
     /// The value argument is not used; the result depends only on the wire integer, with 1, 2 and 3
-    /// mapped to RandTask, MianTask and AchiveTask.
+    /// mapped to MAIN_TYPE, DAY_TYPE and ACHIVEMENT_TYPE.
     /// </summary>
     private static pb.TaskType Read(pb.TaskType value, global::ProtoBuf.ProtoReader reader)
     {
@@ -488,13 +488,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
         switch(num)
         {
             case (1):
-                result = (pb.TaskType.RandTask);
+                result = (pb.TaskType.MAIN_TYPE);
                 break;
             case (2):
-                result = (pb.TaskType.MianTask);
+                result = (pb.TaskType.DAY_TYPE);
                 break;
             case (3):
-                result = (pb.TaskType.AchiveTask);
+                result = (pb.TaskType.ACHIVEMENT_TYPE);
                 break;
             default:
                 reader.ThrowEnumException(typeof(pb.TaskType), num);

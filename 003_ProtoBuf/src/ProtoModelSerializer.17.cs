@@ -141,16 +141,16 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 				switch (num6)
 				{
 				case 1:
-					value2 = pb.WarshipTeamStatus.Wait;
+					value2 = pb.WarshipTeamStatus.MARCH;
 					break;
 				case 2:
-					value2 = pb.WarshipTeamStatus.FP;
+					value2 = pb.WarshipTeamStatus.GATHER;
 					break;
 				case 3:
-					value2 = pb.WarshipTeamStatus.Go;
+					value2 = pb.WarshipTeamStatus.INWARD;
 					break;
 				case 4:
-					value2 = pb.WarshipTeamStatus.Back;
+					value2 = pb.WarshipTeamStatus.END;
 					break;
 				default:
 					source.ThrowEnumException(typeof(pb.WarshipTeamStatus), num6);
@@ -203,28 +203,28 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 	}
 
 	/// <summary>
-	/// Writes a status as field 1 followed by its wire number. Go, for example, becomes the bytes
+	/// Writes a status as field 1 followed by its wire number. INWARD, for example, becomes the bytes
 	/// 0x08 0x03: the header is (1 &lt;&lt; 3) | 0, then the value 3. Any value outside the four
 	/// named members throws instead of writing.
 	/// </summary>
 	private static void Write(pb.WarshipTeamStatus obj, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (obj)
 		{
 		default:
 			ProtoWriter.ThrowEnumException(dest, obj);
 			break;
-		case pb.WarshipTeamStatus.Wait:
+		case pb.WarshipTeamStatus.MARCH:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case pb.WarshipTeamStatus.FP:
+		case pb.WarshipTeamStatus.GATHER:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case pb.WarshipTeamStatus.Go:
+		case pb.WarshipTeamStatus.INWARD:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case pb.WarshipTeamStatus.Back:
+		case pb.WarshipTeamStatus.END:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
 		}
@@ -241,16 +241,16 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 		case 1:
-			value = pb.WarshipTeamStatus.Wait;
+			value = pb.WarshipTeamStatus.MARCH;
 			break;
 		case 2:
-			value = pb.WarshipTeamStatus.FP;
+			value = pb.WarshipTeamStatus.GATHER;
 			break;
 		case 3:
-			value = pb.WarshipTeamStatus.Go;
+			value = pb.WarshipTeamStatus.INWARD;
 			break;
 		case 4:
-			value = pb.WarshipTeamStatus.Back;
+			value = pb.WarshipTeamStatus.END;
 			break;
 		default:
 			source.ThrowEnumException(typeof(pb.WarshipTeamStatus), num);
@@ -272,7 +272,7 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		int currIndex = obj.currIndex;
 		if (currIndex != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(currIndex, dest);
 		}
 		pb.RewardInfo rewardInfo = obj.rewardInfo;
@@ -366,7 +366,7 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		long uID = obj.uID;
 		if (uID != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(uID, dest);
 		}
 		bool isAlive = obj.isAlive;
@@ -374,19 +374,19 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		// the same on the wire.
 		if (isAlive)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(isAlive, dest);
 		}
 		int level = obj.level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(level, dest);
 		}
 		int guardTime = obj.guardTime;
 		if (guardTime != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(guardTime, dest);
 		}
 		pb.Point point = obj.point;
@@ -416,13 +416,13 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		int reliveTime = obj.reliveTime;
 		if (reliveTime != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(reliveTime, dest);
 		}
 		int reliveTotalTime = obj.reliveTotalTime;
 		if (reliveTotalTime != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(reliveTotalTime, dest);
 		}
 		pb.AttackedBossLog log = obj.log;
@@ -624,20 +624,20 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		long uID = obj.uID;
 		if (uID != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(uID, dest);
 		}
 		bool isDiamond = obj.isDiamond;
 		// Both flags are written only when true, and an absent flag reads back as false.
 		if (isDiamond)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(isDiamond, dest);
 		}
 		bool isAll = obj.isAll;
 		if (isAll)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(isAll, dest);
 		}
 		ProtoWriter.AppendExtensionData(obj, dest);
@@ -715,7 +715,7 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		bool isSuccess = obj.isSuccess;
 		if (isSuccess)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(isSuccess, dest);
 		}
 		pb.WarshipTeamInfo warshipTeamInfo = obj.warshipTeamInfo;
@@ -901,7 +901,7 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 		long uID = obj.uID;
 		if (uID != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(uID, dest);
 		}
 		ProtoWriter.AppendExtensionData(obj, dest);
@@ -948,7 +948,7 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel
 	/// <summary>
 	/// Returns the key registered for the type, or -1 when the type is not one this model knows.
 	/// </summary>
-	protected int GetKeyImpl(Type type)
+	protected override int GetKeyImpl(Type type)
 	{
 		int value;
 		if (knownTypes.TryGetValue(type, out value))

@@ -2,11 +2,11 @@ using System;
 
 public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
-    /// Writes value with the routine chosen by key. Keys run from 0 to 158. Any other key, negative
+    /// Writes value with the routine chosen by key. Keys run from 0 to 159. Any other key, negative
     /// or larger, matches no case, so the method returns without writing anything and without
     /// throwing. A wrong key therefore shows up only as a missing payload.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
         // Keys follow the full type names in case-insensitive alphabetical order. The descriptor
         // types under google.protobuf take 0 to 23, and the game types under pb take 24 to 158. A
         // new type inserted into that order renumbers every case after it, and any place that maps
@@ -504,6 +504,9 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel {
             // 158 is the highest key. A new type that sorts after WTSpeedUpOrInwardReq would take
             // 159 without moving any other case.
             Write((pb.WTSpeedUpOrInwardReq)value, dest);
+            return;
+        case 159:
+            Write((pb.GetRewardReq)value, dest);
             return;
         }
     }

@@ -178,7 +178,8 @@
 			case 156: return Read((global::pb.WTRepairReq)value, source);
 			case 157: return Read((global::pb.WTSpeedUpOrInwardRep)value, source);
 			case 158: return Read((global::pb.WTSpeedUpOrInwardReq)value, source);
-			// An unknown key, including a negative one or anything above 158, returns null without
+			case 159: return Read((global::pb.GetRewardReq)value, source);
+			// An unknown key, including a negative one or anything above 159, returns null without
 			// touching source, so no bytes are consumed for it.
 			default: return null;
 			}

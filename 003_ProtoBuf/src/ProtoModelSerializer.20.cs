@@ -13,10 +13,10 @@ public sealed partial class ProtoModelSerializer : TypeModel
     /// </summary>
     static ProtoModelSerializer()
     {
-        // The capacity of 159 equals the number of entries, so the table never has to grow while
-        // it is filled. The indices run from 0 to 158 with no gaps. A new type should take 159 and
+        // The capacity of 160 equals the number of entries, so the table never has to grow while
+        // it is filled. The indices run from 0 to 159 with no gaps. A new type should take 160 and
         // raise this capacity to match.
-        knownTypes = new Dictionary<Type, int>(159);
+        knownTypes = new Dictionary<Type, int>(160);
         // Each index is a fixed key for one type, so existing numbers must not be reused or
         // reassigned. Dictionary.Add throws ArgumentException if a type is listed twice, but it
         // does not catch two types given the same number.
@@ -186,5 +186,6 @@ public sealed partial class ProtoModelSerializer : TypeModel
         knownTypes.Add(typeof(WTRepairReq), 156);
         knownTypes.Add(typeof(WTSpeedUpOrInwardRep), 157);
         knownTypes.Add(typeof(WTSpeedUpOrInwardReq), 158);
+        knownTypes.Add(typeof(GetRewardReq), 159);
     }
 }

@@ -181,7 +181,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
 					List<google.protobuf.UninterpretedOption> items = list;
 					SubItemToken token = ProtoReader.StartSubItem(protoReader);
 					// Each entry starts from null, so every element becomes its own new instance.
-					google.protobuf.UninterpretedOption value = ProtoModelSerializer.Read(null, protoReader);
+					google.protobuf.UninterpretedOption value = ProtoModelSerializer.Read((google.protobuf.UninterpretedOption)null, protoReader);
 					ProtoReader.EndSubItem(token, protoReader);
 					items.Add(value);
 				}
@@ -269,7 +269,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
 					List<google.protobuf.MethodDescriptorProto> items = list;
 					SubItemToken token = ProtoReader.StartSubItem(protoReader);
 					// Each method starts from null, so entries never merge into one another.
-					google.protobuf.MethodDescriptorProto value = ProtoModelSerializer.Read(null, protoReader);
+					google.protobuf.MethodDescriptorProto value = ProtoModelSerializer.Read((google.protobuf.MethodDescriptorProto)null, protoReader);
 					ProtoReader.EndSubItem(token, protoReader);
 					items.Add(value);
 				}
@@ -388,7 +388,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
 				{
 					List<google.protobuf.UninterpretedOption> items = list;
 					SubItemToken token = ProtoReader.StartSubItem(protoReader);
-					google.protobuf.UninterpretedOption value = ProtoModelSerializer.Read(null, protoReader);
+					google.protobuf.UninterpretedOption value = ProtoModelSerializer.Read((google.protobuf.UninterpretedOption)null, protoReader);
 					ProtoReader.EndSubItem(token, protoReader);
 					items.Add(value);
 				}
@@ -462,7 +462,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
 				{
 					List<google.protobuf.SourceCodeInfo.Location> items = list;
 					SubItemToken token = ProtoReader.StartSubItem(protoReader);
-					google.protobuf.SourceCodeInfo.Location value = ProtoModelSerializer.Read(null, protoReader);
+					google.protobuf.SourceCodeInfo.Location value = ProtoModelSerializer.Read((google.protobuf.SourceCodeInfo.Location)null, protoReader);
 					ProtoReader.EndSubItem(token, protoReader);
 					items.Add(value);
 				}
@@ -739,7 +739,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
 					{
 						List<google.protobuf.UninterpretedOption.NamePart> items = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
-						google.protobuf.UninterpretedOption.NamePart value = ProtoModelSerializer.Read(null, protoReader);
+						google.protobuf.UninterpretedOption.NamePart value = ProtoModelSerializer.Read((google.protobuf.UninterpretedOption.NamePart)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
 						items.Add(value);
 					}
@@ -914,15 +914,15 @@ public sealed partial class ProtoModelSerializer : TypeModel
 	private static void Write(pb.AchiveType achive_type, ProtoWriter protoWriter)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-		if (achive_type == pb.AchiveType.ACHIVE_DUNGEON_TIMES_TOTAL)
+		if (achive_type == pb.AchiveType.BASIC_TYPE)
 		{
 			ProtoWriter.WriteInt32(1, protoWriter);
 		}
-		else if (achive_type == pb.AchiveType.ACHIVE_KILL_RESOURCE_TOTAL)
+		else if (achive_type == pb.AchiveType.MILITARY_TYPE)
 		{
 			ProtoWriter.WriteInt32(2, protoWriter);
 		}
-		else if (achive_type == pb.AchiveType.ACHIVE_REFRESH_SERVER_TOTAL)
+		else if (achive_type == pb.AchiveType.HONOUR_TYPE)
 		{
 			ProtoWriter.WriteInt32(3, protoWriter);
 		}
@@ -939,15 +939,15 @@ public sealed partial class ProtoModelSerializer : TypeModel
 		int num = protoReader.ReadInt32();
 		if (num == 1)
 		{
-			return pb.AchiveType.ACHIVE_DUNGEON_TIMES_TOTAL;
+			return pb.AchiveType.BASIC_TYPE;
 		}
 		if (num == 2)
 		{
-			return pb.AchiveType.ACHIVE_KILL_RESOURCE_TOTAL;
+			return pb.AchiveType.MILITARY_TYPE;
 		}
 		if (num == 3)
 		{
-			return pb.AchiveType.ACHIVE_REFRESH_SERVER_TOTAL;
+			return pb.AchiveType.HONOUR_TYPE;
 		}
 		protoReader.ThrowEnumException(typeof(pb.AchiveType), num);
 		return default(pb.AchiveType);

@@ -34,18 +34,18 @@ public sealed partial class ProtoModelSerializer : TypeModel
 					message = created;
 				}
 				value = protoReader.ReadInt32();
-				// Only wire values 1, 2 and 3 map to HIT, FLEE and CRIT. Any other value,
+				// Only wire values 1, 2 and 3 map to Hit, Miss and Double. Any other value,
 				// including 0, throws rather than being kept as an unknown field.
 				switch (value)
 				{
 				case 1:
-					battleContentHitType = global::pb.BattleContentHitType.HIT;
+					battleContentHitType = global::pb.BattleContentHitType.Hit;
 					break;
 				case 2:
-					battleContentHitType = global::pb.BattleContentHitType.FLEE;
+					battleContentHitType = global::pb.BattleContentHitType.Miss;
 					break;
 				case 3:
-					battleContentHitType = global::pb.BattleContentHitType.CRIT;
+					battleContentHitType = global::pb.BattleContentHitType.Double;
 					break;
 				default:
 					protoReader.ThrowEnumException(typeof(global::pb.BattleContentHitType), value);
@@ -118,13 +118,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case global::pb.BattleContentHitType.HIT:
+		case global::pb.BattleContentHitType.Hit:
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::pb.BattleContentHitType.FLEE:
+		case global::pb.BattleContentHitType.Miss:
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::pb.BattleContentHitType.CRIT:
+		case global::pb.BattleContentHitType.Double:
 			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -144,13 +144,13 @@ public sealed partial class ProtoModelSerializer : TypeModel
 		switch (raw)
 		{
 		case 1:
-			result = global::pb.BattleContentHitType.HIT;
+			result = global::pb.BattleContentHitType.Hit;
 			break;
 		case 2:
-			result = global::pb.BattleContentHitType.FLEE;
+			result = global::pb.BattleContentHitType.Miss;
 			break;
 		case 3:
-			result = global::pb.BattleContentHitType.CRIT;
+			result = global::pb.BattleContentHitType.Double;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::pb.BattleContentHitType), raw);
@@ -160,7 +160,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
 	}
 
     /// <summary>
-    /// Wrapper for BattleContentPlayerType as field 1. Only PLAYER (1) and SYSTEM (2) are valid;
+    /// Wrapper for BattleContentPlayerType as field 1. Only Player (1) and Monster (2) are valid;
     /// anything else throws after the header is written.
     /// </summary>
     private static void Write(global::pb.BattleContentPlayerType value, ProtoBuf.ProtoWriter dest)
@@ -168,10 +168,10 @@ public sealed partial class ProtoModelSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-        case global::pb.BattleContentPlayerType.PLAYER:
+        case global::pb.BattleContentPlayerType.Player:
             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-        case global::pb.BattleContentPlayerType.SYSTEM:
+        case global::pb.BattleContentPlayerType.Monster:
             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
         default:
@@ -181,7 +181,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
     }
     
     /// <summary>
-    /// Reads one bare varint. 1 gives PLAYER and 2 gives SYSTEM; every other value, including 0,
+    /// Reads one bare varint. 1 gives Player and 2 gives Monster; every other value, including 0,
     /// throws.
     /// </summary>
     private static global::pb.BattleContentPlayerType Read(global::pb.BattleContentPlayerType value, ProtoBuf.ProtoReader source)
@@ -191,10 +191,10 @@ public sealed partial class ProtoModelSerializer : TypeModel
         switch (raw)
         {
         case 1:
-            result = global::pb.BattleContentPlayerType.PLAYER;
+            result = global::pb.BattleContentPlayerType.Player;
             break;
         case 2:
-            result = global::pb.BattleContentPlayerType.SYSTEM;
+            result = global::pb.BattleContentPlayerType.Monster;
             break;
         default:
             source.ThrowEnumException(typeof(global::pb.BattleContentPlayerType), raw);
@@ -205,7 +205,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
     
 
 	/// <summary>
-	/// Writes only non-default fields: 0, false, null, "" and PLAYER are omitted, so a reader
+	/// Writes only non-default fields: 0, false, null, "" and Player are omitted, so a reader
 	/// cannot tell them apart from absent fields. An instance of a subclass throws instead of being
 	/// written as its base type.
 	/// </summary>
@@ -222,18 +222,18 @@ public sealed partial class ProtoModelSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteInt32(iD, protoWriter);
 		}
 		global::pb.BattleContentPlayerType playerType = team.playerType;
-		// PLAYER counts as the default and is never written. A reader that sees no field 2 leaves
-		// playerType at whatever the target object already holds. Any value other than PLAYER or
-		// SYSTEM throws after the field header has been written.
-		if (playerType != global::pb.BattleContentPlayerType.PLAYER)
+		// Player counts as the default and is never written. A reader that sees no field 2 leaves
+		// playerType at whatever the target object already holds. Any value other than Player or
+		// Monster throws after the field header has been written.
+		if (playerType != global::pb.BattleContentPlayerType.Player)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, protoWriter);
 			switch (playerType)
 			{
-			case global::pb.BattleContentPlayerType.PLAYER:
+			case global::pb.BattleContentPlayerType.Player:
 				ProtoBuf.ProtoWriter.WriteInt32(1, protoWriter);
 				break;
-			case global::pb.BattleContentPlayerType.SYSTEM:
+			case global::pb.BattleContentPlayerType.Monster:
 				ProtoBuf.ProtoWriter.WriteInt32(2, protoWriter);
 				break;
 			default:
@@ -321,10 +321,10 @@ public sealed partial class ProtoModelSerializer : TypeModel
 				switch (intValue)
 				{
 				case 1:
-					battleContentPlayerType = global::pb.BattleContentPlayerType.PLAYER;
+					battleContentPlayerType = global::pb.BattleContentPlayerType.Player;
 					break;
 				case 2:
-					battleContentPlayerType = global::pb.BattleContentPlayerType.SYSTEM;
+					battleContentPlayerType = global::pb.BattleContentPlayerType.Monster;
 					break;
 				default:
 					protoReader.ThrowEnumException(typeof(global::pb.BattleContentPlayerType), intValue);

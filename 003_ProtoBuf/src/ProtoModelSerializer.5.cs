@@ -61,39 +61,39 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildInfo)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildInfo), (((object) (obj)).GetType()));
     long uID = obj.uID;
     if (uID!=((long) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteInt64(uID, writer);
     }
     bool isUnlock = obj.isUnlock;
     if (isUnlock) {
-      ProtoWriter.WriteFieldHeader((int) (2), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (2), WireType.Variant, writer);
       ProtoWriter.WriteBoolean(isUnlock, writer);
     }
     bool isOperate = obj.isOperate;
     if (isOperate) {
-      ProtoWriter.WriteFieldHeader((int) (3), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (3), WireType.Variant, writer);
       ProtoWriter.WriteBoolean(isOperate, writer);
     }
     int level = obj.level;
     // A negative int32 is sign-extended to 64 bits on the wire, so a level of -1 costs 10 bytes
     // rather than 1.
     if (level!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (4), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (4), WireType.Variant, writer);
       ProtoWriter.WriteInt32(level, writer);
     }
     int limitLevel = obj.limitLevel;
     if (limitLevel!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (5), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (5), WireType.Variant, writer);
       ProtoWriter.WriteInt32(limitLevel, writer);
     }
     int updateLeftTime = obj.updateLeftTime;
     if (updateLeftTime!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (6), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (6), WireType.Variant, writer);
       ProtoWriter.WriteInt32(updateLeftTime, writer);
     }
     int totalUpgradeTime = obj.totalUpgradeTime;
     if (totalUpgradeTime!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (7), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (7), WireType.Variant, writer);
       ProtoWriter.WriteInt32(totalUpgradeTime, writer);
     }
     // A null energy writes nothing at all. An empty but non-null energy still writes field 8 with
@@ -111,12 +111,12 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     }
     int id = obj.ID;
     if (id!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (9), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (9), WireType.Variant, writer);
       ProtoWriter.WriteInt32(id, writer);
     }
     int locIndex = obj.LocIndex;
     if (locIndex!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (10), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (10), WireType.Variant, writer);
       ProtoWriter.WriteInt32(locIndex, writer);
     }
     // -0.0f compares equal to 0 and is skipped. NaN compares unequal and is written.
@@ -301,7 +301,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildOperateCompleteRep)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildOperateCompleteRep), (((object) (obj)).GetType()));
     bool isSuccess = obj.isSuccess;
     if (isSuccess) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteBoolean(isSuccess, writer);
     }
     pb.BuildInfo buildInfo = obj.buildInfo;
@@ -316,7 +316,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     long producID = obj.producID;
     if (producID!=((long) (0))) {
       // Field 22 with Varint gives the header (22 << 3) | 0 = 176, which takes 2 bytes.
-      ProtoWriter.WriteFieldHeader((int) (22), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (22), WireType.Variant, writer);
       ProtoWriter.WriteInt64(producID, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -388,12 +388,12 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildOperateQueue)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildOperateQueue), (((object) (obj)).GetType()));
     int updateFinishTime = obj.updateFinishTime;
     if (updateFinishTime!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (5), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (5), WireType.Variant, writer);
       ProtoWriter.WriteInt32(updateFinishTime, writer);
     }
     int totalUpgradeTime = obj.totalUpgradeTime;
     if (totalUpgradeTime!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (6), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (6), WireType.Variant, writer);
       ProtoWriter.WriteInt32(totalUpgradeTime, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -447,7 +447,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildOperateRep)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildOperateRep), (((object) (obj)).GetType()));
     bool isSuccess = obj.isSuccess;
     if (isSuccess) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteBoolean(isSuccess, writer);
     }
     pb.BuildInfo buildInfo = obj.buildInfo;
@@ -461,7 +461,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     }
     long producID = obj.producID;
     if (producID!=((long) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (22), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (22), WireType.Variant, writer);
       ProtoWriter.WriteInt64(producID, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -531,17 +531,17 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildOperateReq)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildOperateReq), (((object) (obj)).GetType()));
     long uID = obj.uID;
     if (uID!=((long) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteInt64(uID, writer);
     }
     int id = obj.ID;
     if (id!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (2), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (2), WireType.Variant, writer);
       ProtoWriter.WriteInt32(id, writer);
     }
     int locIndex = obj.locIndex;
     if (locIndex!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (3), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (3), WireType.Variant, writer);
       ProtoWriter.WriteInt32(locIndex, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -601,7 +601,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildSpeedUpRep)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildSpeedUpRep), (((object) (obj)).GetType()));
     bool isSuccess = obj.isSuccess;
     if (isSuccess) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteBoolean(isSuccess, writer);
     }
     pb.BuildInfo buildInfo = obj.buildInfo;
@@ -615,7 +615,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     }
     long producID = obj.producID;
     if (producID!=((long) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (22), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (22), WireType.Variant, writer);
       ProtoWriter.WriteInt64(producID, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -684,7 +684,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.BuildSpeedUpReq)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.BuildSpeedUpReq), (((object) (obj)).GetType()));
     long uID = obj.uID;
     if (uID!=((long) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteInt64(uID, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -727,12 +727,12 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.Card)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.Card), (((object) (obj)).GetType()));
     int id = obj.ID;
     if (id!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteInt32(id, writer);
     }
     int score = obj.Score;
     if (score!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (2), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (2), WireType.Variant, writer);
       ProtoWriter.WriteInt32(score, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -786,12 +786,12 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     if (((object) (((object) (obj)).GetType()))!=((object) (typeof(pb.ChaterInfo)))) TypeModel.ThrowUnexpectedSubtype(typeof(pb.ChaterInfo), (((object) (obj)).GetType()));
     long uID = obj.uID;
     if (uID!=((long) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (1), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (1), WireType.Variant, writer);
       ProtoWriter.WriteInt64(uID, writer);
     }
     bool isMale = obj.isMale;
     if (isMale) {
-      ProtoWriter.WriteFieldHeader((int) (2), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (2), WireType.Variant, writer);
       ProtoWriter.WriteBoolean(isMale, writer);
     }
     // Both null and "" skip field 3, so a reader sees no name and keeps its own default for the
@@ -808,17 +808,17 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     }
     int vipLevel = obj.vipLevel;
     if (vipLevel!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (4), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (4), WireType.Variant, writer);
       ProtoWriter.WriteInt32(vipLevel, writer);
     }
     int level = obj.level;
     if (level!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (5), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (5), WireType.Variant, writer);
       ProtoWriter.WriteInt32(level, writer);
     }
     int combatPower = obj.combatPower;
     if (combatPower!=((int) (0))) {
-      ProtoWriter.WriteFieldHeader((int) (6), WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader((int) (6), WireType.Variant, writer);
       ProtoWriter.WriteInt32(combatPower, writer);
     }
     // League follows the same rule as name: only a non-empty value is written, as field 7.

@@ -211,20 +211,20 @@ public sealed partial class ProtoModelSerializer : TypeModel
         }
 
         global::pb.CollectToType type;
-        // CollectOcupy counts as the default and is left out. A reader that sees no field 9 never
+        // PERSON counts as the default and is left out. A reader that sees no field 9 never
         // assigns type, so the receiving instance keeps whatever value it already held.
-        if ((type = message.type) != global::pb.CollectToType.CollectOcupy) {
+        if ((type = message.type) != global::pb.CollectToType.PERSON) {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             // The writer sends the enum's numeric value, while the reader accepts only wire
-            // numbers 1 and 2. CollectOcupy and CollectBuild must therefore stay numbered 1 and 2
+            // numbers 1 and 2. PERSON and LEAGUE must therefore stay numbered 1 and 2
             // for a round trip. Any other value throws after the field header has already gone
             // out.
             switch (type) {
-                case global::pb.CollectToType.CollectOcupy:
+                case global::pb.CollectToType.PERSON:
                     ProtoWriter.WriteInt32((int)type, writer);
                     break;
 
-                case global::pb.CollectToType.CollectBuild:
+                case global::pb.CollectToType.LEAGUE:
                     ProtoWriter.WriteInt32((int)type, writer);
                     break;
 
@@ -384,11 +384,11 @@ public sealed partial class ProtoModelSerializer : TypeModel
                         // number such as 3 throws rather than yielding an undefined enum value.
                         switch (number) {
                             case 1:
-                                type = global::pb.CollectToType.CollectOcupy;
+                                type = global::pb.CollectToType.PERSON;
                                 break;
 
                             case 2:
-                                type = global::pb.CollectToType.CollectBuild;
+                                type = global::pb.CollectToType.LEAGUE;
                                 break;
 
                             default:
@@ -431,11 +431,11 @@ public sealed partial class ProtoModelSerializer : TypeModel
     private static void Write(global::pb.CollectToType value, ProtoWriter writer) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value) {
-            case global::pb.CollectToType.CollectOcupy:
+            case global::pb.CollectToType.PERSON:
                 ProtoWriter.WriteInt32((int)value, writer);
                 break;
 
-            case global::pb.CollectToType.CollectBuild:
+            case global::pb.CollectToType.LEAGUE:
                 ProtoWriter.WriteInt32((int)value, writer);
                 break;
 
@@ -454,11 +454,11 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int number = reader.ReadInt32();
         switch (number) {
             case 1:
-                result = global::pb.CollectToType.CollectOcupy;
+                result = global::pb.CollectToType.PERSON;
                 break;
 
             case 2:
-                result = global::pb.CollectToType.CollectBuild;
+                result = global::pb.CollectToType.LEAGUE;
                 break;
 
             default:
@@ -676,10 +676,10 @@ public sealed partial class ProtoModelSerializer : TypeModel
         // Unlike every other field here, connectionType is written even when it holds its default,
         // so field 1 is always present in the output.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        // Only Client is accepted. Any other value throws after the header has been written, which
+        // Only CONNECTION_TYPE_GATE is accepted. Any other value throws after the header has been written, which
         // leaves a partial message in the writer.
         switch (connectionType = message.connectionType) {
-            case global::pb.EConnectionType.Client:
+            case global::pb.EConnectionType.CONNECTION_TYPE_GATE:
                 ProtoWriter.WriteInt32((int)connectionType, writer);
                 break;
 
@@ -714,12 +714,12 @@ public sealed partial class ProtoModelSerializer : TypeModel
                     int number;
                     {
                         number = reader.ReadInt32();
-                        // Only wire number 1 is accepted and mapped to Client. Write sends
-                        // Client's numeric value, so that value must be 1 for the message to read
+                        // Only wire number 1 is accepted and mapped to CONNECTION_TYPE_GATE. Write sends
+                        // CONNECTION_TYPE_GATE's numeric value, so that value must be 1 for the message to read
                         // back.
                         switch (number) {
                             case 1:
-                                connectionType = global::pb.EConnectionType.Client;
+                                connectionType = global::pb.EConnectionType.CONNECTION_TYPE_GATE;
                                 break;
 
                             default:

@@ -16,12 +16,12 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         if (obj.GetType() != typeof(pb.DailyTaskRefreshRep)) TypeModel.ThrowUnexpectedSubtype(typeof(pb.DailyTaskRefreshRep), obj.GetType());
         bool val1 = obj.isSuccess;
         if (val1 != default(bool)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val1, writer);
         }
         int val2 = obj.nextFreshTime;
         if (val2 != default(int)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val2, writer);
         }
         // Unknown fields captured by an earlier Read are written after the known ones.
@@ -86,7 +86,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         // A uID of 0 is not written, so on the receiving side it cannot be told apart from a
         // missing one.
         if (val1 != default(long)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val1, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -162,7 +162,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         }
         int val5 = obj.time;
         if (val5 != default(int)) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val5, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -272,7 +272,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         if (obj.GetType() != typeof(pb.DetectRep)) TypeModel.ThrowUnexpectedSubtype(typeof(pb.DetectRep), obj.GetType());
         bool val1 = obj.isSuccess;
         if (val1 != default(bool)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val1, writer);
         }
         pb.DetectInfo val2 = obj.detectInfo;
@@ -462,12 +462,12 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         int val1 = obj.ID;
         // An ID of 0 and a bPassive of false are omitted.
         if (val1 != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val1, writer);
         }
         bool val2 = obj.bPassive;
         if (val2 != default(bool)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val2, writer);
         }
         List<int> val3 = obj.idList;
@@ -477,18 +477,18 @@ public sealed partial class ProtoModelSerializer : TypeModel {
             List<int>.Enumerator enumerator = val3.GetEnumerator();
             while (enumerator.MoveNext()) {
                 int val40 = enumerator.Current;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val40, writer);
             }
         }
         EConnectionType val4 = obj.connectionType;
         // connectionType is written even when it holds its default value, unlike every other field
         // in these messages. The header goes out before the value is checked, and only
-        // DISCONNECTION_OTHER_LOGIN is written; any other value throws.
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        // CONNECTION_TYPE_GATE is written; any other value throws.
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         switch (val4) {
-            case EConnectionType.DISCONNECTION_OTHER_LOGIN: {
-                    ProtoWriter.WriteInt32((int)EConnectionType.DISCONNECTION_OTHER_LOGIN, writer);
+            case EConnectionType.CONNECTION_TYPE_GATE: {
+                    ProtoWriter.WriteInt32((int)EConnectionType.CONNECTION_TYPE_GATE, writer);
                     break;
                 }
             default: {
@@ -551,7 +551,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
                             // is used up. EndSubItem then closes the block so the outer loop
                             // resumes after it.
                             SubItemToken token1 = ProtoReader.StartSubItem(reader);
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
                                 val3.Add(reader.ReadInt32());
                             }
                             ProtoReader.EndSubItem(token1, reader);
@@ -566,13 +566,13 @@ public sealed partial class ProtoModelSerializer : TypeModel {
                         obj = local;
                     }
                     var rawValue = reader.ReadInt32();
-                    // Only DISCONNECTION_OTHER_LOGIN is accepted, and any other raw number throws
+                    // Only CONNECTION_TYPE_GATE is accepted, and any other raw number throws
                     // instead of being stored as an unnamed enum value. A new EConnectionType
                     // member therefore needs a matching case here, in the standalone Read, and in
                     // both Write switches.
                     switch (rawValue) {
-                        case (int)EConnectionType.DISCONNECTION_OTHER_LOGIN: {
-                                val4 = EConnectionType.DISCONNECTION_OTHER_LOGIN;
+                        case (int)EConnectionType.CONNECTION_TYPE_GATE: {
+                                val4 = EConnectionType.CONNECTION_TYPE_GATE;
                                 break;
                             }
                         default: {
@@ -606,10 +606,10 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     /// is written even when it is zero.
     /// </summary>
     private static void Write(pb.EConnectionType obj, ProtoWriter writer) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj) {
-            case EConnectionType.DISCONNECTION_OTHER_LOGIN: {
-                    ProtoWriter.WriteInt32((int)EConnectionType.DISCONNECTION_OTHER_LOGIN, writer);
+            case EConnectionType.CONNECTION_TYPE_GATE: {
+                    ProtoWriter.WriteInt32((int)EConnectionType.CONNECTION_TYPE_GATE, writer);
                     break;
                 }
             default: {
@@ -620,14 +620,14 @@ public sealed partial class ProtoModelSerializer : TypeModel {
     }
     /// <summary>
     /// The obj argument is not used; the result depends only on the next varint. A number other
-    /// than DISCONNECTION_OTHER_LOGIN throws.
+    /// than CONNECTION_TYPE_GATE throws.
     /// </summary>
     private static pb.EConnectionType Read(pb.EConnectionType obj, ProtoReader reader) {
         EConnectionType val4 = default(EConnectionType);
         var rawValue = reader.ReadInt32();
         switch (rawValue) {
-            case (int)EConnectionType.DISCONNECTION_OTHER_LOGIN: {
-                    val4 = EConnectionType.DISCONNECTION_OTHER_LOGIN;
+            case (int)EConnectionType.CONNECTION_TYPE_GATE: {
+                    val4 = EConnectionType.CONNECTION_TYPE_GATE;
                     break;
                 }
             default: {
@@ -675,29 +675,29 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         // negative value always takes ten bytes after the header.
         long val1 = obj.gold;
         if (val1 != default(long)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val1, writer);
         }
         long val2 = obj.silicate;
         if (val2 != default(long)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val2, writer);
         }
         long val3 = obj.crystal;
         if (val3 != default(long)) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val3, writer);
         }
         long val4 = obj.uranium;
         if (val4 != default(long)) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val4, writer);
         }
         // needBadge is an int, but a negative value is still sign-extended on the wire and takes
         // ten bytes.
         int val5 = obj.needBadge;
         if (val5 != default(int)) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val5, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -782,7 +782,7 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         // content is also empty.
         int val1 = obj.msgID;
         if (val1 != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val1, writer);
         }
         string val2 = obj.content;
@@ -842,17 +842,17 @@ public sealed partial class ProtoModelSerializer : TypeModel {
         // read.
         int val1 = obj.loc;
         if (val1 != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val1, writer);
         }
         int val2 = obj.shipID;
         if (val2 != default(int)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val2, writer);
         }
         int val3 = obj.shipCount;
         if (val3 != default(int)) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val3, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);

@@ -87,7 +87,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         // negative value takes ten bytes as a plain varint.
         if (uId != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(uId, dest);
         }
 
@@ -95,7 +95,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         // Only true is written, as 10 01; false is omitted and reads back as the default.
         if (isMale)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isMale, dest);
         }
 
@@ -113,35 +113,35 @@ public sealed partial class ProtoModelSerializer : TypeModel
         // ten bytes, so negative levels or scores are costly on the wire.
         if (level != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(level, dest);
         }
 
         int vipLevel = instance.vipLevel;
         if (vipLevel != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(vipLevel, dest);
         }
 
         int job = instance.job;
         if (job != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(job, dest);
         }
 
         int combatPower = instance.combatPower;
         if (combatPower != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(combatPower, dest);
         }
 
         int contribute = instance.contribute;
         if (contribute != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(contribute, dest);
         }
 
@@ -229,7 +229,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         bool isSuccess = instance.isSuccess;
         if (isSuccess)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isSuccess, dest);
         }
 
@@ -307,14 +307,14 @@ public sealed partial class ProtoModelSerializer : TypeModel
         int packetId = instance.packetID;
         if (packetId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(packetId, dest);
         }
 
         int packetSize = instance.packetSize;
         if (packetSize != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(packetSize, dest);
         }
 
@@ -360,7 +360,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         bool isSuccess = instance.isSuccess;
         if (isSuccess)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isSuccess, dest);
         }
 
@@ -454,7 +454,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long producId = instance.producID;
         if (producId != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(producId, dest);
         }
 
@@ -524,7 +524,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long producId = instance.producID;
         if (producId != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(producId, dest);
         }
 
@@ -594,7 +594,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long producId = instance.producID;
         if (producId != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(producId, dest);
         }
 
@@ -666,7 +666,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         bool isSuccess = instance.isSuccess;
         if (isSuccess)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isSuccess, dest);
         }
 
@@ -685,7 +685,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
             // Field 22 needs a two-byte tag: (22 << 3) | 0 = 176, sent as 0xB0 0x01, while fields
             // 1 to 15 fit in one byte. Changing the number changes the wire format for every peer
             // that reads this reply.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(producId, dest);
         }
 
@@ -745,7 +745,7 @@ public sealed partial class ProtoModelSerializer : TypeModel
         long uId = instance.uID;
         if (uId != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(uId, dest);
         }
 

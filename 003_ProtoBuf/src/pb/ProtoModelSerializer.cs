@@ -1,5 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace pb {
 
   // Serializer
   public sealed partial class ProtoModelSerializer : global::ProtoBuf.Meta.TypeModel {
@@ -415,21 +414,21 @@ namespace pb {
       }
 
       var tmp2 = a.type;
-      // BCAT_BATTLE_START is treated as the default and is never written. A reader that gets no
+      // Round is treated as the default and is never written. A reader that gets no
       // field 2 leaves type at whatever value it already holds.
-      if(tmp2!=global::pb.BattleContentActionType.BCAT_BATTLE_START) {
+      if(tmp2!=global::pb.BattleContentActionType.Round) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
         // The wire numbers 1 to 4 are a fixed mapping, apart from the enum's own underlying
         // values. Renumbering them changes what peers and stored data decode. A value outside the
         // four names throws.
         switch (tmp2) {
-          case global::pb.BattleContentActionType.BCAT_BATTLE_START:
+          case global::pb.BattleContentActionType.Round:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, b); break;
-          case global::pb.BattleContentActionType.BCAT_TARGET_GROUP_DAMAGE:
+          case global::pb.BattleContentActionType.Attack:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, b); break;
-          case global::pb.BattleContentActionType.BCAT_TARGET_GROUP_RECOVERY:
+          case global::pb.BattleContentActionType.CastBuf:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, b); break;
-          case global::pb.BattleContentActionType.BCAT_BATTLE_END:
+          case global::pb.BattleContentActionType.StopBuf:
           global::ProtoBuf.ProtoWriter.WriteInt32(4, b); break;
           default:
           global::ProtoBuf.ProtoWriter.ThrowEnumException(b, tmp2);
@@ -511,16 +510,16 @@ namespace pb {
           args = b.ReadInt32();
           switch (args) {
             case 1:
-            args2 = global::pb.BattleContentActionType.BCAT_BATTLE_START;
+            args2 = global::pb.BattleContentActionType.Round;
             break;
             case 2:
-            args2 = global::pb.BattleContentActionType.BCAT_TARGET_GROUP_DAMAGE;
+            args2 = global::pb.BattleContentActionType.Attack;
             break;
             case 3:
-            args2 = global::pb.BattleContentActionType.BCAT_TARGET_GROUP_RECOVERY;
+            args2 = global::pb.BattleContentActionType.CastBuf;
             break;
             case 4:
-            args2 = global::pb.BattleContentActionType.BCAT_BATTLE_END;
+            args2 = global::pb.BattleContentActionType.StopBuf;
             break;
             default:
             b.ThrowEnumException(typeof(global::pb.BattleContentActionType), args);
@@ -618,19 +617,19 @@ namespace pb {
       return a;
     }
     /// <summary>
-    /// This standalone enum writer always emits field 1, even for BCAT_BATTLE_START, unlike the
+    /// This standalone enum writer always emits field 1, even for Round, unlike the
     /// member writer in BattleContentAction.
     /// </summary>
     private static void Write(global::pb.BattleContentActionType a, global::ProtoBuf.ProtoWriter b) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       switch (a) {
-        case global::pb.BattleContentActionType.BCAT_BATTLE_START:
+        case global::pb.BattleContentActionType.Round:
         global::ProtoBuf.ProtoWriter.WriteInt32(1, b); break;
-        case global::pb.BattleContentActionType.BCAT_TARGET_GROUP_DAMAGE:
+        case global::pb.BattleContentActionType.Attack:
         global::ProtoBuf.ProtoWriter.WriteInt32(2, b); break;
-        case global::pb.BattleContentActionType.BCAT_TARGET_GROUP_RECOVERY:
+        case global::pb.BattleContentActionType.CastBuf:
         global::ProtoBuf.ProtoWriter.WriteInt32(3, b); break;
-        case global::pb.BattleContentActionType.BCAT_BATTLE_END:
+        case global::pb.BattleContentActionType.StopBuf:
         global::ProtoBuf.ProtoWriter.WriteInt32(4, b); break;
         default:
         global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -643,10 +642,10 @@ namespace pb {
     private static global::pb.BattleContentActionType Read(global::pb.BattleContentActionType a, global::ProtoBuf.ProtoReader b) {
       int value = b.ReadInt32();
       switch (value) {
-        case 1: return global::pb.BattleContentActionType.BCAT_BATTLE_START;
-        case 2: return global::pb.BattleContentActionType.BCAT_TARGET_GROUP_DAMAGE;
-        case 3: return global::pb.BattleContentActionType.BCAT_TARGET_GROUP_RECOVERY;
-        case 4: return global::pb.BattleContentActionType.BCAT_BATTLE_END;
+        case 1: return global::pb.BattleContentActionType.Round;
+        case 2: return global::pb.BattleContentActionType.Attack;
+        case 3: return global::pb.BattleContentActionType.CastBuf;
+        case 4: return global::pb.BattleContentActionType.StopBuf;
         // ThrowEnumException throws, so this return exists only to satisfy the compiler.
         default: b.ThrowEnumException(typeof(global::pb.BattleContentActionType), value);
         return default(global::pb.BattleContentActionType);
@@ -787,16 +786,16 @@ namespace pb {
     private static void Write(global::pb.BattleContentHit a, global::ProtoBuf.ProtoWriter b) {
       if((object)a.GetType() != typeof(global::pb.BattleContentHit)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pb.BattleContentHit), a.GetType());
       var tmp1 = a.type;
-      // BCHT_HIT_NORMAL is the default and is not written. Wire values 1 to 3 map to normal, crit
+      // Hit is the default and is not written. Wire values 1 to 3 map to normal, crit
       // and miss, and any other enum value throws.
-      if(tmp1!=global::pb.BattleContentHitType.BCHT_HIT_NORMAL) {
+      if(tmp1!=global::pb.BattleContentHitType.Hit) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
         switch (tmp1) {
-          case global::pb.BattleContentHitType.BCHT_HIT_NORMAL:
+          case global::pb.BattleContentHitType.Hit:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, b); break;
-          case global::pb.BattleContentHitType.BCHT_HIT_CRIT:
+          case global::pb.BattleContentHitType.Miss:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, b); break;
-          case global::pb.BattleContentHitType.BCHT_HIT_MISS:
+          case global::pb.BattleContentHitType.Double:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, b); break;
           default:
           global::ProtoBuf.ProtoWriter.ThrowEnumException(b, tmp1);
@@ -828,6 +827,6 @@ namespace pb {
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
   }
-}
+
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
     public sealed partial class ProtoModelSerializer : TypeModel
     {
         /// <summary>
@@ -115,7 +115,7 @@ namespace ProtoBuf.Meta
             // and "absent" cannot be told apart on the wire.
             if (num0 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // An int32 varint takes 1 byte for 0 to 127 and 2 bytes for 128 to 16383, so 300
                 // is sent as 0xAC 0x02. A negative value takes 10 bytes.
                 ProtoBuf.ProtoWriter.WriteInt32(num0, dest);
@@ -123,19 +123,19 @@ namespace ProtoBuf.Meta
             long num1 = instance.uID;
             if (num1 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
             }
             int num2 = instance.count;
             if (num2 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             }
             int num3 = instance.buildID;
             if (num3 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
             }
             // Extension data is appended after the known fields, so unknown fields from an earlier
@@ -213,13 +213,13 @@ namespace ProtoBuf.Meta
             // sees false on a fresh object.
             if (isSpecified0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(isSpecified0, dest);
             }
             long num1 = instance.uID;
             if (num1 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
             }
             long num2 = instance.producID;
@@ -227,7 +227,7 @@ namespace ProtoBuf.Meta
             {
                 // producID uses field 7, the same number it has in WarShipBuildRep, even though
                 // fields 3 to 6 do not exist in this type.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num2, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -290,13 +290,13 @@ namespace ProtoBuf.Meta
             long num0 = instance.uID;
             if (num0 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num0, dest);
             }
             int num1 = instance.buildID;
             if (num1 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -353,19 +353,19 @@ namespace ProtoBuf.Meta
             int num0 = instance.ID;
             if (num0 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num0, dest);
             }
             long num1 = instance.uID;
             if (num1 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
             }
             int num2 = instance.count;
             if (num2 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             }
             var tmp3 = instance.energy;
@@ -377,55 +377,55 @@ namespace ProtoBuf.Meta
                 // the nested bytes, and each start must be paired with its end on the same writer.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp3, dest);
-                global::ProtoBuf.Meta.ProtoModelSerializer.Write(tmp3, dest);
+                Write(tmp3, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
             int num5 = instance.leftTime;
             if (num5 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
             }
             int num6 = instance.totalTime;
             if (num6 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
             }
             int num7 = instance.addHP;
             if (num7 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
             }
             int num8 = instance.addHit;
             if (num8 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num8, dest);
             }
             int num9 = instance.addCrit;
             if (num9 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num9, dest);
             }
             int num10 = instance.addDodge;
             if (num10 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num10, dest);
             }
             int num11 = instance.addTough;
             if (num11 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num11, dest);
             }
             int num12 = instance.combatPower;
             if (num12 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num12, dest);
             }
             float num20 = instance.startUpgradeTimestamp;
@@ -451,7 +451,7 @@ namespace ProtoBuf.Meta
             {
                 // Field headers above 15 take two bytes: field 22 with wire type 0 is (22 << 3) |
                 // 0 = 176, sent as 0xB0 0x01.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(num22, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -502,7 +502,7 @@ namespace ProtoBuf.Meta
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                     // The existing energy object is passed in, so a repeated field 4 merges into
                     // one object instead of replacing it.
-                    var tmp4 = global::ProtoBuf.Meta.ProtoModelSerializer.Read(instance.energy, source);
+                    var tmp4 = Read(instance.energy, source);
                     ProtoBuf.ProtoReader.EndSubItem(token, source);
                     // The assignment is guarded so an existing energy reference is not overwritten
                     // with null.
@@ -623,31 +623,31 @@ namespace ProtoBuf.Meta
             long num0 = instance.uID;
             if (num0 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num0, dest);
             }
             int num1 = instance.ID;
             if (num1 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
             }
             int num2 = instance.count;
             if (num2 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             }
             int num3 = instance.diamond;
             if (num3 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
             }
             int num4 = instance.gold;
             if (num4 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -725,7 +725,7 @@ namespace ProtoBuf.Meta
             long num1 = instance.uID;
             if (num1 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
             }
             string str2 = instance.name;
@@ -741,7 +741,7 @@ namespace ProtoBuf.Meta
             int num3 = instance.level;
             if (num3 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
             }
             var tmp4 = instance.point;
@@ -751,50 +751,50 @@ namespace ProtoBuf.Meta
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp4, dest);
-                global::ProtoBuf.Meta.ProtoModelSerializer.Write(tmp4, dest);
+                Write(tmp4, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
             int num5 = instance.leftTime;
             if (num5 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
             }
             int num6 = instance.totalTime;
             if (num6 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
             }
             int num7 = instance.totalSource;
             if (num7 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
             }
             var tmp8 = instance.status;
-            // NormalStatus is never written. A reader that sees no field 8 keeps the target's
+            // MARCH is never written. A reader that sees no field 8 keeps the target's
             // current status value.
-            if (tmp8 != global::pb.WarshipTeamStatus.NormalStatus)
+            if (tmp8 != global::pb.WarshipTeamStatus.MARCH)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 // Enum members are mapped to fixed wire numbers here rather than sent as their
                 // underlying values. Reordering the enum keeps the wire stable, but changing these
                 // numbers breaks peers that expect them.
                 var n220 = tmp8;
-                if (n220 == global::pb.WarshipTeamStatus.NormalStatus)
+                if (n220 == global::pb.WarshipTeamStatus.MARCH)
                 {
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 }
-                else if (n220 == global::pb.WarshipTeamStatus.LeaveStatus)
+                else if (n220 == global::pb.WarshipTeamStatus.GATHER)
                 {
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 }
-                else if (n220 == global::pb.WarshipTeamStatus.NoneStatus)
+                else if (n220 == global::pb.WarshipTeamStatus.INWARD)
                 {
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 }
-                else if (n220 == global::pb.WarshipTeamStatus.InfectStatus)
+                else if (n220 == global::pb.WarshipTeamStatus.END)
                 {
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 }
@@ -819,7 +819,7 @@ namespace ProtoBuf.Meta
                     // packed, so n formations mean n separate field-9 entries.
                     ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp9ArrayElem, dest);
-                    global::ProtoBuf.Meta.ProtoModelSerializer.Write(tmp9ArrayElem, dest);
+                    Write(tmp9ArrayElem, dest);
                     ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
             }
@@ -828,5 +828,4 @@ namespace ProtoBuf.Meta
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

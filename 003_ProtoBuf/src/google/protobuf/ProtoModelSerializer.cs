@@ -1,10 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 #region Designer generated code
 
-using pb = global::ProtoBuf;
-using pbm = global::ProtoBuf.Meta;
-using pbi = global::ProtoBuf.ImplicitFields;
-namespace google.protobuf {
 
 public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel {
 
@@ -829,4 +825,3 @@ public sealed partial class ProtoModelSerializer : ProtoBuf.Meta.TypeModel {
 }
 #endregion
 #pragma warning restore 1591, 0612, 3021
-}

@@ -1,0 +1,44 @@
+using System;
+using ProtoBuf;
+using System.ComponentModel;
+using pb;
+
+
+namespace pb
+{
+  [global::System.Serializable, ProtoContract(Name=@"CreateRoleRep")]
+  public partial class CreateRoleRep : global::ProtoBuf.IExtensible
+  {
+    private bool _isSucceed;
+    [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"isSucceed", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool isSucceed
+    {
+      get { return _isSucceed; }
+      set { _isSucceed = value; }
+    }
+
+    private PlayerInfo _playerInfo = null;
+    [global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name=@"playerInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(PlayerInfo))]
+    public PlayerInfo playerInfo
+    {
+      get { return _playerInfo; }
+      set { _playerInfo = value; }
+    }
+
+    private int _ServerTimer;
+    [global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name=@"ServerTimer", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int ServerTimer
+    {
+      get { return _ServerTimer; }
+      set { _ServerTimer = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

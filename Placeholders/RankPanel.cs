@@ -1,0 +1,2 @@
+// THROWAWAY placeholder for the build until the real class lands; deleted then.
+public class RankPanel : UnityEngine.MonoBehaviour {}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The start: does the engine player's part. Points the game at the server from a setting, gives the
+/// scene table and runs the host loop, whose typed commands stand in for the touch screen.
+/// </summary>
+public static class Player
+{
+	/// <summary>The scenes that SceneManager loads; each holds one object named GameDriver.</summary>
+	static readonly string[] driverScenes = { "Login", "MainCity", "Map", "WorldMap", "Diggings", "Fight", "SceneLoading", "Movie", "CommonUIScene" };
+
+	public static void Start(string serverListUrl, string serverIP)
+	{
+		Global.serverListUrl = serverListUrl;
+		Global.serverIP = serverIP;
+		// The first scene holds one object with AssetUpdateLevel.
+		Host.scenes["AssetUpdate"] = () => new GameObject("AssetUpdateLevel").AddComponent<AssetUpdateLevel>();
+		foreach (string name in driverScenes)
+			Host.scenes[name] = () => new GameObject("GameDriver").AddComponent<GameDriver>();
+		Host.LoadFirstScene("AssetUpdate");
+	}
+
+	static void Main(string[] args)
+	{
+		Start(Environment.GetEnvironmentVariable("SERVER_LIST_URL") ?? "http://127.0.0.1:18080/",
+			Environment.GetEnvironmentVariable("SERVER_IP") ?? "127.0.0.1");
+		Host.Run(Console.In, Console.Out);
+	}
+}
