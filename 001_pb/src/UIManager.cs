@@ -130,9 +130,11 @@ public static class UIManager
 		go.GetComponent<Collider>().enabled = enabled;
 	}
 
+	/// <summary>
+	/// The sprite the button shows when it is not pressed: the button's own UISprite.
+	/// </summary>
 	public static void SetUIButtonNormalSprite(UIButton button, string spriteName)
 	{
-		button.normalSprite = spriteName;
 		button.GetComponent<UISprite>().spriteName = spriteName;
 	}
 

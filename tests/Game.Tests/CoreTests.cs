@@ -72,4 +72,16 @@ public class CoreTests
 		Assert.Equal("1,234,567", Func.GetFormatNum(1234567));
 		Assert.Equal("0", Func.GetFormatNum(0));
 	}
+
+	[Fact]
+	public void FuncCountsWhatThePlayersResourcesAfford()
+	{
+		PlayerData.playerInfo = new pb.PlayerInfo { energy = new pb.Energy { gold = 1000, crystal = 250, uranium = 7 } };
+
+		Assert.Equal(2, Func.GetCurrMaxCanMakeNum(new pb.Energy { gold = 400, crystal = 100 }));
+		Assert.Equal(0, Func.GetCurrMaxCanMakeNum(new pb.Energy { gold = 1, uranium = 8 }));
+		Assert.Equal(int.MaxValue, Func.GetCurrMaxCanMakeNum(new pb.Energy()));
+		Assert.True(Func.CheckSufficientEnergy(new pb.Energy { gold = 1000, crystal = 250 }));
+		Assert.False(Func.CheckSufficientEnergy(new pb.Energy { crystal = 251 }));
+	}
 }
