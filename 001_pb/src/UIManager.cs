@@ -11,15 +11,18 @@ public static class UIManager
 	private static readonly Color grayColor = new Color(0.5f, 0.5f, 0.5f);
 
 	/// <summary>
-	/// Makes the UI root (prefab "UIRoot", holding the UI camera) the first time; later calls
-	/// return the same root.
+	/// Makes the UI root, with the UI camera as its child "Camera", the first time; later calls
+	/// return the same root, which outlives scene loads.
 	/// </summary>
 	public static Transform AddRoot()
 	{
 		if (!rootTransForm)
 		{
-			GameObject root = Object.Instantiate(Resources.Load<GameObject>("UIRoot"));
-			root.name = "UIRoot";
+			GameObject root = new GameObject("UIRoot");
+			GameObject camera = new GameObject("Camera");
+			camera.AddComponent<Camera>();
+			camera.AddComponent<UICamera>();
+			camera.transform.parent = root.transform;
 			Object.DontDestroyOnLoad(root);
 			rootTransForm = root.transform;
 		}
