@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 界面管理: the one UI root (kept across scenes), UI and model prefabs made from Resources, and
+/// 界面管理: the UI root of the scene, UI and model prefabs made from Resources, and
 /// the looks of pictures and buttons.
 /// </summary>
 public static class UIManager
@@ -11,8 +11,8 @@ public static class UIManager
 	private static readonly Color grayColor = new Color(0.5f, 0.5f, 0.5f);
 
 	/// <summary>
-	/// Makes the UI root, with the UI camera as its child "Camera", the first time; later calls
-	/// return the same root, which outlives scene loads.
+	/// Makes the UI root, with the UI camera as its child "Camera", when the scene has none; later
+	/// calls return the same root until a scene load destroys it.
 	/// </summary>
 	public static Transform AddRoot()
 	{
@@ -23,7 +23,6 @@ public static class UIManager
 			camera.AddComponent<Camera>();
 			camera.AddComponent<UICamera>();
 			camera.transform.parent = root.transform;
-			Object.DontDestroyOnLoad(root);
 			rootTransForm = root.transform;
 		}
 		return rootTransForm;
@@ -36,7 +35,8 @@ public static class UIManager
 
 	/// <summary>
 	/// Makes the prefab Resources/&lt;name&gt; under parent, or under the UI root when parent is
-	/// null. The copy is named as the prefab ("LoginScene/LoginPanel" gives "LoginPanel").
+	/// null. The copy is named as the engine names copies ("LoginScene/LoginPanel" gives
+	/// "LoginPanel(Clone)").
 	/// </summary>
 	public static GameObject AddUI(string name, Transform parent)
 	{
@@ -73,9 +73,7 @@ public static class UIManager
 		{
 			Debug.LogError("UIManager::AddUI, " + name + " load failed!!");
 		}
-		GameObject add = Object.Instantiate(prefab);
-		add.name = prefab.name;
-		return add;
+		return Object.Instantiate(prefab);
 	}
 
 	public static void LoadPicture(UISprite sprite, string name)
