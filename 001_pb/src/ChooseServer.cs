@@ -40,9 +40,6 @@ public class ChooseServer : MonoBehaviour
 			LoginData.serverJsonData = JsonMapper.ToObject (www.text);
 			Debug.Log ("GetServersList() "+LoginData.serverJsonData.Count);
 			for (int i =  0; i < LoginData.serverJsonData.Count; i ++) {
-				// The i < 1 test lets only index 0 through, so the list shows just the template
-				// item and the clone branch never runs.
-				if (i < 1) {
 					if(i == 0){
 						ShowServerInfo (goItem, LoginData.serverJsonData [i]);
 						// The template item itself is used for the first server, so it is not
@@ -59,7 +56,6 @@ public class ChooseServer : MonoBehaviour
 						servers.Add (goAdd.GetComponent<UIToggle>());
 					}
 					
-				}
 			}
 			// Asks the grid to lay out its children again.
 			grid.repositionNow = true;

@@ -30,12 +30,14 @@ public class CreationRole : MonoBehaviour
 
 		UIEventListener.Get (spMan.gameObject).onClick = OnRoleManClick;
 		UIEventListener.Get (spWoman.gameObject).onClick = OnRoleClick;
+		UIEventListener.Get (thisTF.Find ("ButtonRand").gameObject).onClick = OnRandName;
 		// isMan starts false, so the female portrait starts selected.
 		refurbishMan ();
 	}
 
 	void Start ()
 	{
+		InitRandName ();
 	}
 
 	void InitRandName ()
@@ -163,7 +165,7 @@ public class CreationRole : MonoBehaviour
 			
 			Debug.Log("movie start time: " + System.DateTime.Now);
 			Handheld.PlayFullScreenMovie("Movie.MP4", Color.black, FullScreenMovieControlMode.Hidden);
-			BattlePlay.BattlePlay.ShowGameMoive();
+			b.BattlePlay.ShowGameMoive();
 			Debug.Log("1movie time: " + System.DateTime.Now);
 			SceneManager.LoadToScene(SceneManager.Scenes.Fight);
 			Debug.Log("2movie time: " + System.DateTime.Now);

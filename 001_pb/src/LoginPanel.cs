@@ -14,6 +14,9 @@ public class LoginPanel : UnityEngine.MonoBehaviour
 	void  Awake (){
 		thisTF = transform;
 		labServerName = thisTF.FindChild ("ButtonServer/Label").GetComponent<UILabel> ();
+		labName = thisTF.FindChild ("ButtonName/Label").GetComponent<UILabel> ();
+		UIEventListener.Get (thisTF.Find ("ButtonName").gameObject).onClick = OnNameClick;
+		Refubish ();
 		UIEventListener.Get (thisTF.Find ("ButtonServer").gameObject).onClick = OnServerClick;
 
         // Tapping the background starts quick login.
@@ -52,8 +55,8 @@ public class LoginPanel : UnityEngine.MonoBehaviour
         if (www.error == null) {
 			Debug.Log("Conect Success "+www.text);
 			LoginData.serverJsonData = JsonMapper.ToObject (www.text);
-			// Every successful fetch resets the chosen server to the first one.
-			LocalDataer.lastLoginServerIndex = 0;
+			if (LocalDataer.lastLoginServerIndex >= LoginData.serverJsonData.Count)
+				LocalDataer.lastLoginServerIndex = 0;
 			labServerName.text = (string)LoginData.serverJsonData [LocalDataer.lastLoginServerIndex] ["ServerName"];
 		}else{
 			Debug.Log("Conect Error "+www.error);
@@ -63,9 +66,6 @@ public class LoginPanel : UnityEngine.MonoBehaviour
 		}
 	}
 	
-	/// <summary>
-	/// Not wired to any button in Awake.
-	/// </summary>
 	void OnNameClick (GameObject go)
 	{
 		Debug.Log("OnNameClick()");
