@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Game Center: signs the local user in once the player is in the game, on builds that use it.
+/// Game Center, on builds that use it (Global.isGameCenter): the local user is the player's
+/// Game Center account, whose id names a guest (CreationRole, LoginCtrl).
 /// </summary>
 public static class GameCenterManager
 {
@@ -9,8 +10,6 @@ public static class GameCenterManager
 	{
 		if (!Global.isGameCenter)
 			return;
-		Social.localUser.Authenticate(delegate(bool success) {
-			Debug.Log("GameCenterManager::Init() " + success + " id=" + Social.localUser.id);
-		});
+		Debug.Log("GameCenterManager::Init() id=" + Social.localUser.id + " authenticated=" + Social.localUser.authenticated);
 	}
 }
