@@ -42,14 +42,14 @@ public class LoginTests
 		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();
 		List<NetPackage> got = new List<NetPackage>();
+		pb.Error error = new pb.Error();
+		error.content = new string('x', 300);
 		TcpHandle handle = new TcpHandle();
 		handle.SetProcessFunc((id, data) => got.Add(new NetPackage { packetID = id, dataBuffer = data }));
 		handle.Init("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
 		using (TcpClient peer = listener.AcceptTcpClient())
 		{
 			NetworkStream s = peer.GetStream();
-			pb.Error error = new pb.Error();
-			error.content = new string('x', 300);
 			byte[] one = Frame(PacketID.PACKET_SERVER_ERROR, error);
 			// one byte of the length, then the rest of the header, then the body in two parts
 			foreach (int[] part in new[] { new[] { 0, 1 }, new[] { 1, 4 }, new[] { 5, 100 }, new[] { 105, one.Length - 105 } })

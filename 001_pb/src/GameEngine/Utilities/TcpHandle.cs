@@ -146,14 +146,14 @@ namespace GameEngine.Utilities
 			}
 		}
 
-		public void SendPacket(EConnectionType type, PacketID packetID, object obj)
+		public void SendPacket(pb.EConnectionType type, PacketID packetID, object obj)
 		{
 			pb.Header header = new pb.Header();
 			header.packetID = (int)packetID;
 			SendPacket(type, header, obj);
 		}
 
-		public void SendPacket(EConnectionType type, pb.Header header, object obj)
+		public void SendPacket(pb.EConnectionType type, pb.Header header, object obj)
 		{
 			MemoryStream body = new MemoryStream();
 			serializer.Serialize(body, obj);
