@@ -12,8 +12,8 @@ namespace GameEngine.Utilities
 	/// <summary>
 	/// The game server connection. A packet is the varint length of the header, the pb.Header
 	/// {packetID, packetSize} and packetSize bytes of body, all encoded with ProtoModelSerializer.
-	/// A background thread connects, then reads the socket into the NetConnection buffer and cuts
-	/// whole packets out of it; Update hands them to the process function on the main thread.
+	/// Init connects; a background thread then reads the socket into the NetConnection buffer and
+	/// cuts whole packets out of it; Update hands them to the process function on the main thread.
 	/// The connection's state arrives the same way: PACKET_CONNECT_SUCCEED once connected,
 	/// PACKET_CONNECT_CLOSE when connecting fails or the server closes the connection.
 	/// </summary>
@@ -37,6 +37,18 @@ namespace GameEngine.Utilities
 			connection.ip = ip;
 			connection.port = port;
 			connection.client = new TcpClient();
+			try
+			{
+				connection.client.Connect(ip, port);
+				stream = connection.client.GetStream();
+			}
+			catch (SocketException e)
+			{
+				Debug.Log("TcpHandle::Init() connect failed " + e.Message);
+				Receive(PacketID.PACKET_CONNECT_CLOSE, new byte[0]);
+				return;
+			}
+			Receive(PacketID.PACKET_CONNECT_SUCCEED, new byte[0]);
 			Thread thread = new Thread(Run);
 			thread.IsBackground = true;
 			thread.Start();
@@ -44,19 +56,6 @@ namespace GameEngine.Utilities
 
 		void Run()
 		{
-			try
-			{
-				connection.client.Connect(connection.ip, connection.port);
-				stream = connection.client.GetStream();
-			}
-			catch (Exception e)
-			{
-				Debug.Log("TcpHandle::Connect() failed " + e.Message);
-				Receive(PacketID.PACKET_CONNECT_CLOSE, new byte[0]);
-				return;
-			}
-			Receive(PacketID.PACKET_CONNECT_SUCCEED, new byte[0]);
-
 			try
 			{
 				int read;
