@@ -30,12 +30,14 @@ public class CreationRole : MonoBehaviour
 
 		UIEventListener.Get (spMan.gameObject).onClick = OnRoleManClick;
 		UIEventListener.Get (spWoman.gameObject).onClick = OnRoleClick;
+		UIEventListener.Get (thisTF.Find ("ButtonRand").gameObject).onClick = OnRandName;
 		// isMan starts false, so the female portrait starts selected.
 		refurbishMan ();
 	}
 
 	void Start ()
 	{
+		InitRandName ();
 	}
 
 	void InitRandName ()
