@@ -165,8 +165,10 @@ public class UIInput : MonoBehaviour
 
 public class UIButton : MonoBehaviour
 {
-	/// The project's own addition to NGUI.
+	/// The project's own addition to NGUI: the button touched last.
 	public static UIButton currentUIButtion;
+
+	void OnPress(bool isPressed) { if (isPressed) currentUIButtion = this; }
 }
 
 public class UIGrid : MonoBehaviour

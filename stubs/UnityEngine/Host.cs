@@ -500,6 +500,9 @@ namespace UnityEngine
 					g = Resolve(arg);
 					if (g == null) return "no object: " + arg;
 					if (!g.activeInHierarchy) return "inactive: " + PathOf(g);
+					// NGUI sends touches only to objects whose collider is on.
+					Collider col = g.Own<Collider>();
+					if (col != null && !col.enabled) return "disabled: " + PathOf(g);
 					Click(g);
 					Frame();
 					return "";

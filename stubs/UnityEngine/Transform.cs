@@ -75,7 +75,7 @@ namespace UnityEngine
 		public Transform Find(string name)
 		{
 			if (name.StartsWith("/")) return Host.FindRootPath(name.Substring(1), true);
-			return FindPath(name, gameObject.placeholder);
+			return FindPath(name, true);
 		}
 		public Transform FindChild(string name) { return Find(name); }
 
