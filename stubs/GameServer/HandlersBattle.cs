@@ -1,0 +1,84 @@
+// The game server stand-in (stubs/GameServer): answers to the formation and the campaign battle.
+// The battle is no battle: a few rounds in which the sent formation shoots the stage's ships
+// (FightLevel table MON1..6/Num1..6, or a copy of the formation when the table is absent) away.
+using System.Collections.Generic;
+using pb;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		/// <summary>Rounds in a battle report.</summary>
+		public int BattleRounds = 3;
+
+		void AddBattleHandlers()
+		{
+			On<BattleCardReq>(PacketID.PACKET_SET_FORMATION_REQ, (s, r) =>
+			{
+				s.Info.formationInfo.Clear();
+				s.Info.formationInfo.AddRange(r.formationInfos);
+				Send(s, PacketID.PACKET_SET_FORMATION_REP, Ok());
+			});
+			On<BattleCardReq>(PacketID.PACKET_BATTLE_CARD_REQ, (s, r) =>
+			{
+				BattleCardRep rep = new BattleCardRep { isSucceed = true, ID = r.ID, battleContent = Battle(s, r),
+					battleReward = new BattleReward { starLevel = 3, energy = new Energy(), time = UnixTime() } };
+				Card card = s.Info.cards.Find(c => c.ID == r.ID);
+				if (card == null) s.Info.cards.Add(card = new Card { ID = r.ID });
+				card.Score = 3;
+				Send(s, PacketID.PACKET_BATTLE_CARD_REP, rep);
+				Sync(s, "cards");
+			});
+		}
+
+		BattleContent Battle(Session s, BattleCardReq r)
+		{
+			BattleContent battle = new BattleContent();
+			battle.teams.Add(new BattleContentTeam { ID = 1, playerType = BattleContentPlayerType.Player, playerID = s.Info.PlayerID,
+				name = s.Info.RoleName, isWin = true, isMale = s.Info.isMale });
+			battle.teams.Add(new BattleContentTeam { ID = 2, playerType = BattleContentPlayerType.Monster, name = "Stage " + r.ID });
+			List<BattleContentActor> ours = new List<BattleContentActor>(), theirs = new List<BattleContentActor>();
+			foreach (FormationInfo f in r.formationInfos)
+				ours.Add(Actor(battle, 1, f.loc, f.shipID, f.shipCount));
+			Dictionary<string, string> stage = ConfigRows("FightLevel").Find(row => row.ContainsKey("ID") && row["ID"] == r.ID.ToString());
+			for (int i = 1; i <= 6; i++)
+			{
+				int ship, count;
+				if (stage != null && stage.ContainsKey("MON" + i) && int.TryParse(stage["MON" + i], out ship) && ship > 0
+					&& stage.ContainsKey("Num" + i) && int.TryParse(stage["Num" + i], out count))
+					theirs.Add(Actor(battle, 2, i, ship, count));
+			}
+			if (stage == null)
+				foreach (FormationInfo f in r.formationInfos)
+					if (f.loc <= 6) theirs.Add(Actor(battle, 2, f.loc, f.shipID, f.shipCount));
+
+			Dictionary<int, int> left = new Dictionary<int, int>();
+			foreach (BattleContentActor a in theirs) left[a.ID] = a.shipCount;
+			for (int round = 1; round <= BattleRounds; round++)
+			{
+				battle.actions.Add(new BattleContentAction { index = battle.actions.Count, type = BattleContentActionType.Round, value = round });
+				for (int i = 0; i < ours.Count && theirs.Count > 0; i++)
+				{
+					BattleContentActor target = theirs[i % theirs.Count];
+					int lost = round == BattleRounds ? left[target.ID] : target.shipCount / BattleRounds;
+					left[target.ID] -= lost;
+					BattleContentAction shot = new BattleContentAction { index = battle.actions.Count, type = BattleContentActionType.Attack,
+						actorID = ours[i].ID, skillSid = 0 };
+					shot.targetIDs.Add(target.ID);
+					shot.hits.Add(new BattleContentHit { type = BattleContentHitType.Hit, targetID = target.ID, hurt = 100 * lost, shipCount = left[target.ID] });
+					battle.actions.Add(shot);
+				}
+			}
+			return battle;
+		}
+
+		static BattleContentActor Actor(BattleContent battle, int team, int loc, int ship, int count)
+		{
+			BattleContentActor a = new BattleContentActor { ID = battle.actors.Count + 1, teamID = team, LocationIndex = loc, shipCount = count };
+			if (loc == 7) a.motherShipSid = ship;
+			else a.shipSid = ship;
+			battle.actors.Add(a);
+			return a;
+		}
+	}
+}

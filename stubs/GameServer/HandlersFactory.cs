@@ -1,0 +1,203 @@
+// The game server stand-in (stubs/GameServer): answers to the factories: warship building and
+// upgrading, research, item production and motherships. A job goes into the record's queue with its
+// end time; finishing or speeding up moves it into what the player has; cancelling drops it. No costs.
+using System.Collections.Generic;
+using pb;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		void AddFactoryHandlers()
+		{
+			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_BUILD_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_WARSHIP_BUILD_REP, Queue(Line(s, r.buildID), r.ID, r.count)));
+			// Upgrade: ID is the ship after the upgrade, uID the ship before it (as the client sends them).
+			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_UPDATE_REQ, (s, r) =>
+			{
+				Ships(s.Info.warShipsIsHave, (int)r.uID, -r.count);
+				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, r.ID, r.count));
+			});
+			// The reply id follows the yard: 4 and the rest FINISH_REP, 11 TWO_BUILD_FINISH_REP, 5 UPDATE_BUILD_FINISH_REP.
+			On<WarShipBuildFinishReq>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REQ, (s, r) =>
+			{
+				InProdutionWarship line = Line(s, r.buildID);
+				WarShipInfo w = Take(line, r.uID);
+				Ships(s.Info.warShipsIsHave, w.ID, w.count);
+				PacketID reply = r.buildID == 11 ? PacketID.PACKET_WARSHIP_TWO_BUILD_FINISH_REP
+					: r.buildID == 5 ? PacketID.PACKET_WARSHIP_UPDATE_BUILD_FINISH_REP : PacketID.PACKET_WARSHIP_BUILD_FINISH_REP;
+				Send(s, reply, new WarShipBuildFinishRep { isSuccess = true, ID = w.ID, uID = w.uID, producID = Active(line) });
+			});
+			On<WarShipBuildSpeedUpReq>(PacketID.PACKET_WARSHIP_BUILD_SPEED_UP_REQ, (s, r) =>
+			{
+				InProdutionWarship line = Line(s, r.buildID);
+				WarShipInfo w = Take(line, r.uID);
+				Ships(s.Info.warShipsIsHave, w.ID, w.count);
+				Send(s, PacketID.PACKET_WARSHIP_BUILD_SPEED_UP_REP, new WarShipBuildSpeedUpRep { isSuccess = true, uID = w.uID, producID = Active(line) });
+			});
+			On<WarShipBuildCancelReq>(PacketID.PACKET_WARSHIP_BUILD_CANCEL_REQ, (s, r) =>
+			{
+				InProdutionWarship line = Line(s, r.buildID);
+				WarShipInfo w = Take(line, r.uID);
+				Send(s, PacketID.PACKET_WARSHIP_BUILD_CANCEL_REP, new WarShipBuildCancelRep { isSuccess = true, uID = w.uID, producID = Active(line) });
+			});
+			// Upgrade cancel: the ships go back under the ID before the upgrade (the request's ID).
+			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_UPDATE_CANCEL_REQ, (s, r) =>
+			{
+				WarShipInfo w = Take(s.Info.warshipInUpdate, r.uID);
+				Ships(s.Info.warShipsIsHave, r.ID, w.count);
+				Send(s, PacketID.PACKET_WARSHIP_UPDATE_CANCEL_REP, new WarShipBuildRep { isSuccess = true, ID = r.ID, uID = w.uID,
+					count = w.count, producID = Active(s.Info.warshipInUpdate) });
+			});
+
+			// Research: producID names the tech (by ID) that is running.
+			On<BuildOperateReq>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_REQ, (s, r) =>
+			{
+				BuildInfo b = Begin(Find(s.Info.techInProduc.technologyInfos, r.uID, r.ID));
+				Send(s, PacketID.PACKET_TECHNOLOGY_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = b, producID = Research(s) });
+			});
+			On<BuildOperateReq>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_FINISH_REQ, (s, r) =>
+			{
+				BuildInfo b = Finish(Find(s.Info.techInProduc.technologyInfos, r.uID, r.ID));
+				Send(s, PacketID.PACKET_TECHNOLOGY_BUILD_OP_FINISH_REP, new BuildOperateCompleteRep { isSuccess = true, buildInfo = b, producID = Research(s) });
+			});
+			On<BuildSpeedUpReq>(PacketID.PACKET_TECHNOLOGY_BUILD_SPEED_UP_REQ, (s, r) =>
+			{
+				BuildInfo b = Finish(Find(s.Info.techInProduc.technologyInfos, r.uID, 0));
+				Send(s, PacketID.PACKET_TECHNOLOGY_BUILD_SPEED_UP_REP, new BuildSpeedUpRep { isSuccess = true, buildInfo = b, producID = Research(s) });
+			});
+			On<BuildCancelReq>(PacketID.PACKET_TECHNOLOGY_BUILD_CANCEL_REQ, (s, r) =>
+			{
+				BuildInfo b = Idle(Find(s.Info.techInProduc.technologyInfos, r.uID, 0));
+				Send(s, PacketID.PACKET_TECHNOLOGY_BUILD_CANCEL_REP, new BuildCancelRep { isSuccess = true, buildInfo = b, producID = Research(s) });
+			});
+
+			On<ItemBuildReq>(PacketID.PACKET_ITEM_BUILD_REQ, (s, r) =>
+			{
+				ItemInfo item = new ItemInfo { ID = r.ID, uID = NewUid(), count = r.count, isOperate = true, leftTime = WorkSeconds,
+					totalTime = WorkSeconds, startUpgradeTimestamp = Now(), endUpgradeTimestamp = Now() + WorkSeconds, energy = new Energy() };
+				s.Info.itemInProduc.itemsInProduction.Add(item);
+				Send(s, PacketID.PACKET_ITEM_BUILD_REP, new ItemBuildRep { isSuccess = true, itemInfo = item, producID = ItemActive(s) });
+			});
+			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_FINISH_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_ITEM_BUILD_FINISH_REP, ItemDone(s, r.uID, true)));
+			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_SPEED_UP_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_ITEM_BUILD_SPEED_UP_REP, ItemDone(s, r.uID, true)));
+			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_CANCEL_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_ITEM_BUILD_CANCEL_REP, ItemDone(s, r.uID, false)));
+
+			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_REQ, (s, r) =>
+			{
+				MotherShipInfo m = s.Info.motherShipInfos.Find(x => x.ID == r.ID && x.status == MotherShipStatus.All);
+				if (m == null) s.Info.motherShipInfos.Add(m = new MotherShipInfo { ID = r.ID, uID = NewUid(), energy = new Energy() });
+				m.status = MotherShipStatus.Prodution;
+				m.leftTime = m.totalTime = WorkSeconds;
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_REP, new MotherShipRep { isSuccess = true, motherShipInfo = m });
+			});
+			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REP, MotherShip(s, r, MotherShipStatus.Have)));
+			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REP, MotherShip(s, r, MotherShipStatus.Have)));
+			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_CANCEL_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_CANCEL_REP, MotherShip(s, r, MotherShipStatus.All)));
+			On<MotherShipEquipSkillReq>(PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REP, Equip(s, r, +1)));
+			On<MotherShipEquipSkillReq>(PacketID.PACKET_MOTHERSHIP_EQUIP_RESET_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_MOTHERSHIP_EQUIP_RESET_REP, Equip(s, r, 0)));
+			On<MotherShipEquipSkillReq>(PacketID.PACKET_MOTHERSHIP_SKILL_UPDATE_REQ, (s, r) =>
+			{
+				MotherShipInfo m = Mother(s, r.motherShipuID);
+				MotherShipSkillInfo skill = m.skill.Find(x => x.ID == r.ID);
+				if (skill == null) m.skill.Add(skill = new MotherShipSkillInfo { ID = r.ID });
+				skill.isUnlocked = true;
+				Send(s, PacketID.PACKET_MOTHERSHIP_SKILL_UPDATE_REP, new MotherShipEquipSkillRep { isSuccess = true, motherShipSkillInfo = skill });
+			});
+		}
+
+		/// <summary>The warship queue of a yard: 11 the second factory, 5 the upgrade factory, else the first.</summary>
+		static InProdutionWarship Line(Session s, int buildID)
+		{
+			return buildID == 11 ? s.Info.warshipInProduc2 : buildID == 5 ? s.Info.warshipInUpdate : s.Info.warshipInProduc;
+		}
+
+		WarShipBuildRep Queue(InProdutionWarship line, int id, int count)
+		{
+			WarShipInfo w = new WarShipInfo { ID = id, uID = NewUid(), count = count, leftTime = WorkSeconds, totalTime = WorkSeconds,
+				startUpgradeTimestamp = Now(), endUpgradeTimestamp = Now() + WorkSeconds, energy = new Energy() };
+			line.warShipsInProduction.Add(w);
+			return new WarShipBuildRep { isSuccess = true, ID = w.ID, uID = w.uID, count = w.count, leftTime = w.leftTime,
+				totalTime = w.totalTime, producID = Active(line) };
+		}
+
+		static WarShipInfo Take(InProdutionWarship line, long uID)
+		{
+			WarShipInfo w = line.warShipsInProduction.Find(x => x.uID == uID);
+			if (w == null) throw new KeyNotFoundException("no warship job " + uID);
+			line.warShipsInProduction.Remove(w);
+			return w;
+		}
+
+		/// <summary>The job at the head of the queue is the one running; its uID is the queue's producID.</summary>
+		static long Active(InProdutionWarship line)
+		{
+			return line.producID = line.warShipsInProduction.Count > 0 ? line.warShipsInProduction[0].uID : 0;
+		}
+
+		/// <summary>Adds count ships of that ID to a list (negative: takes them away).</summary>
+		void Ships(List<WarShipInfo> list, int id, int count)
+		{
+			WarShipInfo have = list.Find(x => x.ID == id);
+			if (have == null) list.Add(have = new WarShipInfo { ID = id, uID = NewUid(), energy = new Energy() });
+			have.count = System.Math.Max(0, have.count + count);
+		}
+
+		static long Research(Session s)
+		{
+			BuildInfo running = s.Info.techInProduc.technologyInfos.Find(x => x.isOperate);
+			return s.Info.techInProduc.producID = running != null ? running.ID : 0;
+		}
+
+		static long ItemActive(Session s)
+		{
+			List<ItemInfo> jobs = s.Info.itemInProduc.itemsInProduction;
+			return s.Info.itemInProduc.producID = jobs.Count > 0 ? jobs[0].uID : 0;
+		}
+
+		/// <summary>Ends an item job; done: its items go into the backpack.</summary>
+		ItemBuildFinishRep ItemDone(Session s, long uID, bool done)
+		{
+			ItemInfo item = s.Info.itemInProduc.itemsInProduction.Find(x => x.uID == uID);
+			if (item == null) throw new KeyNotFoundException("no item job " + uID);
+			s.Info.itemInProduc.itemsInProduction.Remove(item);
+			item.isOperate = false;
+			item.leftTime = 0;
+			if (done) Items(s, item.ID, item.count);
+			return new ItemBuildFinishRep { isSuccess = true, itemInfo = item, producID = ItemActive(s) };
+		}
+
+		MotherShipInfo Mother(Session s, long uID)
+		{
+			MotherShipInfo m = s.Info.motherShipInfos.Find(x => x.uID == uID);
+			if (m == null) throw new KeyNotFoundException("no mothership " + uID);
+			return m;
+		}
+
+		MotherShipRep MotherShip(Session s, MotherShipReq r, MotherShipStatus status)
+		{
+			MotherShipInfo m = r.uID != 0 ? Mother(s, r.uID) : s.Info.motherShipInfos.Find(x => x.ID == r.ID && x.status == MotherShipStatus.Prodution);
+			if (m == null) throw new KeyNotFoundException("no mothership job " + r.ID);
+			m.status = status;
+			m.leftTime = 0;
+			return new MotherShipRep { isSuccess = true, motherShipInfo = m };
+		}
+
+		/// <summary>Equipment one level up (+1) or back to level 0 (0).</summary>
+		MotherShipEquipSkillRep Equip(Session s, MotherShipEquipSkillReq r, int step)
+		{
+			MotherShipEquipInfo e = Mother(s, r.motherShipuID).equip.Find(x => x.uID == r.uID);
+			if (e == null) throw new KeyNotFoundException("no equipment " + r.uID);
+			e.level = step == 0 ? 0 : e.level + step;
+			return new MotherShipEquipSkillRep { isSuccess = true, motherShipEquipInfo = e };
+		}
+	}
+}

@@ -1,0 +1,139 @@
+// The game server stand-in (stubs/GameServer): answers to the resource-area buildings and the world
+// map (places, spying, fleets out, repairs, bookmarks). Fleets march, are recalled or arrive only
+// when the client asks; nothing is fought here.
+using System.Collections.Generic;
+using pb;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		void AddWorldMapHandlers()
+		{
+			// uID 0: a new resource building of that ID on parcel locIndex, built from level 0.
+			On<BuildOperateReq>(PacketID.PACKET_RESOURCE_BUILD_OP_REQ, (s, r) =>
+			{
+				BuildInfo b = r.uID != 0 ? Find(s.Info.resourceInfos, r.uID, 0) : null;
+				if (b == null)
+					s.Info.resourceInfos.Add(b = new BuildInfo { ID = r.ID, uID = NewUid(), LocIndex = r.locIndex, level = 0,
+						limitLevel = 30, isUnlock = true, energy = new Energy() });
+				Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = Begin(b) });
+			});
+			On<BuildOperateReq>(PacketID.PACKET_RESOURCE_BUILD_OP_FINISH_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_FINISH_REP, new BuildOperateCompleteRep { isSuccess = true,
+					buildInfo = Finish(Find(s.Info.resourceInfos, r.uID, r.ID)) }));
+			On<BuildSpeedUpReq>(PacketID.PACKET_RESOURCE_BUILD_SPEED_UP_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_RESOURCE_BUILD_SPEED_UP_REP, new BuildSpeedUpRep { isSuccess = true,
+					buildInfo = Finish(Find(s.Info.resourceInfos, r.uID, 0)) }));
+			On<BuildCancelReq>(PacketID.PACKET_RESOURCE_BUILD_CANCEL_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_RESOURCE_BUILD_CANCEL_REP, new BuildCancelRep { isSuccess = true,
+					buildInfo = Idle(Find(s.Info.resourceInfos, r.uID, 0)) }));
+			On<BuildCancelReq>(PacketID.PACKET_RESOURCE_BUILD_ROMOVE_REQ, (s, r) =>
+			{
+				BuildInfo b = Find(s.Info.resourceInfos, r.uID, 0);
+				s.Info.resourceInfos.Remove(b);
+				Send(s, PacketID.PACKET_RESOURCE_BUILD_ROMOVE_REP, new BuildCancelRep { isSuccess = true, buildInfo = b });
+			});
+
+			// The places are the players' bases.
+			On<PlaceRefreshReq>(PacketID.PACKET_WORLDMAP_REFRESH_REQ, (s, r) =>
+			{
+				PlaceRefreshRep rep = new PlaceRefreshRep { isSuccess = true };
+				foreach (Account a in accounts.Values)
+					if (a.info != null) rep.placeInfo.Add(Place(a));
+				Send(s, PacketID.PACKET_WORLDMAP_REFRESH_REP, rep);
+			});
+			On<PlaceRefreshReq>(PacketID.PACKET_WORLDMAP_DETECT_REQ, (s, r) =>
+			{
+				Account target = AtPoint(r.point);
+				DetectInfo info = new DetectInfo { guardTeam = target != null ? target.info.RoleName : "", energy = target != null ? target.info.energy : new Energy(),
+					detectTime = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm"), time = UnixTime() };
+				if (target != null) info.formationInfos.AddRange(target.info.formationInfo);
+				Send(s, PacketID.PACKET_WORLDMAP_DETECT_REP, new DetectRep { isSuccess = true, detectInfo = info });
+			});
+			On<PlaceAttackReq>(PacketID.PACKET_WORLDMAP_ATTACK_REQ, (s, r) =>
+			{
+				WarshipTeamInfo team = new WarshipTeamInfo { uID = NewUid(), name = s.Info.RoleName, level = s.Info.level, point = r.point,
+					leftTime = WorkSeconds, totalTime = WorkSeconds, status = WarshipTeamStatus.MARCH };
+				team.formationInfos.AddRange(r.formationInfos);
+				s.Info.warshipTeamInfos.Add(team);
+				WTSpeedUpOrInwardRep rep = new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team };
+				rep.formationInfos.AddRange(r.formationInfos);
+				Send(s, PacketID.PACKET_WORLDMAP_ATTACK_REP, rep);
+			});
+			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_INWARD_REQ, (s, r) =>
+			{
+				WarshipTeamInfo team = Team(s, r.uID);
+				team.status = WarshipTeamStatus.INWARD;
+				team.leftTime = team.totalTime = WorkSeconds;
+				Send(s, PacketID.PACKET_WT_INWARD_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
+			});
+			// Arrival: a fleet coming home ends; one out marching starts gathering.
+			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_FINISH_REQ, (s, r) =>
+			{
+				WarshipTeamInfo team = Team(s, r.uID);
+				team.leftTime = 0;
+				team.status = team.status == WarshipTeamStatus.MARCH ? WarshipTeamStatus.GATHER : WarshipTeamStatus.END;
+				if (team.status == WarshipTeamStatus.END) s.Info.warshipTeamInfos.Remove(team);
+				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
+			});
+			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_SPEED_UP_REQ, (s, r) =>
+			{
+				WarshipTeamInfo team = Team(s, r.uID);
+				team.leftTime = 0;
+				Send(s, PacketID.PACKET_WT_SPEED_UP_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
+			});
+			On<WTRepairReq>(PacketID.PACKET_WT_REPAIR_REQ, (s, r) =>
+			{
+				s.Info.warshipRepairInfo.RemoveAll(x => r.isAll || x.uID == r.uID);
+				Send(s, PacketID.PACKET_WT_REPAIR_REP, Ok());
+			});
+			On<CollectInfo>(PacketID.PACKET_WORLDMAP_COLLECT_REQ, (s, r) =>
+			{
+				r.uID = NewUid();
+				s.Info.collectInfos.Add(r);
+				Send(s, PacketID.PACKET_WORLDMAP_COLLECT_REP, new CollectUpdateRep { isSuccess = true, collectInfo = r });
+			});
+			On<CollectInfo>(PacketID.PACKET_COLLECT_UPDATE_REQ, (s, r) =>
+			{
+				int at = s.Info.collectInfos.FindIndex(x => x.uID == r.uID);
+				if (at < 0) throw new KeyNotFoundException("no bookmark " + r.uID);
+				s.Info.collectInfos[at] = r;
+				Send(s, PacketID.PACKET_COLLECT_UPDATE_REP, new CollectUpdateRep { isSuccess = true, collectInfo = r });
+			});
+			On<CollectInfo>(PacketID.PACKET_COLLECT_DELETE_REQ, (s, r) =>
+			{
+				s.Info.collectInfos.RemoveAll(x => x.uID == r.uID);
+				Send(s, PacketID.PACKET_COLLECT_DELETE_REP, new CollectUpdateRep { isSuccess = true, collectInfo = r });
+			});
+			On<PlaceRefreshReq>(PacketID.PACKET_WORLD_MAP_CHANGE_HOME_REQ, (s, r) =>
+			{
+				if (r.point != null && AtPoint(r.point) == null) s.Info.currentPoint = r.point;
+				PlaceRefreshRep rep = new PlaceRefreshRep { isSuccess = true };
+				rep.placeInfo.Add(Place(s.account));
+				Send(s, PacketID.PACKET_WORLD_MAP_CHANGE_HOME_REP, rep);
+			});
+		}
+
+		PlaceInfo Place(Account a)
+		{
+			return new PlaceInfo { name = a.info.RoleName, level = a.info.level, rankLevel = a.info.reputationLevel, point = a.info.currentPoint,
+				combatPower = a.info.combatPower, league = a.guild != null ? a.guild.info.name : "", type = PlaceType.BASE_TYPE,
+				isProtected = a.info.isProtected, headIndex = a.info.isMale ? 1 : 0 };
+		}
+
+		Account AtPoint(Point point)
+		{
+			foreach (Account a in accounts.Values)
+				if (a.info != null && point != null && a.info.currentPoint.x == point.x && a.info.currentPoint.y == point.y) return a;
+			return null;
+		}
+
+		WarshipTeamInfo Team(Session s, long uID)
+		{
+			WarshipTeamInfo team = s.Info.warshipTeamInfos.Find(x => x.uID == uID);
+			if (team == null) throw new KeyNotFoundException("no fleet " + uID);
+			return team;
+		}
+	}
+}
