@@ -14,17 +14,18 @@ namespace GameServer
 				list.servers.Add(new pb.Server { ID = 1, status = ServerStatus.Open, name = ServerName });
 				Send(s, PacketID.PACKET_SERVERS_INFO_REP, list);
 			});
-			// An unknown account is opened with the password given; a known one must give it again
-			// (a guest is known by its device).
+			// An unknown account is opened with the password given; a known one must give it again.
+			// Guests (by account, else device) are kept apart from password accounts and need none.
 			On<LoginReq>(PacketID.PACKET_LOGIN_REQ, (s, r) =>
 			{
-				string name = r.isGuest || string.IsNullOrEmpty(r.account) ? "guest:" + r.deviceID : r.account;
+				string name = r.isGuest ? "guest:" + (string.IsNullOrEmpty(r.account) ? r.deviceID : r.account) : r.account ?? "";
 				Account a;
 				if (!accounts.TryGetValue(name, out a))
 					accounts[name] = a = new Account { name = name, password = r.password };
 				else if (!r.isGuest && a.password != r.password)
 				{
 					Send(s, PacketID.PACKET_LOGIN_REP, new LoginRep { isSucceed = false, loginReq = r });
+					Fail(s, PacketID.PACKET_LOGIN_REQ, "wrong password");
 					return;
 				}
 				s.account = a;
@@ -41,6 +42,7 @@ namespace GameServer
 				if (a.info != null || string.IsNullOrEmpty(r.RoleName) || FindRole(r.RoleName) != null)
 				{
 					Send(s, PacketID.PACKET_CREATE_ROLE_REP, new CreateRoleRep { isSucceed = false });
+					Fail(s, PacketID.PACKET_CREATE_ROLE_REQ, a.info != null ? "the account has a role" : "the name is taken or empty");
 					return;
 				}
 				s.account = a;

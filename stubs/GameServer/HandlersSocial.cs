@@ -18,6 +18,7 @@ namespace GameServer
 				Account target = FindRole(r.recipient);
 				if (target != null) Deliver(s, target, r);
 				Send(s, PacketID.PACKET_SEND_MAIL_REP, new CommonRep { isSuccess = target != null });
+				if (target == null) Fail(s, PacketID.PACKET_SEND_MAIL_REQ, "no role named " + r.recipient);
 			});
 			On<MailInfo>(PacketID.PACKET_GUILD_MAIL_REQ, (s, r) =>
 			{
@@ -58,6 +59,7 @@ namespace GameServer
 				FriendInfo friend = target != null && target != s.account ? Friend(s, target) : null;
 				if (friend != null) friend.isBlack = r.isBlack;
 				Send(s, PacketID.PACKET_FRIEND_ADD_REP, new FriendAddRep { isSucceed = friend != null, friendInfo = friend });
+				if (friend == null) Fail(s, PacketID.PACKET_FRIEND_ADD_REQ, "no other role named " + r.name);
 			});
 			On<DeleteReq>(PacketID.PACKET_FRIEND_DELETE_REQ, (s, r) =>
 			{
