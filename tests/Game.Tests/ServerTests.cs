@@ -110,6 +110,8 @@ public class ServerTests : IDisposable
 		Assert.Equal(17, created.buildInfos.Count);
 		Send(PacketID.PACKET_LOGIN_REQ, new pb.LoginReq { account = "acc", password = "wrong" });
 		Assert.False(Receive<pb.LoginRep>(PacketID.PACKET_LOGIN_REP).isSucceed);
+		// the client tells the player why from the error that follows
+		Assert.Equal("wrong password", Receive<pb.Error>(PacketID.PACKET_SERVER_ERROR).content);
 		Send(PacketID.PACKET_LOGIN_REQ, new pb.LoginReq { account = "acc", password = "pw" });
 		pb.LoginRep rep = Receive<pb.LoginRep>(PacketID.PACKET_LOGIN_REP);
 		Assert.True(rep.isHaveRole);
