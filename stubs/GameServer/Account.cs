@@ -104,12 +104,13 @@ namespace GameServer
 			for (int id = 1; id <= 17; id++)
 				p.buildInfos.Add(new BuildInfo { ID = id, uID = id, level = 1, limitLevel = 30, isUnlock = true,
 					totalUpgradeTime = WorkSeconds, energy = new Energy() });
+			// warShipsAll and itemsAll are the catalogues of what can be made (no costs); the player has a few of each.
+			foreach (int id in ConfigIds("OwnShip"))
+				p.warShipsAll.Add(new WarShipInfo { ID = id, uID = NewUid(), leftTime = WorkSeconds, totalTime = WorkSeconds, energy = new Energy() });
 			foreach (int id in First(ConfigIds("OwnShip"), 3))
-			{
-				WarShipInfo ship = new WarShipInfo { ID = id, uID = NewUid(), count = 10, energy = new Energy() };
-				p.warShipsIsHave.Add(ship);
-				p.warShipsAll.Add(new WarShipInfo { ID = id, uID = ship.uID, count = 10, energy = new Energy() });
-			}
+				p.warShipsIsHave.Add(new WarShipInfo { ID = id, uID = NewUid(), count = 10, energy = new Energy() });
+			foreach (int id in ConfigIds("Item"))
+				p.itemsAll.Add(new ItemInfo { ID = id, uID = NewUid(), totalTime = WorkSeconds, leftTime = WorkSeconds, energy = new Energy() });
 			foreach (ResourceType type in new[] { ResourceType.GOLD, ResourceType.SILICATE, ResourceType.CRYSTAL, ResourceType.URANIUM })
 				p.productions.Add(new Production { type = type, producHour = 1000, capacityLimit = 100000 });
 			foreach (int id in ConfigIds("PlayerSkill"))

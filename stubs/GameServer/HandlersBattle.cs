@@ -1,6 +1,6 @@
 // The game server stand-in (stubs/GameServer): answers to the formation and the campaign battle.
 // The battle is no battle: a few rounds in which the sent formation shoots the stage's ships
-// (FightLevel table MON1..6/Num1..6, or a copy of the formation when the table is absent) away.
+// (FightLevel table MON1..7/Num1..7, or a copy of the formation when the table is absent) away.
 using System.Collections.Generic;
 using pb;
 
@@ -41,7 +41,7 @@ namespace GameServer
 			foreach (FormationInfo f in r.formationInfos)
 				ours.Add(Actor(battle, 1, f.loc, f.shipID, f.shipCount));
 			Dictionary<string, string> stage = ConfigRows("FightLevel").Find(row => row.ContainsKey("ID") && row["ID"] == r.ID.ToString());
-			for (int i = 1; i <= 6; i++)
+			for (int i = 1; i <= 7; i++)
 			{
 				int ship, count;
 				if (stage != null && stage.ContainsKey("MON" + i) && int.TryParse(stage["MON" + i], out ship) && ship > 0
@@ -50,7 +50,7 @@ namespace GameServer
 			}
 			if (stage == null)
 				foreach (FormationInfo f in r.formationInfos)
-					if (f.loc <= 6) theirs.Add(Actor(battle, 2, f.loc, f.shipID, f.shipCount));
+					theirs.Add(Actor(battle, 2, f.loc, f.shipID, f.shipCount));
 
 			Dictionary<int, int> left = new Dictionary<int, int>();
 			foreach (BattleContentActor a in theirs) left[a.ID] = a.shipCount;
