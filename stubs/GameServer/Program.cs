@@ -12,6 +12,7 @@ namespace GameServer
 			int httpPort = Port(args, 0, "GAMESERVER_HTTP_PORT", 18080);
 			int tcpPort = Port(args, 1, "GAMESERVER_TCP_PORT", 18888);
 			Server server = new Server(httpPort, tcpPort);
+			server.Log = Console.Out;
 			server.Start();
 			Console.WriteLine("GameServer ready: http://127.0.0.1:" + server.HttpPort + "/ tcp 127.0.0.1:" + server.TcpPort);
 			// Blocks until standard input is closed (or the process is killed).

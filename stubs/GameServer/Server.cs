@@ -23,6 +23,8 @@ namespace GameServer
 		public string Version = Environment.GetEnvironmentVariable("GAMESERVER_VERSION") ?? "1.10";
 		/// <summary>Seconds given to every timed job (building, research, production, march).</summary>
 		public int WorkSeconds = 60;
+		/// <summary>Where each request and reply is noted (none when null; the program gives standard output).</summary>
+		public TextWriter Log;
 
 		public int HttpPort { get; private set; }
 		public int TcpPort { get; private set; }
@@ -196,6 +198,7 @@ namespace GameServer
 
 		void Dispatch(Session session, PacketID id, byte[] body)
 		{
+			if (Log != null) Log.WriteLine("<- " + id + (session.account != null ? " (" + session.account.name + ")" : ""));
 			Handler handler;
 			if (!handlers.TryGetValue(id, out handler))
 			{
@@ -224,6 +227,7 @@ namespace GameServer
 		/// <summary>Writes one frame: the header with its varint length, then the body.</summary>
 		public void Send(Session session, PacketID id, object body)
 		{
+			if (Log != null) Log.WriteLine("-> " + id);
 			MemoryStream bodyStream = new MemoryStream();
 			model.Serialize(bodyStream, body ?? new EmptyPacket());
 			MemoryStream frame = new MemoryStream();
