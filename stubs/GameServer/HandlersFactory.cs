@@ -163,16 +163,18 @@ namespace GameServer
 			return s.Info.itemInProduc.producID = jobs.Count > 0 ? jobs[0].uID : 0;
 		}
 
-		/// <summary>Ends an item job; done: its items go into the backpack.</summary>
+		/// <summary>
+		/// Ends an item job; done: its items go into the backpack. The reply names the job (uID) with
+		/// the backpack's count after it, which the client puts in its backpack as it is.
+		/// </summary>
 		ItemBuildFinishRep ItemDone(Session s, long uID, bool done)
 		{
-			ItemInfo item = s.Info.itemInProduc.itemsInProduction.Find(x => x.uID == uID);
-			if (item == null) throw new KeyNotFoundException("no item job " + uID);
-			s.Info.itemInProduc.itemsInProduction.Remove(item);
-			item.isOperate = false;
-			item.leftTime = 0;
-			if (done) Items(s, item.ID, item.count);
-			return new ItemBuildFinishRep { isSuccess = true, itemInfo = item, producID = ItemActive(s) };
+			ItemInfo job = s.Info.itemInProduc.itemsInProduction.Find(x => x.uID == uID);
+			if (job == null) throw new KeyNotFoundException("no item job " + uID);
+			s.Info.itemInProduc.itemsInProduction.Remove(job);
+			ItemInfo have = Items(s, job.ID, done ? job.count : 0);
+			return new ItemBuildFinishRep { isSuccess = true, producID = ItemActive(s),
+				itemInfo = new ItemInfo { ID = job.ID, uID = job.uID, count = have.count, price = have.price, energy = new Energy() } };
 		}
 
 		MotherShipInfo Mother(Session s, long uID)

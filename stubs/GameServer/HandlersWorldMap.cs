@@ -57,6 +57,7 @@ namespace GameServer
 					leftTime = WorkSeconds, totalTime = WorkSeconds, status = WarshipTeamStatus.MARCH };
 				team.formationInfos.AddRange(r.formationInfos);
 				s.Info.warshipTeamInfos.Add(team);
+				foreach (FormationInfo f in r.formationInfos) if (f.loc != 7) Ships(s.Info.warShipsIsHave, f.shipID, -f.shipCount);
 				WTSpeedUpOrInwardRep rep = new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team };
 				rep.formationInfos.AddRange(r.formationInfos);
 				Send(s, PacketID.PACKET_WORLDMAP_ATTACK_REP, rep);
@@ -68,13 +69,20 @@ namespace GameServer
 				team.leftTime = team.totalTime = WorkSeconds;
 				Send(s, PacketID.PACKET_WT_INWARD_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
 			});
-			// Arrival: a fleet coming home ends; one out marching starts gathering.
+			// The end of a leg: at a base the fleet turns home, elsewhere it gathers first; home, it
+			// ends and its ships are back.
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_FINISH_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
-				team.leftTime = 0;
-				team.status = team.status == WarshipTeamStatus.MARCH ? WarshipTeamStatus.GATHER : WarshipTeamStatus.END;
-				if (team.status == WarshipTeamStatus.END) s.Info.warshipTeamInfos.Remove(team);
+				if (team.status == WarshipTeamStatus.MARCH && AtPoint(team.point) == null) team.status = WarshipTeamStatus.GATHER;
+				else if (team.status != WarshipTeamStatus.INWARD) team.status = WarshipTeamStatus.INWARD;
+				else team.status = WarshipTeamStatus.END;
+				team.leftTime = team.totalTime = team.status == WarshipTeamStatus.END ? 0 : WorkSeconds;
+				if (team.status == WarshipTeamStatus.END)
+				{
+					s.Info.warshipTeamInfos.Remove(team);
+					foreach (FormationInfo f in team.formationInfos) if (f.loc != 7) Ships(s.Info.warShipsIsHave, f.shipID, f.shipCount);
+				}
 				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
 			});
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_SPEED_UP_REQ, (s, r) =>
