@@ -75,7 +75,7 @@ namespace GameServer
 			On<ItemBuildReq>(PacketID.PACKET_ITEM_BUILD_REQ, (s, r) =>
 			{
 				ItemInfo item = new ItemInfo { ID = r.ID, uID = NewUid(), count = r.count, isOperate = true, leftTime = WorkSeconds,
-					totalTime = WorkSeconds, startUpgradeTimestamp = Now(), endUpgradeTimestamp = Now() + WorkSeconds, energy = new Energy() };
+					totalTime = WorkSeconds, energy = new Energy() };
 				s.Info.itemInProduc.itemsInProduction.Add(item);
 				Send(s, PacketID.PACKET_ITEM_BUILD_REP, new ItemBuildRep { isSuccess = true, itemInfo = item, producID = ItemActive(s) });
 			});
@@ -122,8 +122,7 @@ namespace GameServer
 
 		WarShipBuildRep Queue(InProdutionWarship line, int id, int count)
 		{
-			WarShipInfo w = new WarShipInfo { ID = id, uID = NewUid(), count = count, leftTime = WorkSeconds, totalTime = WorkSeconds,
-				startUpgradeTimestamp = Now(), endUpgradeTimestamp = Now() + WorkSeconds, energy = new Energy() };
+			WarShipInfo w = new WarShipInfo { ID = id, uID = NewUid(), count = count, leftTime = WorkSeconds, totalTime = WorkSeconds, energy = new Energy() };
 			line.warShipsInProduction.Add(w);
 			return new WarShipBuildRep { isSuccess = true, ID = w.ID, uID = w.uID, count = w.count, leftTime = w.leftTime,
 				totalTime = w.totalTime, producID = Active(line) };
@@ -137,10 +136,19 @@ namespace GameServer
 			return w;
 		}
 
-		/// <summary>The job at the head of the queue is the one running; its uID is the queue's producID.</summary>
-		static long Active(InProdutionWarship line)
+		/// <summary>
+		/// The job at the head of the queue is the one running; its uID is the queue's producID. A job
+		/// that comes to the head starts its time then (the end time is stored).
+		/// </summary>
+		long Active(InProdutionWarship line)
 		{
-			return line.producID = line.warShipsInProduction.Count > 0 ? line.warShipsInProduction[0].uID : 0;
+			WarShipInfo head = line.warShipsInProduction.Count > 0 ? line.warShipsInProduction[0] : null;
+			if (head != null && head.uID != line.producID)
+			{
+				head.startUpgradeTimestamp = Now();
+				head.endUpgradeTimestamp = Now() + head.leftTime;
+			}
+			return line.producID = head != null ? head.uID : 0;
 		}
 
 		/// <summary>Adds count ships of that ID to a list (negative: takes them away).</summary>
@@ -157,10 +165,16 @@ namespace GameServer
 			return s.Info.techInProduc.producID = running != null ? running.ID : 0;
 		}
 
-		static long ItemActive(Session s)
+		long ItemActive(Session s)
 		{
 			List<ItemInfo> jobs = s.Info.itemInProduc.itemsInProduction;
-			return s.Info.itemInProduc.producID = jobs.Count > 0 ? jobs[0].uID : 0;
+			ItemInfo head = jobs.Count > 0 ? jobs[0] : null;
+			if (head != null && head.uID != s.Info.itemInProduc.producID)
+			{
+				head.startUpgradeTimestamp = Now();
+				head.endUpgradeTimestamp = Now() + head.leftTime;
+			}
+			return s.Info.itemInProduc.producID = head != null ? head.uID : 0;
 		}
 
 		/// <summary>

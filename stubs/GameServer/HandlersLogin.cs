@@ -78,9 +78,11 @@ namespace GameServer
 			foreach (BuildInfo b in p.buildInfos) if (b.isOperate) b.updateLeftTime = Left(b.endUpgradeTimestamp);
 			foreach (BuildInfo b in p.resourceInfos) if (b.isOperate) b.updateLeftTime = Left(b.endUpgradeTimestamp);
 			foreach (BuildInfo b in p.techInProduc.technologyInfos) if (b.isOperate) b.updateLeftTime = Left(b.endUpgradeTimestamp);
+			// Only the head of a queue runs.
 			foreach (InProdutionWarship line in new[] { p.warshipInProduc, p.warshipInProduc2, p.warshipInUpdate })
-				foreach (WarShipInfo w in line.warShipsInProduction) w.leftTime = Left(w.endUpgradeTimestamp);
-			foreach (ItemInfo i in p.itemInProduc.itemsInProduction) i.leftTime = Left(i.endUpgradeTimestamp);
+				if (line.warShipsInProduction.Count > 0) line.warShipsInProduction[0].leftTime = Left(line.warShipsInProduction[0].endUpgradeTimestamp);
+			if (p.itemInProduc.itemsInProduction.Count > 0)
+				p.itemInProduc.itemsInProduction[0].leftTime = Left(p.itemInProduc.itemsInProduction[0].endUpgradeTimestamp);
 		}
 
 		int Left(float end)
