@@ -89,12 +89,14 @@ namespace GameServer
 			{
 				Guild g = guilds.Find(x => x.info.name == r.name);
 				Send(s, PacketID.PACKET_GUILD_SERACH_REP, g != null ? GuildView(s, g) : new GuildInfo());
+				if (g == null) Fail(s, PacketID.PACKET_GUILD_SERACH_REQ, "no guild named " + r.name);
 			});
 			On<GuildAddSearchReq>(PacketID.PACKET_GUILD_CREATE_REQ, (s, r) =>
 			{
 				if (s.account.guild != null || string.IsNullOrEmpty(r.name) || guilds.Exists(x => x.info.name == r.name))
 				{
 					Send(s, PacketID.PACKET_GUILD_CREATE_REP, new InGuildRep { isSuccess = false });
+					Fail(s, PacketID.PACKET_GUILD_CREATE_REQ, s.account.guild != null ? "already in a guild" : "the name is taken or empty");
 					return;
 				}
 				Guild g = new Guild { info = new GuildInfo { uID = NewUid(), name = r.name, chairman = s.Info.RoleName, level = 1,
