@@ -50,9 +50,11 @@ namespace UnityEngine
 		}
 
 		/// One frame: Starts, Updates, invokes, coroutines, LateUpdates, end-of-frame coroutines,
-		/// destroys, then a requested level load.
+		/// destroys, then a requested level load. A frame also lasts a moment of real time, so that
+		/// replies from a server on this machine arrive within a few frames.
 		public static void Frame()
 		{
+			System.Threading.Thread.Sleep(1);
 			Time.frames++;
 			Time.delta = Time.step;
 			Time.now += Time.step;
