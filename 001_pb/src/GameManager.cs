@@ -938,7 +938,7 @@ public static class WindowsManager
 
 			case Windows.FactoryQueue:
 				go = UIManager.AddUI("FactoryQueue");		
-				go.AddComponent<ChatPanel>();				
+				go.AddComponent<FactoryPanel>();				
 				break;	
 
 			case Windows.Formation:
@@ -948,7 +948,7 @@ public static class WindowsManager
 
 			case Windows.Information:
 				go = UIManager.AddUI("Information");		
-				go.AddComponent<ChatPanel>();				
+				go.AddComponent<InformationPanel>();				
 				break;	
 
 			case Windows.ItemFactory:
@@ -977,7 +977,7 @@ public static class WindowsManager
 
 			case Windows.Team:
 				go = UIManager.AddUI("Team");		
-				go.AddComponent<ChatPanel>();				
+				go.AddComponent<TeamPanel>();				
 				break;	
 
 			case Windows.TechCenter:
@@ -988,7 +988,7 @@ public static class WindowsManager
 
 			case Windows.BuildingUpdate:
 				go = UIManager.AddUI("BuildingUpdate");		
-				go.AddComponent<ChatPanel>();				
+				go.AddComponent<BuildUpgradePanel>();				
 				break;	
 			case Windows.Warehouse1:
 				BuildUpgradePanel.id = 3;
