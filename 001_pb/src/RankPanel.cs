@@ -94,10 +94,10 @@ public class RankPanel : MonoBehaviour
 			return;
 		}
 
-		cnt = info.top.Count;
+		cnt = info.top20Recods.Count;
 		for (int i = 0; i < cnt; i++)
 		{
-			PlayerRecord record = info.top[i];
+			PlayerRecord record = info.top20Recods[i];
 			Transform item = NGUITools.AddChild(rankGrid, rankTemp).transform;
 			item.name = record.rank.ToString();
 			item.Find("rank").GetComponent<UILabel>().text = record.rank.ToString();
