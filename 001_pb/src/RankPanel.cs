@@ -31,6 +31,7 @@ public class RankPanel : MonoBehaviour
 		togLevel.onChange.Add(onChange);
 		togAchive = thisTF.Find("TabBar/togAchive").GetComponent<UIToggle>();
 		togAchive.onChange.Add(onChange);
+		togPower.value = true;
 
 		// The template row lives inside the grid, hidden, and is skipped when the grid is cleared.
 		rankTemp = thisTF.Find("Container/Grid/Item").gameObject;
@@ -49,15 +50,21 @@ public class RankPanel : MonoBehaviour
 
 	void OnToggleChange()
 	{
-		if (togPower.value)
+		// A tab switch also reports the tab turned off; only the one turned on is shown.
+		UIToggle tog = UIToggle.current;
+		if (!tog.value)
+		{
+			return;
+		}
+		if (tog == togPower)
 		{
 			ShowRank(RankType.COMBAT_POWER_TYPE);
 		}
-		else if (togLevel.value)
+		else if (tog == togLevel)
 		{
 			ShowRank(RankType.LEVEL_STAR_TYPE);
 		}
-		else if (togAchive.value)
+		else if (tog == togAchive)
 		{
 			ShowRank(RankType.ACHIVE_TYPE);
 		}

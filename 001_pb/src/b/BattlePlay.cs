@@ -10,7 +10,10 @@ namespace b
     /// </summary>
     public class BattlePlay : MonoBehaviour
     {
-        public static CameraType nowCameraType = CameraType.GodCamera;
+        /// <summary>
+        /// The split view: each side's bars sit in the panel's fixed slots, one per locIndex.
+        /// </summary>
+        public static CameraType nowCameraType = CameraType.SplitCamera;
 
         /// <summary>
         /// Where the result window returns to: the campaign map after a stage, the main city
@@ -68,7 +71,10 @@ namespace b
                 actor.isLeft = bca.teamID == leftTeamID;
                 actor.locIndex = bca.LocationIndex;
                 actors.Add(actor.id, actor);
-                bars.Add(actor.id, BattleWordPanel.instance.AddShipBar(actor, bca.shipCount));
+                // In the split view the panel lays the bar in the actor's slot but leaves it unset.
+                ShipBar bar = BattleWordPanel.instance.AddShipBar(actor, bca.shipCount);
+                bar.init(actor, null, bca.shipCount);
+                bars.Add(actor.id, bar);
             }
             BattleWordPanel.instance.ShowAllBars();
             actionIndex = 0;
@@ -94,13 +100,14 @@ namespace b
 
         /// <summary>
         /// A hit carries the ships its target has left; a target left with none loses its bar.
+        /// The numbers go in the actor's slot, beside the bar, so they outlive it.
         /// </summary>
         void PlayAction(pb.BattleContentAction action)
         {
             if (0 != action.skillSid && bars.ContainsKey(action.actorID))
             {
                 SkillNameLabel skillName = SkillNameLabel.GetSkillNameLabel();
-                skillName.transform.parent = bars[action.actorID].transform;
+                skillName.transform.parent = bars[action.actorID].transform.parent;
                 skillName.ShowString(SkillConfig.GetNameByID(action.skillSid));
             }
             int cnt = action.hits.Count;
@@ -112,7 +119,7 @@ namespace b
                     continue;
                 }
                 HurtLabel hurt = HurtLabel.GetHurtLabel();
-                hurt.transform.parent = bars[hit.targetID].transform;
+                hurt.transform.parent = bars[hit.targetID].transform.parent;
                 hurt.ShowString(hit);
                 if (0 < hit.shipCount)
                 {
@@ -129,17 +136,8 @@ namespace b
         void ShowResult()
         {
             actionIndex = -1;
-            // The left side wins when no right-side ship is left.
-            bool isWin = true;
-            foreach (int id in bars.Keys)
-            {
-                if (!actors[id].isLeft)
-                {
-                    isWin = false;
-                    break;
-                }
-            }
-            WindowsManager.LoadWindow(isWin ? WindowsManager.Windows.FightWinPanel : WindowsManager.Windows.FightLosePanel);
+            // The verdict is the left (first) team's.
+            WindowsManager.LoadWindow(content.teams[0].isWin ? WindowsManager.Windows.FightWinPanel : WindowsManager.Windows.FightLosePanel);
         }
     }
 }

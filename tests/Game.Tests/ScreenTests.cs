@@ -1,0 +1,107 @@
+using System;
+using pb;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The screens and the battle, opened the way the game opens them (SceneManager / WindowsManager
+/// and the first commit's panels) with the host driving the frames.
+/// </summary>
+public class ScreenTests
+{
+	public ScreenTests()
+	{
+		Host.Reset();
+		foreach (string name in new[] { "MainCity", "Map", "WorldMap", "Fight", "Movie", "CommonUIScene" })
+			Host.scenes[name] = () => new GameObject("GameDriver").AddComponent<GameDriver>();
+		PlayerData.playerInfo = new PlayerInfo { RoleName = "Me", energy = new Energy() };
+	}
+
+	static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++) Host.Frame();
+	}
+
+	static void Click(string path)
+	{
+		Assert.Equal("", Host.Execute("click " + path));
+	}
+
+	/// <summary>A battle of one ship group a side: the left group's one shot leaves the right one with no ships.</summary>
+	static BattleContent Battle(bool leftWins)
+	{
+		BattleContent c = new BattleContent();
+		c.teams.Add(new BattleContentTeam { ID = 1, isWin = leftWins });
+		c.teams.Add(new BattleContentTeam { ID = 2, isWin = !leftWins });
+		c.actors.Add(new BattleContentActor { ID = 11, teamID = 1, LocationIndex = 1, shipCount = 5 });
+		c.actors.Add(new BattleContentActor { ID = 21, teamID = 2, LocationIndex = 1, shipCount = 3 });
+		BattleContentAction shot = new BattleContentAction { actorID = 11, type = BattleContentActionType.Attack };
+		shot.targetIDs.Add(21);
+		shot.hits.Add(new BattleContentHit { targetID = 21, hurt = 250, shipCount = 0, type = BattleContentHitType.Hit });
+		c.actions.Add(shot);
+		return c;
+	}
+
+	[Fact]
+	public void G17_RankScreenListsTheChosenTabsTopRecords()
+	{
+		RankInfo power = new RankInfo { type = RankType.COMBAT_POWER_TYPE, myRecord = new PlayerRecord { rank = 3, rankValue = 900 } };
+		power.top20Recods.Add(new PlayerRecord { rank = 1, name = "Ace", rankValue = 1500 });
+		RankInfo stars = new RankInfo { type = RankType.LEVEL_STAR_TYPE };
+		stars.top20Recods.Add(new PlayerRecord { rank = 1, name = "Star", rankValue = 42 });
+		PlayerData.playerInfo.rankInfos.Add(power);
+		PlayerData.playerInfo.rankInfos.Add(stars);
+
+		SceneManager.LoadToScene(SceneManager.Scenes.Rank);
+		Frames(3);
+		string list = Host.Tree("RankPanel/Container/Grid");
+		Assert.Contains("label=\"Ace\"", list);
+		Assert.Contains("label=\"900\"", Host.Tree("RankPanel/MyRecord"));
+
+		Click("RankPanel/TabBar/togLevel");
+		list = Host.Tree("RankPanel/Container/Grid");
+		Assert.Contains("label=\"Star\"", list);
+		Assert.DoesNotContain("Ace", list);
+	}
+
+	/// <summary>Mail scene: the report row opens the report with its spoils; its replay plays the battle to the loss.</summary>
+	[Fact]
+	public void G3_E10_ReportMailOpensAndItsReplayPlaysToTheResult()
+	{
+		ReportInfo report = new ReportInfo { attacker = "Bob", victim = "Me", energy = new Energy { gold = 120 }, battleContent = Battle(false) };
+		PlayerData.playerInfo.mailInfos.Add(new MailInfo { uID = 7, subject = "Raid", sender = "Bob", mailContent = new MailContent { type = MailType.Report, reportInfo = report } });
+
+		SceneManager.LoadToScene(SceneManager.Scenes.Mail);
+		Frames(3);
+		Click("PageReport/Container/Grid/7");
+		Assert.Contains("label=\"120\"", Host.Tree("Reportmessage/Message/gold"));
+
+		Click("Reportmessage/Button/BtnReplay");
+		Frames(40);
+		Assert.Equal("Fight", Application.loadedLevelName);
+		Assert.NotNull(Host.Resolve("FightLosePanel"));
+		Assert.Null(Host.Resolve("FightWinPanel"));
+		Assert.Empty(Host.exceptions);
+	}
+
+	/// <summary>A stage battle: bars for both sides, the hit's damage number, the emptied group's bar gone, the win window back to the map.</summary>
+	[Fact]
+	public void E9_StageBattlePlaysToTheWinWindow()
+	{
+		b.BattlePlay.ShowCardBattle(new BattleCardRep { isSucceed = true, battleContent = Battle(true) });
+		SceneManager.LoadToScene(SceneManager.Scenes.Fight);
+		Frames(3);
+		Assert.Equal(2, Host.Tree("BattleWordPanel").Split("ShipBarViewer").Length - 1);
+
+		Frames(12);
+		Assert.Contains("label=\"5\"", Host.Tree("Left/ChipBar1/ShipBarViewer"));
+		Assert.Null(Host.Resolve("Right/ChipBar1/ShipBarViewer"));
+		Assert.Contains("label=\"250\"", Host.Tree("HudLabel"));
+		Assert.Null(Host.Resolve("FightWinPanel"));
+
+		Frames(12);
+		Click("FightWinPanel/ButtonOK");
+		Frames(1);
+		Assert.Equal("Map", Application.loadedLevelName);
+	}
+}
