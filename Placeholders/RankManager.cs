@@ -1,2 +1,0 @@
-// THROWAWAY placeholder for the build until the real class lands; deleted then.
-public static class RankManager { public static void Init() {} }
