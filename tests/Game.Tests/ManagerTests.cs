@@ -214,10 +214,7 @@ public class ManagerTests : IDisposable
 	[Fact]
 	public void CardApi_WonStagesAndTheNextAreOpen_StarsAddUpByChapter()
 	{
-		if (CardsConfig.ids.Count == 0)
-		{
-			CardsConfig.Init();
-		}
+		GameController.Awake();
 		int first = CardsConfig.ids[0], second = CardsConfig.ids[1], third = CardsConfig.ids[2];
 		Assert.True(CardApi.GetCardIsOpen(first));
 		Assert.False(CardApi.GetCardIsOpen(second));

@@ -12,6 +12,7 @@ public class ScreenTests
 	public ScreenTests()
 	{
 		Host.Reset();
+		HurtLabel.Clear();
 		foreach (string name in new[] { "MainCity", "Map", "WorldMap", "Fight", "Movie", "CommonUIScene" })
 			Host.scenes[name] = () => new GameObject("GameDriver").AddComponent<GameDriver>();
 		PlayerData.playerInfo = new PlayerInfo { RoleName = "Me", energy = new Energy() };
@@ -54,12 +55,12 @@ public class ScreenTests
 
 		SceneManager.LoadToScene(SceneManager.Scenes.Rank);
 		Frames(3);
-		string list = Host.Tree("RankPanel/Container/Grid");
+		string list = Host.Tree("RankPanel(Clone)/Container/Grid");
 		Assert.Contains("label=\"Ace\"", list);
-		Assert.Contains("label=\"900\"", Host.Tree("RankPanel/MyRecord"));
+		Assert.Contains("label=\"900\"", Host.Tree("RankPanel(Clone)/MyRecord"));
 
-		Click("RankPanel/TabBar/togLevel");
-		list = Host.Tree("RankPanel/Container/Grid");
+		Click("RankPanel(Clone)/TabBar/togLevel");
+		list = Host.Tree("RankPanel(Clone)/Container/Grid");
 		Assert.Contains("label=\"Star\"", list);
 		Assert.DoesNotContain("Ace", list);
 	}
@@ -79,8 +80,8 @@ public class ScreenTests
 		Click("Reportmessage/Button/BtnReplay");
 		Frames(40);
 		Assert.Equal("Fight", Application.loadedLevelName);
-		Assert.NotNull(Host.Resolve("FightLosePanel"));
-		Assert.Null(Host.Resolve("FightWinPanel"));
+		Assert.NotNull(Host.Resolve("FightLosePanel(Clone)"));
+		Assert.Null(Host.Resolve("FightWinPanel(Clone)"));
 		Assert.Empty(Host.exceptions);
 	}
 
@@ -91,16 +92,16 @@ public class ScreenTests
 		b.BattlePlay.ShowCardBattle(new BattleCardRep { isSucceed = true, battleContent = Battle(true) });
 		SceneManager.LoadToScene(SceneManager.Scenes.Fight);
 		Frames(3);
-		Assert.Equal(2, Host.Tree("BattleWordPanel").Split("ShipBarViewer").Length - 1);
+		Assert.Equal(2, Host.Tree("BattleWordPanel(Clone)").Split("ShipBarViewer").Length - 1);
 
 		Frames(12);
-		Assert.Contains("label=\"5\"", Host.Tree("Left/ChipBar1/ShipBarViewer"));
-		Assert.Null(Host.Resolve("Right/ChipBar1/ShipBarViewer"));
-		Assert.Contains("label=\"250\"", Host.Tree("HudLabel"));
-		Assert.Null(Host.Resolve("FightWinPanel"));
+		Assert.Contains("label=\"5\"", Host.Tree("Left/ChipBar1/ShipBarViewer(Clone)"));
+		Assert.Null(Host.Resolve("Right/ChipBar1/ShipBarViewer(Clone)"));
+		Assert.Contains("label=\"250\"", Host.Tree("HudLabel(Clone)"));
+		Assert.Null(Host.Resolve("FightWinPanel(Clone)"));
 
 		Frames(12);
-		Click("FightWinPanel/ButtonOK");
+		Click("FightWinPanel(Clone)/ButtonOK");
 		Frames(1);
 		Assert.Equal("Map", Application.loadedLevelName);
 	}
