@@ -18,6 +18,11 @@ public static class Player
 		Host.scenes["AssetUpdate"] = () => new GameObject("AssetUpdateLevel").AddComponent<AssetUpdateLevel>();
 		foreach (string name in driverScenes)
 			Host.scenes[name] = () => new GameObject("GameDriver").AddComponent<GameDriver>();
+		// Prefab content that the game walks by index.
+		Host.content["MainUIPanel"] = new[] {
+			"AnchorTR/RightTips/Grid/ButtonEnemy", "AnchorTR/RightTips/Grid/ButtonLogin",
+			"AnchorTL/UsingTips/panel/BtnFormation", "AnchorTL/UsingTips/panel/BtnBuild", "AnchorTL/UsingTips/panel/BtnShipFactory1",
+			"AnchorTL/UsingTips/panel/BtnShipFactory2", "AnchorTL/UsingTips/panel/BtnTechCenter" };
 		Host.LoadFirstScene("AssetUpdate");
 	}
 

@@ -42,6 +42,7 @@ public static class NGUIMath
 	/// The box around every widget at or under the transform (position and size of each).
 	public static Bounds CalculateAbsoluteWidgetBounds(Transform trans)
 	{
+		if (trans == null) return new Bounds(Vector3.zero, Vector3.zero);
 		UIWidget[] widgets = trans.gameObject.GetComponentsInChildren<UIWidget>();
 		if (widgets.Length == 0) return new Bounds(trans.position, Vector3.zero);
 		Vector3 min = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue);

@@ -15,6 +15,17 @@ namespace UnityEngine
 	{
 		/// Scene name → the action that lays its objects; a scene's index is its registration order.
 		public static readonly OrderedDictionary<string, Action> scenes = new OrderedDictionary<string, Action>();
+		/// Prefab and scene content that the game walks by index rather than asks for by name: a
+		/// Resources path ("MainUIPanel") or a scene root ("/Builds") → the child paths it holds.
+		public static readonly Dictionary<string, string[]> content = new Dictionary<string, string[]>();
+
+		internal static GameObject Lay(GameObject placeholder, string key)
+		{
+			string[] paths;
+			if (content.TryGetValue(key, out paths))
+				foreach (string p in paths) placeholder.transform.FindPath(p, true);
+			return placeholder;
+		}
 		/// Where Debug.Log writes (Run points it at its output).
 		public static TextWriter Out = Console.Out;
 		/// Exceptions thrown by game code that the loop caught and logged, as the engine does.
@@ -455,7 +466,7 @@ namespace UnityEngine
 			if (root == null)
 			{
 				if (!make) return null;
-				root = new GameObject(parts[0], true, false);
+				root = Lay(new GameObject(parts[0], true, false), "/" + parts[0]);
 			}
 			return parts.Length == 1 ? root.transform : root.transform.FindPath(parts[1], make);
 		}
@@ -605,9 +616,10 @@ namespace UnityEngine
 
 		static string Escape(string s) { return (s ?? "").Replace("\\", "\\\\").Replace("\n", "\\n").Replace("\"", "\\\""); }
 
-		/// Clears every object, scene, timer and stored value, for in-process tests.
+		/// Clears every object (their OnDestroy runs), scene, timer and stored value, for in-process tests.
 		public static void Reset()
 		{
+			foreach (MonoBehaviour mb in behaviours.ToArray()) if (!mb.destroyed) Call(mb, "OnDestroy", null);
 			foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
 			objects.Clear();
 			behaviours.Clear();
@@ -615,6 +627,7 @@ namespace UnityEngine
 			invokes.Clear();
 			doomed.Clear();
 			scenes.Clear();
+			content.Clear();
 			exceptions.Clear();
 			pointed = null;
 			levelName = null;

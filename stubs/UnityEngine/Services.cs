@@ -96,7 +96,7 @@ namespace UnityEngine
 				if (!File.Exists(file)) return null;
 				o = new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
 			}
-			else if (type == typeof(GameObject) || type == typeof(Object)) o = new GameObject(Path.GetFileName(path), true, true);
+			else if (type == typeof(GameObject) || type == typeof(Object)) o = Host.Lay(new GameObject(Path.GetFileName(path), true, true), path);
 			else if (typeof(Component).IsAssignableFrom(type)) o = new GameObject(Path.GetFileName(path), true, true).AddComponent(type);
 			else { o = (Object)Activator.CreateInstance(type, true); o.name = Path.GetFileName(path); }
 			loaded[key] = o;

@@ -35,7 +35,17 @@ namespace UnityEngine
 
 		public Transform root { get { return parentTf == null ? this : parentTf.root; } }
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
+		/// On a placeholder a child asked for by index past the last stands for prefab content: it is made.
+		public Transform GetChild(int index)
+		{
+			while (gameObject.placeholder && index >= children.Count)
+			{
+				GameObject g = new GameObject("Child" + children.Count, true, gameObject.asset);
+				g.layer = gameObject.layer;
+				g.transform.parent = this;
+			}
+			return children[index];
+		}
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		public void SetSiblingIndex(int index)

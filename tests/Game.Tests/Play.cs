@@ -1,0 +1,57 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Plays the program as a player would: the server stand-in in-process on free ports, the program
+/// started the way Player starts it, and the host's typed commands.
+/// </summary>
+public sealed class Play : IDisposable
+{
+	public readonly GameServer.Server server = new GameServer.Server(0, 0);
+
+	public Play()
+	{
+		Host.Reset();
+		server.Start();
+		Player.Start("http://127.0.0.1:" + server.HttpPort + "/", "127.0.0.1");
+	}
+
+	/// <summary>Runs frames until done holds; false when it still doesn't after the given frames.</summary>
+	public bool Until(Func<bool> done, int frames = 3000)
+	{
+		for (int i = 0; i < frames && !done(); i++) Host.Frame();
+		return done();
+	}
+
+	public void Frames(int n) { Host.Execute("frames " + n); }
+
+	public void Click(string path) { Assert.Equal("", Host.Execute("click " + path)); }
+
+	public void Type(string path, string text) { Assert.Equal("", Host.Execute("type " + path + " " + text)); }
+
+	public void Hit(string path) { Assert.Equal("", Host.Execute("hit " + path)); }
+
+	public string Tree(string path = null) { return Host.Tree(path); }
+
+	public bool Shows(string path) { GameObject g = Host.Resolve(path); return g != null && g.activeInHierarchy; }
+
+	/// <summary>Quick login, the role made with its name, and the main city up.</summary>
+	public void ToMainCity(string roleName = "Tester")
+	{
+		Assert.True(Until(() => Shows("LoginPanel(Clone)/bg")));
+		Click("LoginPanel(Clone)/bg");
+		Assert.True(Until(() => Shows("CreationRole(Clone)/ButtonOK")));
+		Frames(2);
+		Type("CreationRole(Clone)/Input", roleName);
+		Click("CreationRole(Clone)/ButtonOK");
+		Assert.True(Until(() => Shows("MainUIPanel(Clone)")));
+		Frames(10);
+	}
+
+	public void Dispose()
+	{
+		GameManager.LoginOut();
+		server.Stop();
+	}
+}
