@@ -35,8 +35,6 @@ public class LoginTests : IDisposable
 
 	// ---- driving the program ----
 
-	static readonly string[] driverScenes = { "Login", "MainCity", "Map", "WorldMap", "Diggings", "Fight", "SceneLoading", "Movie", "CommonUIScene" };
-
 	void Boot(string listUrl = null, Action before = null)
 	{
 		NetService.Close();
@@ -46,11 +44,7 @@ public class LoginTests : IDisposable
 		LoginData.serverJsonData = null;
 		Global.loginServerTime = 0;
 		if (before != null) before();
-		Global.serverListUrl = listUrl ?? "http://127.0.0.1:" + server.HttpPort + "/";
-		Host.scenes["AssetUpdate"] = () => new GameObject("AssetUpdateLevel").AddComponent<AssetUpdateLevel>();
-		foreach (string name in driverScenes)
-			Host.scenes[name] = () => new GameObject("GameDriver").AddComponent<GameDriver>();
-		Host.LoadFirstScene("AssetUpdate");
+		Player.Start(listUrl ?? "http://127.0.0.1:" + server.HttpPort + "/", "127.0.0.1");
 		Until(() => Find("UIRoot/LoginPanel(Clone)") != null);
 	}
 
