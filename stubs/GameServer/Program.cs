@@ -1,7 +1,9 @@
 // The game server stand-in (stubs/GameServer): starts the stand-in on 127.0.0.1 and runs until
-// killed or until standard input closes. Ports: args [httpPort tcpPort], or the environment
-// variables GAMESERVER_HTTP_PORT / GAMESERVER_TCP_PORT, default 18080 / 18888.
+// killed or until standard input closes (with input from /dev/null: until killed). Ports: args
+// [httpPort tcpPort], or GAMESERVER_HTTP_PORT / GAMESERVER_TCP_PORT, default 18080 / 18888.
 using System;
+using System.IO;
+using System.Threading;
 
 namespace GameServer
 {
@@ -15,7 +17,9 @@ namespace GameServer
 			server.Log = Console.Out;
 			server.Start();
 			Console.WriteLine("GameServer ready: http://127.0.0.1:" + server.HttpPort + "/ tcp 127.0.0.1:" + server.TcpPort);
-			// Blocks until standard input is closed (or the process is killed).
+			// Blocks until standard input is closed (or the process is killed). Input from /dev/null
+			// (a start in the background) is no input that closes: then it runs until killed.
+			if (new FileInfo("/proc/self/fd/0").LinkTarget == "/dev/null") Thread.Sleep(Timeout.Infinite);
 			while (Console.In.ReadLine() != null) { }
 			server.Stop();
 			return 0;
