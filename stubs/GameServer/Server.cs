@@ -21,8 +21,8 @@ namespace GameServer
 		public string ServerName = Environment.GetEnvironmentVariable("GAMESERVER_NAME") ?? "Local Test Server";
 		/// <summary>Version given in the server list; the client's Global.version by default.</summary>
 		public string Version = Environment.GetEnvironmentVariable("GAMESERVER_VERSION") ?? "1.10";
-		/// <summary>Seconds given to every timed job (building, research, production, march).</summary>
-		public int WorkSeconds = 60;
+		/// <summary>Seconds given to every timed job (building, research, production, march); setting GAMESERVER_WORK_SECONDS.</summary>
+		public int WorkSeconds = int.Parse(Environment.GetEnvironmentVariable("GAMESERVER_WORK_SECONDS") ?? "60");
 		/// <summary>Where each request and reply is noted (none when null; the program gives standard output).</summary>
 		public TextWriter Log;
 
