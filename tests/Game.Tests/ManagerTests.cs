@@ -212,6 +212,32 @@ public class ManagerTests : IDisposable
 	}
 
 	[Fact]
+	public void NewMailPush_JoinsTheMailAndIsToldOnce_AKnownMailIsOnlyUpdated()
+	{
+		List<long> told = new List<long>();
+		MailManager.OnReceiveMail record = m => told.Add(m.uID);
+		MailManager.onReceiveMail += record;
+		try
+		{
+			MailManager.Init();
+			Reply(PacketID.PACKET_NEW_MAIL, new pb.MailInfo { uID = 7, subject = "a", isNew = true });
+			Pump(() => told.Count == 1);
+			Assert.True(MailManager.GetMailInfoByUid(7).isNew);
+
+			MailManager.UpdateMailInfo(new pb.MailInfo { uID = 7, subject = "a", isNew = false });
+			Assert.Single(told);
+			Assert.Single(PlayerData.playerInfo.mailInfos);
+			Assert.False(MailManager.GetMailInfoByUid(7).isNew);
+			MailManager.RemoveMailByUid(7);
+			Assert.Null(MailManager.GetMailInfoByUid(7));
+		}
+		finally
+		{
+			MailManager.onReceiveMail -= record;
+		}
+	}
+
+	[Fact]
 	public void CardApi_WonStagesAndTheNextAreOpen_StarsAddUpByChapter()
 	{
 		GameController.Awake();
