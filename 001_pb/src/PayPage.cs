@@ -19,10 +19,14 @@ public class PayPage : MonoBehaviour {
 		rewards = thisTF.Find("rewards").gameObject;
 		btnRecharge = thisTF.Find("recharge");
 		UIEventListener.Get(btnRecharge.gameObject).onClick = OnBtnPay;
+		payOption = thisTF.Find("payOption");
+		goGrid = payOption.Find("Grid").gameObject;
+		temp = payOption.Find("temp").gameObject;
 	}
 	
 	void Start () {
 		Init();
+		InitPayOption();
 	}
 	
 	public void Init() {

@@ -50,8 +50,8 @@ namespace GameServer
 			});
 			On<VipPackBuyReq>(PacketID.PACKET_BUY_VIPPACK_REQ, (s, r) =>
 			{
-				while (s.Info.isBuyVipPack.Count <= r.buyVipLevel) s.Info.isBuyVipPack.Add(false);
-				s.Info.isBuyVipPack[r.buyVipLevel] = true;
+				while (s.Info.isBuyVipPack.Count < r.buyVipLevel) s.Info.isBuyVipPack.Add(false);
+				s.Info.isBuyVipPack[r.buyVipLevel - 1] = true;   // the client keeps VIP n at n - 1
 				Send(s, PacketID.PACKET_BUY_VIPPACK_REP, Ok());
 			});
 			On<DiamondBuyReq>(PacketID.PACKET_BUY_DIAMOND_REQ, (s, r) =>

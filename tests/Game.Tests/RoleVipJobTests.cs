@@ -1,0 +1,261 @@
+using pb;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// VIP, pay, bag, role, help and base state (jobs H1-H11) and the common dialogs and widgets
+/// (I1-I8), each from the start: quick login, the role made, the main city, then the player's clicks.
+/// </summary>
+public class RoleVipJobTests
+{
+	const string Hud = "MainUIPanel(Clone)/AnchorTL/PlayerInfoPanel/";
+	const string Res = "MainUIPanel(Clone)/AnchorTR/ResourcePanel/";
+	const string Yes = "AlertPanel(Clone)/button_Yes";
+
+	static Play Start()
+	{
+		Play play = new Play();
+		play.ToMainCity("Nova");
+		return play;
+	}
+
+	static void Open(Play play, string button, string panel)
+	{
+		play.Click(button);
+		Assert.True(play.Until(() => play.Shows(panel)), panel + " not shown");
+		play.Frames(5);
+	}
+
+	/// <summary>The prefab's tab toggles are one group (a placeholder prefab has no groups).</summary>
+	static void Group(string parent, params string[] tabs)
+	{
+		foreach (string tab in tabs) Host.Resolve(parent + tab).GetComponent<UIToggle>().group = 1;
+	}
+
+	[Fact]
+	public void H1_VipPrivilegesPageThroughLevels()
+	{
+		using (Play play = Start())
+		{
+			Open(play, Hud + "BtnVip", "VipPanel(Clone)/SummarizePage");
+			Assert.Contains("label=\"VIP 0\"", play.Tree("VipPanel(Clone)/CurrVipInfo/Lviplv"));
+			Assert.Contains("label=\"0/100\"", play.Tree("VipPanel(Clone)/CurrVipInfo/exp"));
+			Assert.False(play.Shows("VipPanel(Clone)/SummarizePage/ButtonL"));
+			play.Click("VipPanel(Clone)/SummarizePage/ButtonR");
+			Assert.Contains("label=\"VIP 1\"", play.Tree("VipPanel(Clone)/SummarizePage/right/VipLv"));
+			Assert.Contains("Buy stamina 3 times a day", play.Tree("VipPanel(Clone)/SummarizePage/right/0"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H2_RechargeOptionsShowAndAnUnpaidRechargeLeavesDiamonds()
+	{
+		using (Play play = Start())
+		{
+			Open(play, Res + "ButtonSet", "VipPanel(Clone)/PayPage");
+			string options = play.Tree("VipPanel(Clone)/PayPage/payOption/Grid");
+			Assert.Contains("label=\"Handful of Diamonds\"", options);
+			Assert.Contains("label=\"$4.99\"", options);
+			int diamonds = PlayerData.playerInfo.diamond;
+			play.Click("VipPanel(Clone)/PayPage/payOption/Grid/2");
+			play.Click("VipPanel(Clone)/PayPage/recharge");
+			play.Frames(20);
+			Assert.Equal("unpaid", Play800Interaction.lastRechargeAnswer);
+			Assert.Equal(diamonds, PlayerData.playerInfo.diamond);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H3_VipPackBoughtOnceAndAboveTheVipLevelNot()
+	{
+		using (Play play = Start())
+		{
+			PlayerData.playerInfo.vipLevel = 1;
+			Open(play, Hud + "BtnVip", "VipPanel(Clone)/QuotaPage");
+			play.Click("VipPanel(Clone)/bg/tog/Quota");
+			play.Click("VipPanel(Clone)/QuotaPage/ButtonOK");
+			Assert.Contains("VIP1 pack", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Yes);
+			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyVipPack[0]));
+			Assert.StartsWith("disabled", Host.Execute("click VipPanel(Clone)/QuotaPage/ButtonOK"));
+			// VIP limit: the level-2 pack is above the player's VIP level.
+			play.Click("VipPanel(Clone)/QuotaPage/ButtonR");
+			Assert.True(play.Shows("VipPanel(Clone)/QuotaPage/tips"));
+			Assert.StartsWith("disabled", Host.Execute("click VipPanel(Clone)/QuotaPage/ButtonOK"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H4_H5_BagFiltersUsesAndShopBuys()
+	{
+		using (Play play = Start())
+		{
+			const string bag = "BagPanel(Clone)/Content/";
+			Open(play, "MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonBag", bag + "BagPage/Container/Grid/11");
+			play.Click(bag + "togBox");
+			Assert.False(play.Shows(bag + "BagPage/Container/Grid/11"));
+			play.Click(bag + "togAll");
+			play.Click(bag + "BagPage/Container/Grid/11");
+			play.Click(bag + "BagPage/ButtonOK");
+			Assert.True(play.Until(() => play.Tree(bag + "BagPage/Container/Grid/11/num").Contains("\"×4\"")));
+			Assert.NotNull(BaseStateManager.GetBuffInfoByID(11));
+
+			play.Click(bag + "bg/tog/ToggleShop");
+			play.Frames(40);
+			play.Click(bag + "ShopPage/Container/Grid/21");
+			play.Click(bag + "ShopPage/ButtonOK");
+			Assert.Contains("Supply Crate", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Shows(bag + "BagPage/Container/Grid/21")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H6_RoleShowsAndBuysStaminaUntilTheVipLimit()
+	{
+		using (Play play = Start())
+		{
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/playerInfo");
+			Assert.Contains("label=\"Nova VIP 0\"", play.Tree("RolePanel(Clone)/playerInfo/name"));
+			PlayerData.playerInfo.power = 10;
+			play.Click("RolePanel(Clone)/playerInfo/Button");
+			Assert.Contains("5 diamonds", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Tree("RolePanel(Clone)/playerInfo/power").Contains("15/100")));
+			// VIP 0 buys stamina twice a day: the third asks to raise the VIP level, then opens pay.
+			play.Click("RolePanel(Clone)/playerInfo/Button");
+			play.Click(Yes);
+			Assert.True(play.Until(() => PlayerData.playerInfo.buyPowerCount == 2));
+			play.Click("RolePanel(Clone)/playerInfo/Button");
+			Assert.Contains("Raise your VIP level", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Shows("VipPanel(Clone)/PayPage")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H6_StaminaWithTooFewDiamondsOffersRecharge()
+	{
+		using (Play play = Start())
+		{
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/playerInfo");
+			PlayerData.playerInfo.diamond = 4;
+			play.Click("RolePanel(Clone)/playerInfo/Button");
+			play.Click(Yes);
+			Assert.Contains("Not enough diamonds", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Shows("VipPanel(Clone)/PayPage")));
+			Assert.Equal(0, PlayerData.playerInfo.buyPowerCount);
+		}
+	}
+
+	[Fact]
+	public void H7_GoverningRaisedBuyingTheBookWhenNoneLeft()
+	{
+		using (Play play = Start())
+		{
+			PlayerData.playerInfo.level = 5;
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageRole");
+			play.Click("RolePanel(Clone)/PageRole/Container/Grid/1");
+			play.Click("RolePanel(Clone)/PageRole/RoleUP");
+			Assert.Contains("Governing Book", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Tree("RolePanel(Clone)/PageRole/Container/Grid/1/lv").Contains("Lv.2")));
+			Assert.Equal(2, PlayerData.playerInfo.governingLevel);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H8_ReputationBoughtOnceADay()
+	{
+		using (Play play = Start())
+		{
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageRole");
+			play.Click("RolePanel(Clone)/PageRole/Container/Grid/2");
+			play.Click("RolePanel(Clone)/PageRole/RoleUP");
+			const string page = "RolePanel(Clone)/PageRole/BuyReputationPage/";
+			play.Click(page + "Grid/2/BtnBuy2");
+			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyDailyReputation));
+			Assert.Contains("20/100", play.Tree("RolePanel(Clone)/PageRole/Container/Grid/2/exp"));
+			Assert.StartsWith("disabled", Host.Execute("click " + page + "Grid/1/BtnBuy1"));
+			play.Click(page + "ButtonClose");
+			Assert.False(play.Shows(page + "Grid"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H9_SkillRaisedThenAllReset()
+	{
+		using (Play play = Start())
+		{
+			PlayerData.playerInfo.energy.needBadge = 10;
+			PlayerData.playerInfo.level = 5;
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageSkill");
+			Group("RolePanel(Clone)/TabBar/", "role", "skill", "friend");
+			play.Click("RolePanel(Clone)/TabBar/skill");
+			int id = PlayerSkillConfig.ids[1];
+			string item = "RolePanel(Clone)/PageSkill/Container/Grid/" + id;
+			play.Click(item);
+			play.Click("RolePanel(Clone)/PageSkill/SkillUp");
+			Assert.True(play.Until(() => play.Tree(item + "/lv").Contains("Lv:1")));
+			play.Click("RolePanel(Clone)/PageSkill/SkillReset");
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Tree(item + "/lv").Contains("Lv:0")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H10_BuffUsedFromTheBagOrBoughtAndUsed()
+	{
+		using (Play play = Start())
+		{
+			const string page = "Statistics(Clone)/BuffPage/";
+			Open(play, Res + "ButtonState", page + "Container/Grid/11");
+			play.Click("Statistics(Clone)/TabBar/ToggleBuff");
+			play.Click(page + "Container/Grid/12");
+			play.Click(page + "ButtonOK");
+			Assert.True(play.Until(() => play.Tree(page + "Container/Grid/12/num").Contains("\"×4\"")));
+			Assert.True(play.Until(() => play.Shows(page + "Container/Grid/12/Progress Bar")));
+			// None of item 14 in the bag: buy and use it.
+			play.Click(page + "Container/Grid/14");
+			play.Click(page + "ButtonOK");
+			Assert.Contains("Silicate Boost", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => play.Shows(page + "Container/Grid/14/Progress Bar")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void H11_HelpFromTheCityAndFromAPanelGoesBack()
+	{
+		using (Play play = Start())
+		{
+			Open(play, Res + "ButtonHelp", "Help(Clone)/Contents/8");
+			Group("Help(Clone)/", "togSummary", "togShip", "togBuild", "togRecharge", "togUnion");
+			play.Click("Help(Clone)/ButtonR");
+			Assert.True(play.Shows("Help(Clone)/Contents/9"));
+			Assert.False(play.Shows("Help(Clone)/Contents/8"));
+			play.Click("Help(Clone)/togShip");
+			Assert.True(play.Shows("Help(Clone)/Contents/1"));
+			Assert.StartsWith("disabled", Host.Execute("click Help(Clone)/togUnion"));
+			play.Click("Help(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorTL")));
+			Assert.Null(Host.Resolve("Help(Clone)"));
+
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/AnchorTL/Button");
+			Open(play, "RolePanel(Clone)/AnchorTL/Button", "Help(Clone)/Contents/12");
+			play.Click("Help(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("RolePanel(Clone)/PageRole")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+}
