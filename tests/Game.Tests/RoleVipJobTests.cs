@@ -258,4 +258,94 @@ public class RoleVipJobTests
 			Assert.Empty(Host.exceptions);
 		}
 	}
+
+	[Fact]
+	public void I1_I2_NoClosesTheDialogUnchangedAndTheToastFadesAway()
+	{
+		using (Play play = Start())
+		{
+			PlayerData.playerInfo.energy.needBadge = 10;
+			PlayerData.playerInfo.level = 5;
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageSkill");
+			play.Click("RolePanel(Clone)/PageSkill/SkillUp");
+			Assert.True(play.Until(() => Host.Resolve("AutoAlertPrefab(Clone)") != null));
+			Assert.Contains("Tactics reached Lv.1!", play.Tree("AutoAlertPrefab(Clone)/Label_Content"));
+			play.Frames(61);
+			Assert.Null(Host.Resolve("AutoAlertPrefab(Clone)"));
+
+			play.Click("RolePanel(Clone)/PageSkill/SkillReset");
+			Assert.Contains("1 skill levels", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click("AlertPanel(Clone)/button_No");
+			play.Frames(20);
+			Assert.Null(Host.Resolve("AlertPanel(Clone)"));
+			Assert.Contains("Lv:1", play.Tree("RolePanel(Clone)/PageSkill/Container/Grid/1/lv"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void I4_SpinnerShowsWhileTheServerListLoads()
+	{
+		using (Play play = new Play())
+		{
+			Assert.True(play.Until(() => Host.Resolve("Loading(Clone)") != null));
+			Assert.True(play.Until(() => Host.Resolve("Loading(Clone)") == null));
+			Assert.Contains("label=\"Local Test Server\"", play.Tree("LoginPanel(Clone)"));
+		}
+	}
+
+	[Fact]
+	public void I7_MusicFollowsTheSceneAndClicksSound()
+	{
+		using (Play play = Start())
+		{
+			AudioSource music = Host.Resolve("Sound").GetComponent<AudioSource>();
+			Assert.Equal("MainCityBG", music.clip.name);
+			Assert.True(music.isPlaying);
+			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageRole");
+			play.Click("RolePanel(Clone)/PageRole/Container/Grid/2");
+			AudioSource click = Host.Resolve("UiSound").GetComponent<AudioSource>();
+			Assert.Equal("Menu_Click16", click.clip.name);
+			Assert.True(click.isPlaying);
+		}
+	}
+
+	[Fact]
+	public void I8_CarouselCentresTheDraggedItemAndTheBarSnapsToACell()
+	{
+		using (Play play = Start())
+		{
+			// The main bar: NGUI drags its scroll view 250 left, then tells the drag finished.
+			GameObject bar = Host.Resolve("MainUIPanel(Clone)/AnchorBR/MainBar/panel");
+			UIPanel panel = bar.GetComponent<UIPanel>();
+			float x = bar.transform.localPosition.x;
+			bar.transform.localPosition += new Vector3(-250f, 0f, 0f);
+			panel.clipOffset += new Vector2(250f, 0f);
+			bar.GetComponent<UIScrollView>().onDragFinished();
+			play.Frames(2);
+			Assert.Equal(x - 200f, bar.transform.localPosition.x);
+			Assert.True(play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/tsspl"));
+
+			// The item factory's carousel (its prefab's Grid holds the UIGrid): a finger drags the
+			// first item one cell left.
+			Resources.Load<GameObject>("ItemFactory").transform.Find("PageMake/Container/Grid").gameObject.AddComponent<UIGrid>();
+			play.Hit("/Builds/8/model");
+			play.Click("MainCityDragPanel(Clone)/bg");
+			const string grid = "ItemFactory(Clone)/PageMake/Container/Grid/";
+			Assert.True(play.Until(() => play.Shows(grid + "12")));
+			play.Frames(60);
+			GameObject first = Host.Resolve(grid + "11");
+			Vector3 finger = Input.mousePosition;
+			first.SendMessage("OnPress", true);
+			Input.mousePosition = finger - new Vector3(200f, 0f, 0f);
+			first.SendMessage("OnDrag", Vector2.zero);
+			first.SendMessage("OnPress", false);
+			Input.mousePosition = finger;
+			play.Frames(60);
+			Assert.True(Host.Resolve(grid + "12/CurrBackground").GetComponent<UISprite>().enabled);
+			Assert.False(Host.Resolve(grid + "11/CurrBackground").GetComponent<UISprite>().enabled);
+			Assert.Equal(200f, Host.Resolve("ItemFactory(Clone)/PageMake/Container").transform.localPosition.x);
+			Assert.Empty(Host.exceptions);
+		}
+	}
 }
