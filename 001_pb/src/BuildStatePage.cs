@@ -376,9 +376,9 @@ public class BuildStatePage : MonoBehaviour
         }
         else
         {
-            pb.BuildSpeedUpReq speed = new pb.BuildSpeedUpReq();
-            speed.uID = currInfo.uID;
-            NetService.SendPacket(PacketID.PACKET_BUILD_CANCEL_REQ, speed);
+            pb.BuildCancelReq stop = new pb.BuildCancelReq();
+            stop.uID = currInfo.uID;
+            NetService.SendPacket(PacketID.PACKET_BUILD_CANCEL_REQ, stop);
             Messenger.AddListener<byte[]>(PacketID.PACKET_BUILD_CANCEL_REP, OnBuildStopRep);
         }
     }
@@ -387,7 +387,7 @@ public class BuildStatePage : MonoBehaviour
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_BUILD_CANCEL_REP, OnBuildStopRep);
 
-        pb.BuildSpeedUpRep rep = NetService.ProtoDeserialize<pb.BuildSpeedUpRep>(bytes);
+        pb.BuildCancelRep rep = NetService.ProtoDeserialize<pb.BuildCancelRep>(bytes);
         Debug.Log("OnStopRep() " + rep.isSuccess + " isOperate" + rep.buildInfo.isOperate);
         if (rep.isSuccess)
         {

@@ -89,7 +89,7 @@ namespace GameServer
 				level = 1, exp = 0, expLimit = 100, vipLevel = 0, vipExp = 0, vipExpLimit = 100,
 				power = 100, powerLimit = 100, combatPower = 100, governingLevel = 1, leadTroops = 100, otherTroops = 0,
 				reputation = 0, limitReputation = 100, reputationLevel = 1, diamond = 1000,
-				achievement = 0, achievementLimit = 100, technologyPoint = 100, dailyTaskuID = -1,
+				achievement = 0, achievementLimit = 100, technologyPoint = 100, dailyTaskuID = -1, baseBuildCount = 1,
 				energy = new Energy { gold = 50000, silicate = 50000, crystal = 50000, uranium = 50000 },
 				currentPoint = new Point { x = 100 + 4 * index, y = 100 },
 				warshipInProduc = new InProdutionWarship { producID = NewUid() },

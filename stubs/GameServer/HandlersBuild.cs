@@ -15,9 +15,8 @@ namespace GameServer
 				Send(s, PacketID.PACKET_BUILD_OP_FINISH_REP, new BuildOperateCompleteRep { isSuccess = true, buildInfo = Finish(City(s, r.uID, r.ID)) }));
 			On<BuildSpeedUpReq>(PacketID.PACKET_BUILD_SPEED_UP_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_BUILD_SPEED_UP_REP, new BuildSpeedUpRep { isSuccess = true, buildInfo = Finish(City(s, r.uID, 0)) }));
-			// The client sends its city-building cancel as a BuildSpeedUpReq and reads a BuildSpeedUpRep.
-			On<BuildSpeedUpReq>(PacketID.PACKET_BUILD_CANCEL_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_BUILD_CANCEL_REP, new BuildSpeedUpRep { isSuccess = true, buildInfo = Idle(City(s, r.uID, 0)) }));
+			On<BuildCancelReq>(PacketID.PACKET_BUILD_CANCEL_REQ, (s, r) =>
+				Send(s, PacketID.PACKET_BUILD_CANCEL_REP, new BuildCancelRep { isSuccess = true, buildInfo = Idle(City(s, r.uID, 0)) }));
 		}
 
 		BuildInfo City(Session s, long uID, int id)
