@@ -282,6 +282,7 @@ public class BuildStatePage : MonoBehaviour
                     }
                 );
             }
+            removeuids.Remove(info.uID);
 
             operateBuilds[info.uID].time.text = Func.GetFormatTime(info.updateLeftTime);
             // The bar starts at 0. OnTimer sets the real value on its first tick, which runs with

@@ -124,8 +124,9 @@ public class CityJobTests
 	}
 
 	/// <summary>
-	/// The centre upgraded on its own screen, finished by its timer; then the Upgrade tab of every
-	/// factory, tech and mothership screen starts an upgrade that a speed-up finishes.
+	/// The centre upgraded on its own screen (cancelled once), finished by its timer; then the
+	/// warehouses, the refinery and the Upgrade tab of every factory, tech and mothership screen
+	/// start an upgrade that a speed-up finishes.
 	/// </summary>
 	[Fact]
 	public void B4_B6_UpgradeTheCentreThenEveryFactoryOnItsUpgradeTab()
@@ -136,15 +137,21 @@ public class CityJobTests
 			play.ToMainCity("Nova");
 			Tap(play, "1", "BuildingUpdatePanel(Clone)/PageUpgrade(Clone)");
 			play.Click("PageUpgrade(Clone)/ButtonUpgrade");
+			Assert.True(play.Until(() => play.Shows("PageUpgrade(Clone)/ButtonCancel")));
+			play.Click("PageUpgrade(Clone)/ButtonCancel");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => play.Shows("PageUpgrade(Clone)/ButtonUpgrade")));
+			Assert.False(Centre().isOperate);
+			play.Click("PageUpgrade(Clone)/ButtonUpgrade");
 			Assert.True(play.Until(() => play.Shows("PageUpgrade(Clone)/Progress")));
 			Assert.True(play.Until(() => play.Tree("PageUpgrade(Clone)/Label").Contains("LV:2")));
 			Assert.Contains("Command Center reached Lv.2!", play.Tree("AutoAlertPrefab(Clone)"));
 			Assert.True(play.Shows("PageUpgrade(Clone)/ButtonUpgrade"));
 			Back(play);
-			foreach (int id in new[] { 2, 4, 5, 8, 11, 12 })
+			foreach (int id in new[] { 3, 10, 6, 2, 4, 5, 8, 11, 12 })
 			{
-				Tap(play, id.ToString(), "PageUp/PageUpgrade(Clone)");
-				play.Click("TabBar/ToggleUp");
+				Tap(play, id.ToString(), "PageUpgrade(Clone)/ButtonUpgrade");
+				if (Host.Resolve("TabBar/ToggleUp") != null) play.Click("TabBar/ToggleUp");
 				play.Click("PageUpgrade(Clone)/ButtonUpgrade");
 				Assert.True(play.Until(() => play.Shows("PageUpgrade(Clone)/ButtonSpeedUp")), "building " + id);
 				play.Click("PageUpgrade(Clone)/ButtonSpeedUp");
@@ -179,8 +186,6 @@ public class CityJobTests
 			Assert.Equal(1, Centre().level);
 			Assert.Empty(BuildManager.operateBuilds);
 
-			// (The list drops a building whose upgrade restarts within a second of its cancel.)
-			play.Frames(30);
 			play.Click("BuildPage/BtnUp");
 			Assert.True(play.Until(() => play.Shows("BuildPage/BtnSUP")));
 			play.Click("BuildPage/BtnSUP");
