@@ -23,6 +23,8 @@ public static class Player
 			"AnchorTR/RightTips/Grid/ButtonEnemy", "AnchorTR/RightTips/Grid/ButtonLogin",
 			"AnchorTL/UsingTips/panel/BtnFormation", "AnchorTL/UsingTips/panel/BtnBuild", "AnchorTL/UsingTips/panel/BtnShipFactory1",
 			"AnchorTL/UsingTips/panel/BtnShipFactory2", "AnchorTL/UsingTips/panel/BtnTechCenter" };
+		// A chapter's stage slots (three stages a chapter).
+		Host.content["CardNode"] = new[] { "Grid/0", "Grid/1", "Grid/2" };
 		Host.LoadFirstScene("AssetUpdate");
 	}
 

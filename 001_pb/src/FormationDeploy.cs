@@ -310,6 +310,7 @@ public class FormationDeploy : MonoBehaviour
     private void OnPVEReply(byte[] bytes)
     {
             Debug.Log("OnReply()");
+            Messenger.RemoveListener<byte[]>(PacketID.PACKET_BATTLE_CARD_REP,OnPVEReply);
 
             BattleCardRep rep = NetService.ProtoDeserialize<BattleCardRep>(bytes);
             b.BattlePlay.ShowCardBattle(rep);

@@ -1,6 +1,7 @@
 // The game server stand-in (stubs/GameServer): answers to the formation and the campaign battle.
 // The battle is no battle: a few rounds in which the sent formation shoots the stage's ships
-// (FightLevel table MON1..7/Num1..7, or a copy of the formation when the table is absent) away.
+// (FightLevel table MON1..7/Num1..7, or a copy of the formation when the table is absent) away;
+// a mothership fires its skill (MotherShip table, column skill).
 using System.Collections.Generic;
 using pb;
 
@@ -52,6 +53,12 @@ namespace GameServer
 				foreach (FormationInfo f in r.formationInfos)
 					theirs.Add(Actor(battle, 2, f.loc, f.shipID, f.shipCount));
 
+			Dictionary<string, string> mother = null;
+			foreach (BattleContentActor a in ours)
+				if (a.motherShipSid > 0) mother = ConfigRows("MotherShip").Find(row => row.ContainsKey("ID") && row["ID"] == a.motherShipSid.ToString());
+			int skill = 0;
+			if (mother != null && mother.ContainsKey("skill")) int.TryParse(mother["skill"], out skill);
+
 			Dictionary<int, int> left = new Dictionary<int, int>();
 			foreach (BattleContentActor a in theirs) left[a.ID] = a.shipCount;
 			for (int round = 1; round <= BattleRounds; round++)
@@ -63,7 +70,7 @@ namespace GameServer
 					int lost = round == BattleRounds ? left[target.ID] : target.shipCount / BattleRounds;
 					left[target.ID] -= lost;
 					BattleContentAction shot = new BattleContentAction { index = battle.actions.Count, type = BattleContentActionType.Attack,
-						actorID = ours[i].ID, skillSid = 0 };
+						actorID = ours[i].ID, skillSid = ours[i].motherShipSid > 0 ? skill : 0 };
 					shot.targetIDs.Add(target.ID);
 					shot.hits.Add(new BattleContentHit { type = BattleContentHitType.Hit, targetID = target.ID, hurt = 100 * lost, shipCount = left[target.ID] });
 					battle.actions.Add(shot);

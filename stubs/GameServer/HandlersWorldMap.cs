@@ -93,7 +93,11 @@ namespace GameServer
 			});
 			On<WTRepairReq>(PacketID.PACKET_WT_REPAIR_REQ, (s, r) =>
 			{
-				s.Info.warshipRepairInfo.RemoveAll(x => r.isAll || x.uID == r.uID);
+				foreach (WarshipRepairInfo x in s.Info.warshipRepairInfo.FindAll(x => r.isAll || x.uID == r.uID))
+				{
+					Ships(s.Info.warShipsIsHave, x.ID, x.count);
+					s.Info.warshipRepairInfo.Remove(x);
+				}
 				Send(s, PacketID.PACKET_WT_REPAIR_REP, Ok());
 			});
 			On<CollectInfo>(PacketID.PACKET_WORLDMAP_COLLECT_REQ, (s, r) =>

@@ -1,0 +1,192 @@
+using System.IO;
+using System.Net.Sockets;
+using pb;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Formation, fleets and battle (jobs E1-E8, and E9 reached from a stage) from the start: the program
+/// against the server stand-in, driven as a player drives it.
+/// </summary>
+public class FormationJobTests
+{
+	const string Deploy = "Formation(Clone)/PageDeploy/";
+
+	static string Label(string path) { return Host.Resolve(path).GetComponent<UILabel>().text; }
+
+	/// <summary>Main city → campaign map → chapter 1 → the given stage slot.</summary>
+	static void ToStage(Play play, int slot)
+	{
+		play.ToMainCity("Nova");
+		play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonCard");
+		Assert.True(play.Until(() => play.Shows("MapPanel(Clone)/Chapter/1/Button")));
+		play.Click("MapPanel(Clone)/Chapter/1/Button");
+		play.Frames(2);
+		play.Click("CardNode(Clone)/Grid/" + slot);
+		Assert.True(play.Until(() => play.Shows(Deploy + "ButtonFire")));
+		play.Frames(2);
+	}
+
+	/// <summary>Another player's base on the map: a role made by a plain client of the stand-in.</summary>
+	static TcpClient Neighbour(Play play)
+	{
+		TcpClient client = new TcpClient("127.0.0.1", play.server.TcpPort);
+		ProtoModelSerializer model = new ProtoModelSerializer();
+		foreach (object[] req in new[] { new object[] { PacketID.PACKET_LOGIN_REQ, new LoginReq { account = "neighbour", password = "x" } },
+			new object[] { PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { RoleName = "Bob" } } })
+		{
+			MemoryStream body = new MemoryStream(), frame = new MemoryStream();
+			model.Serialize(body, req[1]);
+			model.SerializeWithLengthPrefix(frame, new Header { packetID = (int)(PacketID)req[0], packetSize = (int)body.Length }, typeof(Header), PrefixStyle.Base128, 0);
+			body.WriteTo(frame);
+			client.GetStream().Write(frame.ToArray(), 0, (int)frame.Length);
+		}
+		return client;
+	}
+
+	[Fact]
+	public void E1_MapChapterAndStageOpenTheStageFormation_LockedStageStaysShut()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonCard");
+			Assert.True(play.Until(() => play.Shows("MapPanel(Clone)/Chapter/1/Button")));
+			Assert.Equal("0/45", Label("MapPanel(Clone)/Chapter/1/info/LabelStars"));
+			Assert.True(play.Shows("MapPanel(Clone)/Chapter/2/Lock"));
+			play.Click("MapPanel(Clone)/Chapter/1/Button");
+			play.Frames(2);
+			Assert.Equal("Chapter 1: The Outer Belt", Label("CardNode(Clone)/LabelName"));
+			Assert.True(play.Shows("CardNode(Clone)/Grid/1/Lock"));
+			play.Click("CardNode(Clone)/Grid/1");   // still locked: nothing opens
+			play.Frames(5);
+			Assert.True(play.Shows("CardNode(Clone)"));
+			Assert.False(play.Shows("CardNode(Clone)/Grid/0/Lock"));
+			play.Click("CardNode(Clone)/Grid/0");
+			Assert.True(play.Until(() => play.Shows(Deploy + "ButtonFire")));
+			play.Frames(2);
+			Assert.Equal("Pirates raid the outer belt. Drive them off.", Label(Deploy + "Label"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void E2_LevelBuffTipShowsTheBuffsLevels()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonCard");
+			Assert.True(play.Until(() => play.Shows("MapPanel(Clone)/AnchorRB/buf1")));
+			play.Frames(2);
+			play.Click("MapPanel(Clone)/AnchorRB/buf1");
+			Assert.Equal("Hull Bonus LV:0", Label("MapPanel(Clone)/AnchorRB/bufTips/bufname"));
+			Assert.Equal("Hull BonusLv.2 hull +10%", Label("MapPanel(Clone)/AnchorRB/bufTips/level2"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void E3_ShipsAndMothershipDeployed_AutoMaxFillsTheSlots()
+	{
+		using (Play play = new Play())
+		{
+			ToStage(play, 0);
+			PlayerData.playerInfo.motherShipInfos[0].status = MotherShipStatus.Have;   // one mothership built
+			play.Click(Deploy + "1/bg");
+			Assert.Equal("10", Label("ChooseShip(Clone)/LabelMaxCount"));
+			play.Click("ChooseShip(Clone)/ButtonMinus");
+			play.Click("ChooseShip(Clone)/ButtonOK");
+			play.Frames(2);
+			Assert.Equal("Frigate", Label(Deploy + "1/LabelName"));
+			Assert.Equal("×9", Label(Deploy + "1/Label"));
+			play.Click(Deploy + "7/bg");
+			play.Click("ChooseMotherShip(Clone)/ButtonOK");
+			play.Frames(2);
+			Assert.Equal("Vanguard", Label(Deploy + "7/LabelName"));
+			play.Click(Deploy + "1/Button");   // cleared
+			Assert.Equal("", Label(Deploy + "1/LabelName"));
+			Assert.Single(FormationDeployManager.GetNowIndes());
+
+			play.Click(Deploy + "ButtonMax");
+			Assert.Equal("×10", Label(Deploy + "3/Label"));
+			Assert.Equal("Heavy Frigate", Label(Deploy + "3/LabelName"));
+			Assert.Equal("", Label(Deploy + "4/LabelName"));
+			Assert.Equal("Vanguard", Label(Deploy + "7/LabelName"));
+			Assert.Equal(4, FormationDeployManager.GetNowIndes().Count);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void E3_ShipCountsStopAtTheTroopLimit()
+	{
+		using (Play play = new Play())
+		{
+			ToStage(play, 0);
+			PlayerData.playerInfo.leadTroops = 4;   // each slot leads at most 4 of the 10 of each kind
+			play.Click(Deploy + "2/bg");
+			Assert.Equal("4", Label("ChooseShip(Clone)/LabelMaxCount"));
+			play.Click("ChooseShip(Clone)/ButtonPlus");
+			Assert.Equal("4", Label("ChooseShip(Clone)/NumScrollBar/LabelCount"));
+			play.Click("ChooseShip(Clone)/ButtonClose");
+			play.Click(Deploy + "ButtonMax");
+			for (int slot = 1; slot <= 6; slot++) Assert.Equal("×4", Label(Deploy + slot + "/Label"));
+			Assert.Equal("Frigate", Label(Deploy + "4/LabelName"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void E6_StageEnemyFormationPreviewed()
+	{
+		using (Play play = new Play())
+		{
+			ToStage(play, 0);
+			play.Click(Deploy + "ButtonInfo");
+			Assert.True(play.Shows("Formation(Clone)/PageGen"));
+			Assert.Equal("Frigate", Label("Formation(Clone)/PageGen/1/LabelName"));
+			Assert.Equal("×5", Label("Formation(Clone)/PageGen/1/Label"));
+			Assert.False(play.Shows("Formation(Clone)/PageGen/2/Sprite"));
+			play.Click("Formation(Clone)/PageGen/ButtonClose");
+			Assert.True(play.Shows(Deploy + "ButtonFire"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>E5 and E9: an empty formation is refused; the stage is fought and its battle watched to the win window.</summary>
+	[Fact]
+	public void E5_E9_StageFoughtAndWatchedToTheWinWindow_EmptyFormationRefused()
+	{
+		using (Play play = new Play())
+		{
+			ToStage(play, 0);
+			play.Click(Deploy + "ButtonFire");
+			play.Frames(5);
+			Assert.Contains("Deploy at least one warship besides the mothership.", play.Tree());
+			Assert.True(play.Shows(Deploy + "ButtonFire"));
+
+			PlayerData.playerInfo.motherShipInfos[0].status = MotherShipStatus.Have;
+			play.Click(Deploy + "ButtonMax");
+			play.Click(Deploy + "ButtonFire");
+			Assert.True(play.Until(() => play.Shows("BattleWordPanel(Clone)")));
+			string hud = play.Tree("BattleWordPanel(Clone)");
+			Assert.Contains("label=\"10\"", hud);   // our bars
+			Assert.Contains("label=\"5\"", hud);    // the stage's frigates
+			// The labels pop up and go at once (the tween stand-in takes no time); their text stays.
+			string left = "BattleWordPanel(Clone)/Anchor/Left/ChipBar7/", right = "BattleWordPanel(Clone)/Anchor/Right/ChipBar1/";
+			Assert.True(play.Until(() => Host.Resolve(left + "SkillNameLabel(Clone)") != null));
+			Assert.Equal("Missile Salvo", Label(left + "SkillNameLabel(Clone)/Label"));
+			Assert.Equal("100", Label(right + "HudLabel(Clone)/Label"));   // 100 a ship lost
+			Assert.True(play.Until(() => play.Shows("FightWinPanel(Clone)/ButtonOK")));
+			Assert.DoesNotContain("ShipBarViewer", play.Tree("BattleWordPanel(Clone)/Anchor/Right"));
+			play.Click("FightWinPanel(Clone)/ButtonOK");
+			Assert.True(play.Until(() => play.Shows("CardNode(Clone)/Grid/1")));
+			play.Frames(2);
+			Assert.Equal("3/45", Label("CardNode(Clone)/LabelStarCount"));
+			Assert.False(play.Shows("CardNode(Clone)/Grid/1/Lock"));   // the next stage opens
+			Assert.Empty(Host.exceptions);
+		}
+	}
+}
