@@ -32,26 +32,38 @@ namespace GameServer
 			});
 		}
 
+		/// <summary>The stage's ships (FightLevel MON1..7/Num1..7), or a copy of the formation when the table is absent.</summary>
+		static List<FormationInfo> Stage(BattleCardReq r)
+		{
+			List<FormationInfo> ships = new List<FormationInfo>();
+			Dictionary<string, string> stage = ConfigRows("FightLevel").Find(row => row.ContainsKey("ID") && row["ID"] == r.ID.ToString());
+			for (int i = 1; i <= 7 && stage != null; i++)
+			{
+				int ship, count;
+				if (stage.ContainsKey("MON" + i) && int.TryParse(stage["MON" + i], out ship) && ship > 0
+					&& stage.ContainsKey("Num" + i) && int.TryParse(stage["Num" + i], out count))
+					ships.Add(new FormationInfo { loc = i, shipID = ship, shipCount = count });
+			}
+			return stage == null ? r.formationInfos : ships;
+		}
+
 		BattleContent Battle(Session s, BattleCardReq r)
+		{
+			return Battle(s, r.formationInfos, BattleContentPlayerType.Monster, "Stage " + r.ID, Stage(r));
+		}
+
+		/// <summary>The sent formation (team 1, the winner) against the other side's ships (team 2).</summary>
+		BattleContent Battle(Session s, List<FormationInfo> sent, BattleContentPlayerType otherType, string otherName, List<FormationInfo> other)
 		{
 			BattleContent battle = new BattleContent();
 			battle.teams.Add(new BattleContentTeam { ID = 1, playerType = BattleContentPlayerType.Player, playerID = s.Info.PlayerID,
 				name = s.Info.RoleName, isWin = true, isMale = s.Info.isMale });
-			battle.teams.Add(new BattleContentTeam { ID = 2, playerType = BattleContentPlayerType.Monster, name = "Stage " + r.ID });
+			battle.teams.Add(new BattleContentTeam { ID = 2, playerType = otherType, name = otherName });
 			List<BattleContentActor> ours = new List<BattleContentActor>(), theirs = new List<BattleContentActor>();
-			foreach (FormationInfo f in r.formationInfos)
+			foreach (FormationInfo f in sent)
 				ours.Add(Actor(battle, 1, f.loc, f.shipID, f.shipCount));
-			Dictionary<string, string> stage = ConfigRows("FightLevel").Find(row => row.ContainsKey("ID") && row["ID"] == r.ID.ToString());
-			for (int i = 1; i <= 7; i++)
-			{
-				int ship, count;
-				if (stage != null && stage.ContainsKey("MON" + i) && int.TryParse(stage["MON" + i], out ship) && ship > 0
-					&& stage.ContainsKey("Num" + i) && int.TryParse(stage["Num" + i], out count))
-					theirs.Add(Actor(battle, 2, i, ship, count));
-			}
-			if (stage == null)
-				foreach (FormationInfo f in r.formationInfos)
-					theirs.Add(Actor(battle, 2, f.loc, f.shipID, f.shipCount));
+			foreach (FormationInfo f in other)
+				theirs.Add(Actor(battle, 2, f.loc, f.shipID, f.shipCount));
 
 			Dictionary<string, string> mother = null;
 			foreach (BattleContentActor a in ours)

@@ -1,6 +1,7 @@
 // The game server stand-in (stubs/GameServer): answers to the resource-area buildings and the world
 // map (places, spying, fleets out, repairs, bookmarks). Fleets march, are recalled or arrive only
-// when the client asks; nothing is fought here.
+// when the client asks; a fleet reaching a base brings a report of rounds built from the two
+// formations (HandlersBattle), no battle rules.
 using System.Collections.Generic;
 using pb;
 
@@ -74,8 +75,14 @@ namespace GameServer
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_FINISH_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
-				if (team.status == WarshipTeamStatus.MARCH && AtPoint(team.point) == null) team.status = WarshipTeamStatus.GATHER;
-				else if (team.status != WarshipTeamStatus.INWARD) team.status = WarshipTeamStatus.INWARD;
+				Account target = AtPoint(team.point);
+				MailInfo report = null;
+				if (team.status == WarshipTeamStatus.MARCH && target == null) team.status = WarshipTeamStatus.GATHER;
+				else if (team.status != WarshipTeamStatus.INWARD)
+				{
+					if (team.status == WarshipTeamStatus.MARCH) report = Report(s, team, target);
+					team.status = WarshipTeamStatus.INWARD;
+				}
 				else team.status = WarshipTeamStatus.END;
 				team.leftTime = team.totalTime = team.status == WarshipTeamStatus.END ? 0 : WorkSeconds;
 				if (team.status == WarshipTeamStatus.END)
@@ -83,7 +90,7 @@ namespace GameServer
 					s.Info.warshipTeamInfos.Remove(team);
 					foreach (FormationInfo f in team.formationInfos) if (f.loc != 7) Ships(s.Info.warShipsIsHave, f.shipID, f.shipCount);
 				}
-				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
+				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team, mailInfo = report });
 			});
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_SPEED_UP_REQ, (s, r) =>
 			{
@@ -125,6 +132,19 @@ namespace GameServer
 				rep.placeInfo.Add(Place(s.account));
 				Send(s, PacketID.PACKET_WORLD_MAP_CHANGE_HOME_REP, rep);
 			});
+		}
+
+		/// <summary>The report of a fleet reaching a base, in the attacker's mail: its ships against the base's defence.</summary>
+		MailInfo Report(Session s, WarshipTeamInfo team, Account target)
+		{
+			ReportInfo report = new ReportInfo { attacker = s.Info.RoleName, victim = target.info.RoleName, level = target.info.level,
+				point = team.point, isWin = true, energy = new Energy(),
+				battleContent = Battle(s, team.formationInfos, BattleContentPlayerType.Player, target.info.RoleName, target.info.formationInfo) };
+			MailInfo mail = new MailInfo { uID = NewUid(), sender = target.info.RoleName, recipient = s.Info.RoleName, subject = "Battle report",
+				mailContent = new MailContent { type = MailType.Report, reportInfo = report }, isNew = true,
+				time = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm") };
+			s.Info.mailInfos.Add(mail);
+			return mail;
 		}
 
 		PlaceInfo Place(Account a)

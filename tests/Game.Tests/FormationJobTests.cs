@@ -28,13 +28,16 @@ public class FormationJobTests
 		play.Frames(2);
 	}
 
-	/// <summary>Another player's base on the map: a role made by a plain client of the stand-in.</summary>
+	/// <summary>Another player's base on the map, 4 destroyers in its defence: a role made by a plain client of the stand-in.</summary>
 	static TcpClient Neighbour(Play play)
 	{
 		TcpClient client = new TcpClient("127.0.0.1", play.server.TcpPort);
 		ProtoModelSerializer model = new ProtoModelSerializer();
+		BattleCardReq defence = new BattleCardReq();
+		defence.formationInfos.Add(new FormationInfo { loc = 1, shipID = 102, shipCount = 4 });
 		foreach (object[] req in new[] { new object[] { PacketID.PACKET_LOGIN_REQ, new LoginReq { account = "neighbour", password = "x" } },
-			new object[] { PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { RoleName = "Bob" } } })
+			new object[] { PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { RoleName = "Bob" } },
+			new object[] { PacketID.PACKET_SET_FORMATION_REQ, defence } })
 		{
 			MemoryStream body = new MemoryStream(), frame = new MemoryStream();
 			model.Serialize(body, req[1]);
@@ -186,6 +189,152 @@ public class FormationJobTests
 			play.Frames(2);
 			Assert.Equal("3/45", Label("CardNode(Clone)/LabelStarCount"));
 			Assert.False(play.Shows("CardNode(Clone)/Grid/1/Lock"));   // the next stage opens
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>A fleet sent at the neighbour's base (world map → target card → formation) is out on the map.</summary>
+	static void SendFleet(Play play)
+	{
+		play.Hit("/Builds/17/model");
+		play.Click("MainCityDragPanel(Clone)/bg");
+		Assert.True(play.Until(() => Host.Resolve("/Places") != null && Host.Resolve("/Places").transform.childCount == 2));
+		Point home = PlayerData.playerInfo.currentPoint;
+		foreach (Transform t in Host.Resolve("/Places").transform)
+			if (t.name != home.x + "_" + home.y) play.Hit("/Places/" + t.name);
+		play.Click("MainCityDragPanel(Clone)/bg");
+		play.Click("WorldMapTargetInfoPanel(Clone)/baseInfo/other/BtnFire");
+		Assert.True(play.Until(() => play.Shows(Deploy + "ButtonMax")));
+		play.Frames(2);
+		play.Click(Deploy + "ButtonMax");
+		play.Click(Deploy + "ButtonFire");
+		Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos.Count == 1));
+	}
+
+	/// <summary>
+	/// E7: the fleet's march shows on the team tab; sped up, it reaches the base, turns home and is back.
+	/// (Recall is for a gathering fleet: the stand-in's map has only bases, where fleets don't gather.)
+	/// </summary>
+	[Fact]
+	public void E7_FleetOutOnTheMapSpedUpAndHome()
+	{
+		using (Play play = new Play())
+		using (Neighbour(play))
+		{
+			play.ToMainCity("Nova");
+			SendFleet(play);
+			Assert.Equal(0, PlayerData.playerInfo.warShipsIsHave[0].count);
+			play.Click("Formation(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorBL/BtnHome")));
+			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnFormation")));
+			play.Frames(5);
+			play.Click("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnFormation");
+			Assert.True(play.Until(() => play.Shows("Formation(Clone)/TabBar/togTeam")));
+			play.Frames(2);
+			play.Click("Formation(Clone)/TabBar/togTeam");
+			string row = "Formation(Clone)/PageTeam/Container/Grid/" + PlayerData.playerInfo.warshipTeamInfos[0].uID;
+			Assert.True(play.Until(() => play.Shows(row) && Label(row + "/time").StartsWith("Marching")));
+			Assert.Equal("Nova", Label(row + "/name"));
+			play.server.WorkSeconds = 1;   // the way home is short
+			play.Click(row);
+			play.Click("Formation(Clone)/PageTeam/BtnSpeedUp");
+			Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos.Count == 0));   // arrived, turned and home
+			Assert.Equal(10, PlayerData.playerInfo.warShipsIsHave[0].count);
+			Assert.True(play.Until(() => Host.Resolve(row) == null));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	static void ToDefence(Play play)
+	{
+		play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonFormation");
+		Assert.True(play.Until(() => play.Shows(Deploy + "BtnDefend")));
+		play.Frames(2);
+	}
+
+	/// <summary>E4: the defensive formation is saved and shown again; a mothership alone is refused.</summary>
+	[Fact]
+	public void E4_DefensiveFormationSavedAndShownAgain_MothershipAloneRefused()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			PlayerData.playerInfo.motherShipInfos[0].status = MotherShipStatus.Have;
+			ToDefence(play);
+			play.Click(Deploy + "7/bg");
+			play.Click("ChooseMotherShip(Clone)/ButtonOK");
+			play.Click(Deploy + "BtnDefend");
+			play.Frames(5);
+			Assert.Contains("Deploy at least one warship besides the mothership.", play.Tree());
+			Assert.Empty(PlayerData.playerInfo.formationInfo);
+
+			play.Click(Deploy + "ButtonMax");
+			play.Click(Deploy + "BtnDefend");
+			Assert.True(play.Until(() => play.Tree().Contains("Formation saved.")));
+			Assert.Equal(4, PlayerData.playerInfo.formationInfo.Count);
+			play.Click("Formation(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonFormation")));
+			play.Frames(5);
+			ToDefence(play);
+			Assert.Equal("Destroyer", Label(Deploy + "2/LabelName"));
+			Assert.Equal("Vanguard", Label(Deploy + "7/LabelName"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>E8: damaged ships (as a lost defence leaves them: the stand-in fights none) repaired one, then all.</summary>
+	[Fact]
+	public void E8_DamagedShipsRepairedOneThenAll()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 1, ID = 101, count = 3, gold = 300, diamond = 3 });
+			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 2, ID = 102, count = 2, gold = 200, diamond = 2 });
+			ToDefence(play);
+			play.Click("Formation(Clone)/TabBar/togRepair");
+			string grid = "Formation(Clone)/PageRepair/Container/Grid/";
+			Assert.Equal("Frigate ×3", Label(grid + "1/name"));
+			Assert.Equal("200", Label(grid + "2/goldNum"));
+			play.Click(grid + "1/btnGold");
+			Assert.True(play.Until(() => Host.Resolve(grid + "1") == null));
+			Assert.Equal(13, PlayerData.playerInfo.warShipsIsHave[0].count);
+			play.Click("Formation(Clone)/PageRepair/btnDiamondAll");
+			Assert.True(play.Until(() => PlayerData.playerInfo.warshipRepairInfo.Count == 0));
+			Assert.Equal(12, PlayerData.playerInfo.warShipsIsHave[1].count);
+			Assert.True(play.Until(() => Host.Resolve(grid + "2") == null));
+			Assert.Equal(0f, Host.Resolve("Formation(Clone)/TabBar/togRepair/Sprite").GetComponent<UISprite>().alpha);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>E10: the fleet reaches the base; its report mail is opened and the battle replayed to the win window.</summary>
+	[Fact]
+	public void E10_BattleReplayedFromTheFleetsReport()
+	{
+		using (Play play = new Play())
+		using (Neighbour(play))
+		{
+			play.ToMainCity("Nova");
+			play.server.WorkSeconds = 1;
+			SendFleet(play);
+			Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 1));
+			long uid = PlayerData.playerInfo.mailInfos[0].uID;
+			play.Click("Formation(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorBL/BtnHome")));
+			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail")));
+			play.Frames(5);
+			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail");
+			Assert.True(play.Until(() => play.Shows("PageReport/Container/Grid/" + uid)));
+			play.Click("PageReport/Container/Grid/" + uid);
+			play.Click("Reportmessage/Button/BtnReplay");
+			Assert.True(play.Until(() => play.Shows("BattleWordPanel(Clone)")));
+			Assert.Contains("label=\"4\"", play.Tree("BattleWordPanel(Clone)/Anchor/Right/ChipBar1"));   // Bob's destroyers
+			Assert.True(play.Until(() => play.Shows("FightWinPanel(Clone)/ButtonOK")));
+			play.Click("FightWinPanel(Clone)/ButtonOK");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
 			Assert.Empty(Host.exceptions);
 		}
 	}
