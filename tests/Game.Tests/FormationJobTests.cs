@@ -32,20 +32,22 @@ public class FormationJobTests
 	static TcpClient Neighbour(Play play)
 	{
 		TcpClient client = new TcpClient("127.0.0.1", play.server.TcpPort);
-		ProtoModelSerializer model = new ProtoModelSerializer();
 		BattleCardReq defence = new BattleCardReq();
 		defence.formationInfos.Add(new FormationInfo { loc = 1, shipID = 102, shipCount = 4 });
-		foreach (object[] req in new[] { new object[] { PacketID.PACKET_LOGIN_REQ, new LoginReq { account = "neighbour", password = "x" } },
-			new object[] { PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { RoleName = "Bob" } },
-			new object[] { PacketID.PACKET_SET_FORMATION_REQ, defence } })
-		{
-			MemoryStream body = new MemoryStream(), frame = new MemoryStream();
-			model.Serialize(body, req[1]);
-			model.SerializeWithLengthPrefix(frame, new Header { packetID = (int)(PacketID)req[0], packetSize = (int)body.Length }, typeof(Header), PrefixStyle.Base128, 0);
-			body.WriteTo(frame);
-			client.GetStream().Write(frame.ToArray(), 0, (int)frame.Length);
-		}
+		Send(client, PacketID.PACKET_LOGIN_REQ, new LoginReq { account = "neighbour", password = "x" });
+		Send(client, PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { RoleName = "Bob" });
+		Send(client, PacketID.PACKET_SET_FORMATION_REQ, defence);
 		return client;
+	}
+
+	static void Send(TcpClient client, PacketID id, object req)
+	{
+		ProtoModelSerializer model = new ProtoModelSerializer();
+		MemoryStream body = new MemoryStream(), frame = new MemoryStream();
+		model.Serialize(body, req);
+		model.SerializeWithLengthPrefix(frame, new Header { packetID = (int)id, packetSize = (int)body.Length }, typeof(Header), PrefixStyle.Base128, 0);
+		body.WriteTo(frame);
+		client.GetStream().Write(frame.ToArray(), 0, (int)frame.Length);
 	}
 
 	[Fact]
@@ -211,15 +213,23 @@ public class FormationJobTests
 		Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos.Count == 1));
 	}
 
+	static void ToTeamTab(Play play)
+	{
+		play.Click("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnFormation");
+		Assert.True(play.Until(() => play.Shows("Formation(Clone)/TabBar/togTeam")));
+		play.Frames(2);
+		play.Click("Formation(Clone)/TabBar/togTeam");
+	}
+
 	/// <summary>
-	/// E7: the fleet's march shows on the team tab; sped up, it reaches the base, turns home and is back.
-	/// (Recall is for a gathering fleet: the stand-in's map has only bases, where fleets don't gather.)
+	/// E7: the fleet's march shows on the team tab; sped up, it finds the base moved away and gathers
+	/// there; recalled, it comes home.
 	/// </summary>
 	[Fact]
-	public void E7_FleetOutOnTheMapSpedUpAndHome()
+	public void E7_FleetSpedUpGathersAndIsRecalledHome()
 	{
 		using (Play play = new Play())
-		using (Neighbour(play))
+		using (TcpClient bob = Neighbour(play))
 		{
 			play.ToMainCity("Nova");
 			SendFleet(play);
@@ -229,19 +239,28 @@ public class FormationJobTests
 			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
 			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnFormation")));
 			play.Frames(5);
-			play.Click("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnFormation");
-			Assert.True(play.Until(() => play.Shows("Formation(Clone)/TabBar/togTeam")));
-			play.Frames(2);
-			play.Click("Formation(Clone)/TabBar/togTeam");
+			ToTeamTab(play);
 			string row = "Formation(Clone)/PageTeam/Container/Grid/" + PlayerData.playerInfo.warshipTeamInfos[0].uID;
 			Assert.True(play.Until(() => play.Shows(row) && Label(row + "/time").StartsWith("Marching")));
 			Assert.Equal("Nova", Label(row + "/name"));
-			play.server.WorkSeconds = 1;   // the way home is short
+
+			Send(bob, PacketID.PACKET_WORLD_MAP_CHANGE_HOME_REQ, new PlaceRefreshReq { point = new Point { x = 300, y = 300 } });
 			play.Click(row);
 			play.Click("Formation(Clone)/PageTeam/BtnSpeedUp");
-			Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos.Count == 0));   // arrived, turned and home
+			Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos[0].status == WarshipTeamStatus.GATHER));
+			Assert.True(play.Until(() => Host.Resolve(row) == null));   // the leg's row goes when it ends
+			play.Click("Formation(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnFormation")));
+			play.Frames(5);
+			ToTeamTab(play);
+			Assert.True(play.Until(() => play.Shows(row) && Label(row + "/time").StartsWith("Gathering")));
+
+			play.server.WorkSeconds = 1;   // the way home is short
+			play.Click(row);
+			play.Click("Formation(Clone)/PageTeam/BtnReturn");
+			Assert.True(play.Until(() => Label(row + "/time").StartsWith("Returning")));
+			Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos.Count == 0));   // home
 			Assert.Equal(10, PlayerData.playerInfo.warShipsIsHave[0].count);
-			Assert.True(play.Until(() => Host.Resolve(row) == null));
 			Assert.Empty(Host.exceptions);
 		}
 	}
