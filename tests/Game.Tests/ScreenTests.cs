@@ -142,6 +142,7 @@ public class ScreenTests : IDisposable
 		Assert.Equal("Fight", Application.loadedLevelName);
 		Assert.NotNull(Host.Resolve("FightLosePanel(Clone)"));
 		Assert.Null(Host.Resolve("FightWinPanel(Clone)"));
+		Assert.Empty(Host.exceptions);
 	}
 
 	/// <summary>A stage battle: bars for both sides, the hit's damage number, the emptied group's bar gone, the win window back to the map.</summary>
