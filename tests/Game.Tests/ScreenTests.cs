@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using pb;
 using UnityEngine;
 using Xunit;
@@ -7,70 +6,18 @@ using Xunit;
 /// <summary>
 /// The screens and the battle, opened the way the game opens them (SceneManager / WindowsManager
 /// and the first commit's panels) with the host driving the frames; the screens that talk to the
-/// server run from the start against the server stand-in on free ports.
+/// server are played from the start (Play) against the server stand-in.
 /// </summary>
-public class ScreenTests : IDisposable
+public class ScreenTests
 {
-	static readonly string[] driverScenes = { "Login", "MainCity", "Map", "WorldMap", "Diggings", "Fight", "SceneLoading", "Movie", "CommonUIScene" };
-
-	readonly GameServer.Server server = new GameServer.Server(0, 0);
-
 	public ScreenTests()
 	{
-		NetService.Close();
-		Messenger.Clear();
 		Host.Reset();
 		HurtLabel.Clear();   // the battle's label pools outlive a reset as they outlive a scene
 		SkillNameLabel.Clear();
-		foreach (string name in driverScenes)
+		foreach (string name in new[] { "MainCity", "Map", "WorldMap", "Fight", "Movie", "CommonUIScene" })
 			Host.scenes[name] = () => new GameObject("GameDriver").AddComponent<GameDriver>();
 		PlayerData.playerInfo = new PlayerInfo { RoleName = "Me", energy = new Energy() };
-	}
-
-	/// <summary>
-	/// Ends the screens as a scene change does, so that their OnDestroy unhooks them from the
-	/// game's static events before the next test.
-	/// </summary>
-	public void Dispose()
-	{
-		if (UIManager.rootTransForm) UnityEngine.Object.Destroy(UIManager.rootTransForm.gameObject);
-		Host.scenes["Empty"] = () => { };
-		Application.LoadLevel("Empty");
-		Host.Frame();
-		NetService.Close();
-		Messenger.Clear();
-		server.Stop();
-	}
-
-	/// <summary>From the first scene: log in with a new account, make the role, watch the opening up to the main city.</summary>
-	void EnterMainCity()
-	{
-		server.Start();
-		Global.serverListUrl = "http://127.0.0.1:" + server.HttpPort + "/";
-		Host.scenes["AssetUpdate"] = () => new GameObject("AssetUpdateLevel").AddComponent<AssetUpdateLevel>();
-		Host.LoadFirstScene("AssetUpdate");
-		Assert.True(Until(() => Host.Resolve("UIRoot/LoginPanel(Clone)") != null));
-		Click("UIRoot/LoginPanel(Clone)/ButtonName");
-		Type("UIRoot/accountPanel(Clone)/InputAccount", "pilot");
-		Type("UIRoot/accountPanel(Clone)/InputPassword", "pw");
-		Click("UIRoot/accountPanel(Clone)/ButtonLogin");
-		Assert.True(Until(() => Host.Resolve("UIRoot/CreationRole(Clone)") != null));
-		Type("UIRoot/CreationRole(Clone)/Input", "Nova");
-		Click("UIRoot/CreationRole(Clone)/ButtonOK");
-		Assert.True(Until(() => SceneManager.nowScene == SceneManager.Scenes.MainCity && MainUi.instance != null));
-	}
-
-	/// <summary>Runs frames, with real time for the network, until the condition holds (10 s at most).</summary>
-	static bool Until(Func<bool> done)
-	{
-		DateTime end = DateTime.Now.AddSeconds(10);
-		while (!done())
-		{
-			if (DateTime.Now > end) return false;
-			Host.Frame();
-			Thread.Sleep(2);
-		}
-		return true;
 	}
 
 	static void Frames(int n)
@@ -81,11 +28,6 @@ public class ScreenTests : IDisposable
 	static void Click(string path)
 	{
 		Assert.Equal("", Host.Execute("click " + path));
-	}
-
-	static void Type(string path, string text)
-	{
-		Assert.Equal("", Host.Execute("type " + path + " " + text));
 	}
 
 	/// <summary>A battle of one ship group a side: the left group's one shot leaves the right one with no ships.</summary>
@@ -168,43 +110,52 @@ public class ScreenTests : IDisposable
 	[Fact]
 	public void G1_ChatSendsTheLineAndShowsItWhenTheServerPassesItOn()
 	{
-		EnterMainCity();
-		Click("MainUIPanel(Clone)/AnchorBL/Chat/ButtonChat");
-		Type("UIRoot/ChatPanel(Clone)/Input", "hello fleet");
-		Click("UIRoot/ChatPanel(Clone)/BtnSend");
-		Assert.True(Until(() => Host.Tree("UIRoot/ChatPanel(Clone)/Container/Grid").Contains("hello fleet")));
-		Assert.Equal(MessageType.MSG_CHAT_TYPE_ALL_PLAYER, ChatMessageManager.chatMsgs[0].type);
-		Assert.Equal("", Host.Resolve("UIRoot/ChatPanel(Clone)/Input").GetComponent<UIInput>().value);
+		using (Play play = new Play())
+		{
+			play.ToMainCity();
+			play.Click("MainUIPanel(Clone)/AnchorBL/Chat/ButtonChat");
+			play.Type("ChatPanel(Clone)/Input", "hello fleet");
+			play.Click("ChatPanel(Clone)/BtnSend");
+			Assert.True(play.Until(() => play.Tree("ChatPanel(Clone)/Container/Grid").Contains("hello fleet")));
+			Assert.Equal(MessageType.MSG_CHAT_TYPE_ALL_PLAYER, ChatMessageManager.chatMsgs[0].type);
+			Assert.Equal("", Host.Resolve("ChatPanel(Clone)/Input").GetComponent<UIInput>().value);
+		}
 	}
 
 	/// <summary>The world map lays the bases round the player; tapping one opens its target card.</summary>
 	[Fact]
 	public void C7_TappedPlaceOpensItsTargetCard()
 	{
-		EnterMainCity();
-		SceneManager.LoadToScene(SceneManager.Scenes.WorldMap);
-		Point home = PlayerData.playerInfo.currentPoint;
-		string place = "/Places/" + home.x + "_" + home.y;
-		Assert.True(Until(() => Host.Resolve(place) != null));
-		Assert.Equal("", Host.Execute("hit " + place));
-		Click("MainCityDragPanel(Clone)/bg");
-		Assert.Contains("label=\"" + PlayerData.playerInfo.RoleName + "\"", Host.Tree("UIRoot/WorldMapTargetInfoPanel(Clone)/baseInfo/junxian"));
-		Assert.False(Host.Resolve("UIRoot/WorldMap(Clone)/AnchorBR").activeSelf);   // the HUD steps aside for the card
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			SceneManager.LoadToScene(SceneManager.Scenes.WorldMap);
+			Point home = PlayerData.playerInfo.currentPoint;
+			string place = "/Places/" + home.x + "_" + home.y;
+			Assert.True(play.Until(() => Host.Resolve(place) != null));
+			play.Hit(place);
+			play.Click("MainCityDragPanel(Clone)/bg");
+			Assert.Contains("label=\"Nova\"", play.Tree("WorldMapTargetInfoPanel(Clone)/baseInfo/junxian"));
+			Assert.False(play.Shows("WorldMap(Clone)/AnchorBR"));   // the HUD steps aside for the card
+		}
 	}
 
 	/// <summary>The main centre's upgrade page sends the upgrade and shows its progress once the server starts it.</summary>
 	[Fact]
 	public void B4_UpgradePageStartsTheUpgrade()
 	{
-		EnterMainCity();
-		SceneManager.LoadToScene(SceneManager.Scenes.MainCenter);
-		Assert.True(Until(() => Host.Resolve("PageUpgrade(Clone)/ButtonUpgrade") != null));
-		Frames(2);
-		PlayerData.playerInfo.baseBuildCount = 1;   // one build queue: the stand-in's new record has none
-		Click("PageUpgrade(Clone)/ButtonUpgrade");
-		Assert.True(Until(() => Host.Resolve("PageUpgrade(Clone)/Progress").activeSelf));
-		Assert.True(BuildApi.GetBuildInfoByID(1).isOperate);
-		Assert.False(Host.Resolve("PageUpgrade(Clone)/ButtonUpgrade").activeSelf);
-		Assert.True(Host.Resolve("PageUpgrade(Clone)/ButtonSpeedUp").activeSelf);
+		using (Play play = new Play())
+		{
+			play.ToMainCity();
+			SceneManager.LoadToScene(SceneManager.Scenes.MainCenter);
+			Assert.True(play.Until(() => play.Shows("PageUpgrade(Clone)/ButtonUpgrade")));
+			play.Frames(2);
+			PlayerData.playerInfo.baseBuildCount = 1;   // one build queue: the stand-in's new record has none
+			play.Click("PageUpgrade(Clone)/ButtonUpgrade");
+			Assert.True(play.Until(() => play.Shows("PageUpgrade(Clone)/Progress")));
+			Assert.True(BuildApi.GetBuildInfoByID(1).isOperate);
+			Assert.False(play.Shows("PageUpgrade(Clone)/ButtonUpgrade"));
+			Assert.True(play.Shows("PageUpgrade(Clone)/ButtonSpeedUp"));
+		}
 	}
 }
