@@ -122,6 +122,26 @@ public class ScreenTests
 		}
 	}
 
+	/// <summary>Mail written to a name (here the player's own) goes out and comes back as new mail in the list.</summary>
+	[Fact]
+	public void G4_WrittenMailIsSentToTheTargetName()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			MailPanel.targetName = "Nova";
+			SceneManager.LoadToScene(SceneManager.Scenes.Mail);
+			Assert.True(play.Until(() => play.Tree("MailPanel(Clone)/PageSend/target").Contains("input=\"Nova\"")));
+			play.Type("MailPanel(Clone)/PageSend/subject", "Supplies");
+			play.Type("MailPanel(Clone)/PageSend/content", "Crystal is on its way");
+			play.Click("MailPanel(Clone)/PageSend/BtnSend");
+			// the reply empties the page; the new mail fills the list
+			Assert.True(play.Until(() => play.Tree("MailPanel(Clone)/PageSend/content").Contains("input=\"\"")));
+			Assert.True(play.Until(() => play.Tree("MailPanel(Clone)/PageMail/Container/Grid").Contains("Supplies")));
+			Assert.True(play.Shows("MailPanel(Clone)/TabBar/togMail/TIPS"));
+		}
+	}
+
 	/// <summary>The world map lays the bases round the player; tapping one opens its target card.</summary>
 	[Fact]
 	public void C7_TappedPlaceOpensItsTargetCard()
