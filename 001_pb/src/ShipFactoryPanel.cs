@@ -104,7 +104,7 @@ public class ShipFactoryPanel : MonoBehaviour
 
 	void OnBtnHelp(GameObject go)
 	{
-		HelpPanel.enterScenes = SceneManager.Scenes.ShipFactory1;
+		HelpPanel.enterScenes = SceneManager.nowScene;
 		SceneManager.LoadToScene(SceneManager.Scenes.Help);
 	}
 	

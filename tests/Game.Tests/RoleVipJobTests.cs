@@ -255,6 +255,13 @@ public class RoleVipJobTests
 			Open(play, "RolePanel(Clone)/AnchorTL/Button", "Help(Clone)/Contents/12");
 			play.Click("Help(Clone)/AnchorTR/Button");
 			Assert.True(play.Until(() => play.Shows("RolePanel(Clone)/PageRole")));
+			// The second ship factory shares the first's panel; its help goes back to it.
+			SceneManager.LoadToScene(SceneManager.Scenes.ShipFactory2);
+			Assert.True(play.Until(() => play.Shows("ShipFactory(Clone)/AnchorTL/Button")));
+			Open(play, "ShipFactory(Clone)/AnchorTL/Button", "Help(Clone)/Contents/1");
+			play.Click("Help(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("ShipFactory(Clone)")));
+			Assert.Equal(SceneManager.Scenes.ShipFactory2, SceneManager.nowScene);
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -297,6 +304,9 @@ public class RoleVipJobTests
 	[Fact]
 	public void I7_MusicFollowsTheSceneAndClicksSound()
 	{
+		// Nothing calls SoundManager.Init (GameManager.AccessUpdate has no caller): the switches
+		// keep what an earlier run in this process left.
+		SoundManager.isMusicOpen = SoundManager.isSoundOpen = true;
 		using (Play play = Start())
 		{
 			AudioSource music = Host.Resolve("Sound").GetComponent<AudioSource>();
