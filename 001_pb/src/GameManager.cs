@@ -1042,7 +1042,7 @@ public static class WindowsManager
 				break;	
 
 			case Windows.Mail:
-				go = UIManager.AddUI("Mail");		
+				go = UIManager.AddUI("MailPanel");		
 				go.AddComponent<MailPanel>();				
 				break;
 

@@ -380,6 +380,7 @@ public class HelpPanel : MonoBehaviour {
             case SceneManager.Scenes.Rank:
             case SceneManager.Scenes.Vip:
             case SceneManager.Scenes.Intelligence:
+            case SceneManager.Scenes.Guild:
                 SceneManager.LoadToScene(enterScenes);      //返回场景
                 break;
         }

@@ -165,7 +165,7 @@ public class JoinGuildAfter : MonoBehaviour
                 }
                 else
                 {
-                    AutoAlert.Show(LangConfig.GetString("L0064"));
+                    AutoAlert.Show(LangConfig.GetString("L0119"));
                 }
                 // The input is cleared whether or not the text matched, so each attempt must be
                 // typed again.

@@ -213,6 +213,22 @@ namespace GameServer
 			foreach (Session s in SessionsOf(to)) Send(s, PacketID.PACKET_NEW_MAIL, copy);
 		}
 
+		/// <summary>A fleet at another's base: both get a report mail (the attacker wins, nothing is taken); each report's point is the other's base.</summary>
+		void BattleReports(Account attacker, Account victim, WarshipTeamInfo team)
+		{
+			foreach (Account to in new[] { attacker, victim })
+			{
+				Account other = to == attacker ? victim : attacker;
+				ReportInfo report = new ReportInfo { attacker = attacker.info.RoleName, victim = victim.info.RoleName, level = other.info.level,
+					point = other.info.currentPoint, isWin = true, energy = new Energy() };
+				MailInfo mail = new MailInfo { uID = NewUid(), sender = other.info.RoleName, recipient = to.info.RoleName, subject = team.name,
+					mailContent = new MailContent { type = MailType.Report, reportInfo = report }, isNew = true,
+					time = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm") };
+				to.info.mailInfos.Add(mail);
+				foreach (Session s in SessionsOf(to)) Send(s, PacketID.PACKET_NEW_MAIL, mail);
+			}
+		}
+
 		ChaterInfo Chater(Account a)
 		{
 			return new ChaterInfo { uID = a.info.PlayerID, isMale = a.info.isMale, name = a.info.RoleName, vipLevel = a.info.vipLevel,

@@ -74,6 +74,8 @@ namespace GameServer
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_FINISH_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
+				Account victim = team.status == WarshipTeamStatus.MARCH ? AtPoint(team.point) : null;
+				if (victim != null && victim != s.account) BattleReports(s.account, victim, team);
 				if (team.status == WarshipTeamStatus.MARCH && AtPoint(team.point) == null) team.status = WarshipTeamStatus.GATHER;
 				else if (team.status != WarshipTeamStatus.INWARD) team.status = WarshipTeamStatus.INWARD;
 				else team.status = WarshipTeamStatus.END;

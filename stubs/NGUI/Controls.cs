@@ -78,6 +78,8 @@ public class UIToggle : MonoBehaviour
 
 	internal static void Reset() { list.Clear(); current = null; }
 
+	// A prefab's toggle has its check mark assigned; a placeholder's gets a child sprite for it.
+	void Awake() { if (activeSprite == null) activeSprite = transform.FindPath("Checkmark", true).gameObject.GetComponent<UISprite>(); }
 	void OnEnable() { list.Add(this); }
 	void OnDisable() { list.Remove(this); }
 

@@ -1,0 +1,296 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using pb;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Chat, mail, friends, guild and ranking (jobs G1-G17) played from the start. Where a job needs a
+/// second player, a second client logs in to the same server and makes its role the normal way.
+/// </summary>
+public class SocialJobTests
+{
+	/// <summary>A second player: a plain client speaking the game's framing; what it receives is kept.</summary>
+	sealed class Other : IDisposable
+	{
+		readonly TypeModel model = new ProtoModelSerializer();
+		readonly TcpClient client = new TcpClient();
+		readonly List<KeyValuePair<PacketID, byte[]>> got = new List<KeyValuePair<PacketID, byte[]>>();
+		public readonly PlayerInfo info;
+
+		public Other(GameServer.Server server, string roleName)
+		{
+			client.Connect("127.0.0.1", server.TcpPort);
+			new Thread(Read) { IsBackground = true }.Start();
+			Send(PacketID.PACKET_LOGIN_REQ, new LoginReq { account = roleName, password = "pw" });
+			Send(PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { account = roleName, RoleName = roleName, isMale = true });
+			info = Receive<CreateRoleRep>(PacketID.PACKET_CREATE_ROLE_REP).playerInfo;
+		}
+
+		public void Send(PacketID id, object body)
+		{
+			MemoryStream b = new MemoryStream();
+			model.Serialize(b, body ?? new EmptyPacket());
+			MemoryStream frame = new MemoryStream();
+			model.SerializeWithLengthPrefix(frame, new Header { packetID = (int)id, packetSize = (int)b.Length }, typeof(Header), PrefixStyle.Base128, 0);
+			b.WriteTo(frame);
+			frame.WriteTo(client.GetStream());
+		}
+
+		void Read()
+		{
+			try
+			{
+				Stream s = client.GetStream();
+				while (true)
+				{
+					Header h = (Header)model.DeserializeWithLengthPrefix(s, null, typeof(Header), PrefixStyle.Base128, 0);
+					if (h == null) return;
+					byte[] body = new byte[h.packetSize];
+					for (int read = 0; read < body.Length; ) read += s.Read(body, read, body.Length - read);
+					lock (got) got.Add(new KeyValuePair<PacketID, byte[]>((PacketID)h.packetID, body));
+				}
+			}
+			catch (Exception) { }
+		}
+
+		/// <summary>The first packet of that id not yet taken (waits up to 5 s).</summary>
+		public T Receive<T>(PacketID id)
+		{
+			for (int i = 0; i < 500; i++)
+			{
+				lock (got)
+				{
+					int at = got.FindIndex(p => p.Key == id);
+					if (at >= 0)
+					{
+						byte[] body = got[at].Value;
+						got.RemoveAt(at);
+						return (T)model.Deserialize(new MemoryStream(body), null, typeof(T));
+					}
+				}
+				Thread.Sleep(10);
+			}
+			throw new TimeoutException("no " + id);
+		}
+
+		public void Dispose() { client.Close(); }
+	}
+
+
+	[Fact]
+	public void G1_ChatFromTheCityAndWhisperReachTheOtherPlayer()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			play.Click("MainUIPanel(Clone)/AnchorBL/Chat/ButtonChat");
+			Assert.True(play.Until(() => play.Shows("ChatPanel(Clone)/BtnSend")));
+			play.Type("ChatPanel(Clone)/Input", "hello all");
+			play.Click("ChatPanel(Clone)/BtnSend");
+			Assert.Equal("hello all", bob.Receive<MessageInfo>(PacketID.PACKET_CHAT_SEND_REP).messageContent.msg);
+			Assert.True(play.Until(() => play.Tree("ChatPanel(Clone)/Container/Grid").Contains("hello all")));
+			Assert.Contains("hello all", play.Tree("MainUIPanel(Clone)/AnchorBL/Chat/Label"));
+			// an empty line is not sent
+			play.Click("ChatPanel(Clone)/BtnSend");
+			play.Click("ChatPanel(Clone)/BtnClose");
+			bob.Send(PacketID.PACKET_CHAT_SEND_REQ, new MessageInfo { type = MessageType.MSG_CHAT_TYPE_WHISPER, recipient = new ChaterInfo { name = "Nova" },
+				messageContent = new MessageContent { contentType = MessageContentType.MSG_CONTENT_TYPE_STR, msg = "psst" } });
+			Assert.True(play.Until(() => play.Tree("MainUIPanel(Clone)/AnchorBL/Chat/Label").Contains("psst")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>Bob's fleet reaches Nova's base: each gets a report; Nova then opens the mail scene on it.</summary>
+	static long RaidAndOpenReport(Play play, Other bob)
+	{
+		bob.Send(PacketID.PACKET_WORLDMAP_ATTACK_REQ, new PlaceAttackReq { point = PlayerData.playerInfo.currentPoint });
+		long team = bob.Receive<WTSpeedUpOrInwardRep>(PacketID.PACKET_WORLDMAP_ATTACK_REP).warshipTeamInfo.uID;
+		bob.Send(PacketID.PACKET_WT_FINISH_REQ, new WTSpeedUpOrInwardReq { uID = team });
+		Assert.Equal(MailType.Report, bob.Receive<MailInfo>(PacketID.PACKET_NEW_MAIL).mailContent.type);
+		Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 1));
+		long uid = PlayerData.playerInfo.mailInfos[0].uID;
+		play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail");
+		Assert.True(play.Until(() => play.Shows("MailPanel(Clone)/PageReport/Container/Grid/" + uid)));
+		play.Click("MailPanel(Clone)/PageReport/Container/Grid/" + uid);
+		Assert.True(play.Shows("MailPanel(Clone)/PageReport/Reportmessage"));
+		return uid;
+	}
+
+	[Fact]
+	public void G3_ReportMailArrivesIsReadAndDeleted()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			long uid = RaidAndOpenReport(play, bob);
+			Assert.Contains("Bob", play.Tree("MailPanel(Clone)/PageReport/Reportmessage/Message/content"));
+			Assert.False(PlayerData.playerInfo.mailInfos[0].isNew);
+			play.Click("MailPanel(Clone)/PageReport/Reportmessage/Button/BtnClose");
+			play.Click("MailPanel(Clone)/PageReport/Container/Grid/" + uid + "/BtnDelMail");
+			Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 0 && !play.Shows("MailPanel(Clone)/PageReport/Container/Grid/" + uid)));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G2_ReportSharedToChat()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			RaidAndOpenReport(play, bob);
+			play.Click("MailPanel(Clone)/PageReport/Reportmessage/Button/BtnFriend");
+			MessageInfo shared = ChatMessageManager.chatMsgs[ChatMessageManager.chatMsgs.Count - 1];
+			Assert.Equal("Bob", shared.messageContent.reportInfo.attacker);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G5_CounterAttackFromReportAimsAtTheAttackersBase()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			RaidAndOpenReport(play, bob);
+			play.Click("MailPanel(Clone)/PageReport/Reportmessage/Button/BtnFire");
+			Assert.True(play.Until(() => SceneManager.nowScene == SceneManager.Scenes.Formation));
+			Assert.Equal(bob.info.currentPoint.x, FormationDeploy.destPoint.x);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G4_MailToAPlayerIsReceivedAndAnswered()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail");
+			Assert.True(play.Until(() => play.Shows("MailPanel(Clone)/PageSend/BtnSend")));
+			// no recipient: nothing is sent
+			play.Type("MailPanel(Clone)/PageSend/content", "hi there");
+			play.Click("MailPanel(Clone)/PageSend/BtnSend");
+			play.Type("MailPanel(Clone)/PageSend/target", "Bob");
+			play.Type("MailPanel(Clone)/PageSend/subject", "Hello");
+			play.Click("MailPanel(Clone)/PageSend/BtnSend");
+			MailInfo got = bob.Receive<MailInfo>(PacketID.PACKET_NEW_MAIL);
+			Assert.Equal("hi there", got.mailContent.message);
+			Assert.Equal("Nova", got.sender);
+			Assert.True(play.Until(() => play.Tree("MailPanel(Clone)/PageSend/target").Contains("input=\"\"")));
+			bob.Send(PacketID.PACKET_SEND_MAIL_REQ, new MailInfo { recipient = "Nova", subject = "Re", mailContent = new MailContent { type = MailType.Mail, message = "back" } });
+			Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 1));
+			long uid = PlayerData.playerInfo.mailInfos[0].uID;
+			Assert.True(play.Shows("MailPanel(Clone)/TabBar/togMail/TIPS"));
+			play.Click("MailPanel(Clone)/PageMail/Container/Grid/" + uid);
+			Assert.Contains("back", play.Tree("MailPanel(Clone)/PageMail/Mailmessage/content"));
+			Assert.False(play.Shows("MailPanel(Clone)/TabBar/togMail/TIPS"));
+			play.Click("MailPanel(Clone)/PageMail/Mailmessage/BtnReply");
+			Assert.Contains("input=\"Bob\"", play.Tree("MailPanel(Clone)/PageSend/target"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>The role screen's friend tab, with the named player added through the add field (OK on the question).</summary>
+	static void AddByName(Play play, string name)
+	{
+		play.Type("PageFriend/add/inputName", name);
+		play.Click("PageFriend/add/select");
+		play.Click("AlertPanel(Clone)/button_Ok");
+	}
+
+	static void OpenFriends(Play play)
+	{
+		play.Click("ButtonRole");
+		Assert.True(play.Until(() => play.Shows("RolePanel(Clone)/TabBar/friend")));
+		play.Click("RolePanel(Clone)/TabBar/friend");
+		Assert.True(play.Shows("PageFriend/add/select"));
+	}
+
+	[Fact]
+	public void G6_FriendAndBlacklistAddedByName()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		using (Other eve = new Other(play.server, "Eve"))
+		{
+			play.ToMainCity("Nova");
+			OpenFriends(play);
+			// an empty name is refused with a message
+			play.Click("PageFriend/add/select");
+			Assert.Contains(LangConfig.GetString("L0027"), play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click("AlertPanel(Clone)/button_Ok");
+			AddByName(play, "Bob");
+			Assert.True(play.Until(() => play.Shows("PageFriend/FriendContainer/Grid/" + bob.info.PlayerID)));
+			play.Click("PageFriend/TabBar/Hate");
+			AddByName(play, "Eve");
+			Assert.True(play.Until(() => play.Shows("PageFriend/HateContainer/Grid/" + eve.info.PlayerID)));
+			Assert.True(PlayerData.playerInfo.friendInfos.Find(f => f.name == "Eve").isBlack);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G7_FriendMovedToBlacklistBackAndRemoved()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			OpenFriends(play);
+			AddByName(play, "Bob");
+			string row = "PageFriend/FriendContainer/Grid/" + bob.info.PlayerID;
+			Assert.True(play.Until(() => play.Shows(row)));
+			play.Click(row);
+			play.Click("PageFriend/toblack");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => play.Shows("PageFriend/HateContainer/Grid/" + bob.info.PlayerID)));
+			play.Click("PageFriend/TabBar/Hate");
+			play.Click("PageFriend/HateContainer/Grid/" + bob.info.PlayerID);
+			play.Click("PageFriend/fromblack");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => !PlayerData.playerInfo.friendInfos[0].isBlack));
+			play.Click("PageFriend/TabBar/Friend");
+			play.Click(row);
+			play.Click("PageFriend/remove");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => PlayerData.playerInfo.friendInfos.Count == 0 && Host.Resolve(row) == null));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G1_G4_FriendWhisperedAndMailedFromTheFriendList()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			OpenFriends(play);
+			AddByName(play, "Bob");
+			Assert.True(play.Until(() => play.Shows("PageFriend/FriendContainer/Grid/" + bob.info.PlayerID)));
+			play.Click("PageFriend/FriendContainer/Grid/" + bob.info.PlayerID);
+			play.Click("PageFriend/chat");
+			Assert.True(play.Until(() => play.Shows("ChatPanel(Clone)/BtnSend")));
+			play.Type("ChatPanel(Clone)/Input", "just you");
+			play.Click("ChatPanel(Clone)/BtnSend");
+			MessageInfo m = bob.Receive<MessageInfo>(PacketID.PACKET_CHAT_SEND_REP);
+			Assert.Equal(MessageType.MSG_CHAT_TYPE_WHISPER, m.type);
+			play.Click("ChatPanel(Clone)/BtnClose");
+			play.Click("PageFriend/mail");
+			Assert.True(play.Until(() => play.Shows("MailPanel(Clone)/PageSend/target") && play.Tree("MailPanel(Clone)/PageSend/target").Contains("input=\"Bob\"")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+}
