@@ -134,6 +134,7 @@ public class JoinGuildBefore : MonoBehaviour
     private void InitGuildListTag(pb.GuildInfoList guildListInfo)
     {
         currGuildList = guildListInfo.guildInfos;
+        listCurrPage = guildListInfo.currPage;
         int count = guildListInfo.guildInfos.Count;
         for (int i = 0; i < 9; i++)
         {
@@ -209,6 +210,7 @@ public class JoinGuildBefore : MonoBehaviour
             }
         }
         currGuildInvite = guildInviteInfo.guildInvites;
+        inviteCurrPage = guildInviteInfo.currPage;
         childNum = guildInviteInfo.guildInvites.Count;
         pb.GuildInviteInfo info;
         for (int i = 0; i < childNum; i++)

@@ -293,4 +293,187 @@ public class SocialJobTests
 			Assert.Empty(Host.exceptions);
 		}
 	}
+
+	const string Before = "GuildPanel(Clone)/Joinbefore/", After = "GuildPanel(Clone)/Joinafter/";
+
+	static InGuildRep Found(Other leader, string name)
+	{
+		leader.Send(PacketID.PACKET_GUILD_CREATE_REQ, new GuildAddSearchReq { name = name });
+		return leader.Receive<InGuildRep>(PacketID.PACKET_GUILD_CREATE_REP);
+	}
+
+	static void OpenGuild(Play play, string shown)
+	{
+		play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonGuild");
+		Assert.True(play.Until(() => play.Shows("GuildPanel(Clone)/" + shown)));
+		play.Frames(2);
+	}
+
+	static void Create(Play play, string name)
+	{
+		OpenGuild(play, "Joinbefore");
+		play.Type(Before + "FoundPage/inputName", name);
+		play.Click(Before + "FoundPage/found");
+		Assert.True(play.Until(() => play.Shows(After + "HomePage")));
+	}
+
+	[Fact]
+	public void G10_GuildCreatedAndAnEmptyNameRefused()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			OpenGuild(play, "Joinbefore");
+			play.Click(Before + "FoundPage/found");
+			play.Frames(20);
+			Assert.True(play.Shows(Before + "FoundPage"));
+			Assert.False(PlayerData.playerInfo.isInGuild);
+			play.Type(Before + "FoundPage/inputName", "Stars");
+			play.Click(Before + "FoundPage/found");
+			Assert.True(play.Until(() => play.Shows(After + "HomePage")));
+			Assert.Contains("Stars", play.Tree(After + "HomePage/Name"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G9_GuildPagedSearchedAppliedToAndCancelled()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		using (Other eve = new Other(play.server, "Eve"))
+		{
+			Found(eve, "Eves");
+			Found(bob, "Bobs");
+			play.server.GuildPageSize = 1;
+			play.ToMainCity("Nova");
+			OpenGuild(play, "Joinbefore");
+			Assert.Contains("Eves", play.Tree(Before + "GuildPage/GuildList/0"));
+			play.Click(Before + "GuildPage/ButtonR");
+			Assert.True(play.Until(() => play.Tree(Before + "GuildPage/GuildList/0").Contains("Bobs")));
+			play.Type(Before + "GuildPage/add/inputName", "Eves");
+			play.Click(Before + "GuildPage/add/select");
+			Assert.True(play.Until(() => play.Tree(Before + "GuildPage/GuildList/0").Contains("Eves")));
+			play.Click(Before + "GuildPage/GuildList/0");
+			play.Click(Before + "Tips/Apply");
+			Assert.True(play.Until(() => play.Shows(Before + "GuildPage/GuildList/0/isApply")));
+			eve.Send(PacketID.PACKET_GUILD_MEMBER_REQUEST_LIST_REQ, null);
+			Assert.Equal("Nova", eve.Receive<GuildMemberList>(PacketID.PACKET_GUILD_MEMBER_REQUEST_LIST_REP).guildMemberInfo[0].name);
+			play.Click(Before + "GuildPage/GuildList/0");
+			play.Click(Before + "Tips/Cancel");
+			Assert.True(play.Until(() => !play.Shows(Before + "GuildPage/GuildList/0/isApply")));
+			eve.Send(PacketID.PACKET_GUILD_MEMBER_REQUEST_LIST_REQ, null);
+			Assert.Empty(eve.Receive<GuildMemberList>(PacketID.PACKET_GUILD_MEMBER_REQUEST_LIST_REP).guildMemberInfo);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G11_InvitationRefusedThenAccepted()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		using (Other eve = new Other(play.server, "Eve"))
+		{
+			Found(bob, "Bobs");
+			Found(eve, "Eves");
+			play.server.GuildPageSize = 1;
+			play.ToMainCity("Nova");
+			long nova = PlayerData.playerInfo.PlayerID;
+			bob.Send(PacketID.PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = nova });
+			bob.Receive<CommonRep>(PacketID.PACKET_GUILD_MEMBER_INVITE_REP);
+			eve.Send(PacketID.PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = nova });
+			eve.Receive<CommonRep>(PacketID.PACKET_GUILD_MEMBER_INVITE_REP);
+			// invitations are fetched at login: Nova comes back
+			GameManager.LoginOut();
+			Host.Reset();
+			Player.Start("http://127.0.0.1:" + play.server.HttpPort + "/", "127.0.0.1");
+			Assert.True(play.Until(() => play.Shows("LoginPanel(Clone)/bg")));
+			play.Click("LoginPanel(Clone)/bg");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+			play.Frames(10);
+			OpenGuild(play, "Joinbefore");
+			// one invitation a page: Eve's is on the second
+			play.Click(Before + "InvitePage/ButtonR");
+			Assert.True(play.Until(() => play.Tree(Before + "InvitePage/Grid").Contains("Eves")));
+			play.Click(Before + "InvitePage/Grid/0");
+			play.Click(Before + "Tips/Reject");
+			Assert.True(play.Until(() => Host.Resolve(Before + "InvitePage/Grid/0") == null));
+			play.Click(Before + "InvitePage/ButtonL");
+			Assert.True(play.Until(() => play.Tree(Before + "InvitePage/Grid").Contains("Bobs")));
+			play.Click(Before + "InvitePage/Grid/0");
+			play.Click(Before + "Tips/Agree");
+			Assert.True(play.Until(() => play.Shows(After + "HomePage")));
+			Assert.Contains("Bobs", play.Tree(After + "HomePage/Name"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G12_LeaderEditsTheNotice()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			Create(play, "Stars");
+			// the placeholder prefab's tips start shown (the real prefab's are hidden): the first click hides them
+			play.Click(After + "HomePage/Notice");
+			play.Click(After + "HomePage/Notice");
+			play.Type(After + "HomePage/NoticesetTips/Announcement", "Meet at noon");
+			play.Type(After + "HomePage/NoticesetTips/Introduction", "Friendly");
+			play.Click(After + "HomePage/NoticesetTips/OK");
+			Assert.True(play.Until(() => play.Tree(After + "HomePage/LabelDescription").Contains("Meet at noon")));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G13_LeaderDismissesOnlyWithTheKeyword()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			Create(play, "Stars");
+			play.Click(After + "HomePage/Dismiss");
+			play.Click(After + "HomePage/Dismiss");
+			play.Type(After + "HomePage/DismissTips/Keyword", "Dismiss");
+			play.Click(After + "HomePage/DismissTips/ok");
+			Assert.True(play.Until(() => Host.Tree(null).Contains(LangConfig.GetString("L0119").Replace("\"", "\\\""))));
+			play.Type(After + "HomePage/DismissTips/Keyword", "dismiss");
+			play.Click(After + "HomePage/DismissTips/ok");
+			Assert.True(play.Until(() => SceneManager.nowScene == SceneManager.Scenes.MainCity && !PlayerData.playerInfo.isInGuild));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>Nova applies to Bob's guild from the search, and Bob agrees.</summary>
+	static void JoinBobs(Play play, Other bob)
+	{
+		OpenGuild(play, "Joinbefore");
+		play.Type(Before + "GuildPage/add/inputName", "Bobs");
+		play.Click(Before + "GuildPage/add/select");
+		Assert.True(play.Until(() => play.Tree(Before + "GuildPage/GuildList/0").Contains("Bobs")));
+		play.Click(Before + "GuildPage/GuildList/0");
+		play.Click(Before + "Tips/Apply");
+		Assert.True(play.Until(() => !play.Shows(Before + "Tips")));
+		bob.Send(PacketID.PACKET_GUILD_MEMBER_REQUEST_AGREED_REQ, new GuildMemberInfo { uID = PlayerData.playerInfo.PlayerID });
+		Assert.True(play.Until(() => play.Shows(After + "HomePage")));
+	}
+
+	[Fact]
+	public void G13_MemberLeaves()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			Found(bob, "Bobs");
+			play.ToMainCity("Nova");
+			JoinBobs(play, bob);
+			play.Click(After + "HomePage/Exit");
+			Assert.True(play.Until(() => SceneManager.nowScene == SceneManager.Scenes.MainCity && !PlayerData.playerInfo.isInGuild));
+			bob.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
+			Assert.Single(bob.Receive<InGuildRep>(PacketID.PACKET_GUILD_MEMBER_INFO_REP).memberInfos);
+			Assert.Empty(Host.exceptions);
+		}
+	}
 }
