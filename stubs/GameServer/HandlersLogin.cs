@@ -60,9 +60,11 @@ namespace GameServer
 			On<PlayerGuideReq>(PacketID.PACKET_PLAYER_GUIDE_REQ, (s, r) => s.Info.nowPlayerGuideID = r.newPlayerStep);
 		}
 
-		/// <summary>After a login with a role: the tasks (SYNC_TASK_INFO, one per task) and one enemy fleet on its way.</summary>
+		/// <summary>After a login with a role: the standings (SYNC rankInfos), the tasks (SYNC_TASK_INFO, one per task) and one enemy fleet on its way.</summary>
 		void AfterLogin(Session s)
 		{
+			Ranks(s.account);
+			Sync(s, "rankInfos");
 			foreach (TaskInfo task in s.account.tasks)
 				Send(s, PacketID.PACKET_SYNC_TASK_INFO, task);
 			WarshipTeamInfo enemy = new WarshipTeamInfo { uID = NewUid(), name = "Raiders", level = 1, point = s.Info.currentPoint,

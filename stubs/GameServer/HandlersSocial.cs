@@ -2,6 +2,7 @@
 // stored in the target's record and pushed as NEW_MAIL; chat is passed on to whom it is for; a
 // guild is kept in memory with its members, applicants and invitations.
 using System.Collections.Generic;
+using System.Linq;
 using pb;
 
 namespace GameServer
@@ -200,7 +201,13 @@ namespace GameServer
 			{
 				Guild g = GuildOf(r.uID);
 				s.account.invites.RemoveAll(x => x.guildinfo.uID == r.uID);
-				if (s.account.guild == null) Join(g, s.account, 3, s);
+				if (s.account.guild != null)
+				{
+					Send(s, PacketID.PACKET_GUILD_AGREED_REP, new InGuildRep { isSuccess = false });
+					Fail(s, PacketID.PACKET_GUILD_AGREED_REQ, "already in a guild");
+					return;
+				}
+				Join(g, s.account, 3, s);
 				Send(s, PacketID.PACKET_GUILD_AGREED_REP, InGuild(g));
 			});
 		}
@@ -226,6 +233,29 @@ namespace GameServer
 					time = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm") };
 				to.info.mailInfos.Add(mail);
 				foreach (Session s in SessionsOf(to)) Send(s, PacketID.PACKET_NEW_MAIL, mail);
+			}
+		}
+
+		/// <summary>The standings as they are now, into the role's record: combat power, campaign stars, achievement.</summary>
+		void Ranks(Account me)
+		{
+			me.info.rankInfos.Clear();
+			foreach (RankType type in new[] { RankType.COMBAT_POWER_TYPE, RankType.LEVEL_STAR_TYPE, RankType.ACHIVE_TYPE })
+			{
+				List<Account> roles = new List<Account>();
+				foreach (Account a in accounts.Values) if (a.info != null) roles.Add(a);
+				System.Func<Account, int> value = a => type == RankType.COMBAT_POWER_TYPE ? a.info.combatPower
+					: type == RankType.ACHIVE_TYPE ? a.info.achievement : a.info.cards.Sum(c => c.Score);
+				roles.Sort((x, y) => value(y).CompareTo(value(x)));
+				RankInfo rank = new RankInfo { type = type };
+				for (int i = 0; i < roles.Count; i++)
+				{
+					PlayerRecord r = new PlayerRecord { rank = i + 1, rankValue = value(roles[i]), name = roles[i].info.RoleName, isMale = roles[i].info.isMale,
+						level = roles[i].info.level, vipLevel = roles[i].info.vipLevel, union = roles[i].guild != null ? roles[i].guild.info.name : "" };
+					if (i < 20) rank.top20Recods.Add(r);
+					if (roles[i] == me) rank.myRecord = r;
+				}
+				me.info.rankInfos.Add(rank);
 			}
 		}
 

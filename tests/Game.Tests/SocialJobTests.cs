@@ -294,6 +294,18 @@ public class SocialJobTests
 		}
 	}
 
+	/// <summary>The program quits and starts again; the quick login finds the role.</summary>
+	static void Relogin(Play play)
+	{
+		GameManager.LoginOut();
+		Host.Reset();
+		Player.Start("http://127.0.0.1:" + play.server.HttpPort + "/", "127.0.0.1");
+		Assert.True(play.Until(() => play.Shows("LoginPanel(Clone)/bg")));
+		play.Click("LoginPanel(Clone)/bg");
+		Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+		play.Frames(10);
+	}
+
 	const string Before = "GuildPanel(Clone)/Joinbefore/", After = "GuildPanel(Clone)/Joinafter/";
 
 	static InGuildRep Found(Other leader, string name)
@@ -325,7 +337,7 @@ public class SocialJobTests
 			play.ToMainCity("Nova");
 			OpenGuild(play, "Joinbefore");
 			play.Click(Before + "FoundPage/found");
-			play.Frames(20);
+			Assert.True(play.Until(() => Host.Tree(null).Contains("the name is taken or empty")));
 			Assert.True(play.Shows(Before + "FoundPage"));
 			Assert.False(PlayerData.playerInfo.isInGuild);
 			play.Type(Before + "FoundPage/inputName", "Stars");
@@ -385,13 +397,7 @@ public class SocialJobTests
 			eve.Send(PacketID.PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = nova });
 			eve.Receive<CommonRep>(PacketID.PACKET_GUILD_MEMBER_INVITE_REP);
 			// invitations are fetched at login: Nova comes back
-			GameManager.LoginOut();
-			Host.Reset();
-			Player.Start("http://127.0.0.1:" + play.server.HttpPort + "/", "127.0.0.1");
-			Assert.True(play.Until(() => play.Shows("LoginPanel(Clone)/bg")));
-			play.Click("LoginPanel(Clone)/bg");
-			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
-			play.Frames(10);
+			Relogin(play);
 			OpenGuild(play, "Joinbefore");
 			// one invitation a page: Eve's is on the second
 			play.Click(Before + "InvitePage/ButtonR");
@@ -471,6 +477,174 @@ public class SocialJobTests
 			JoinBobs(play, bob);
 			play.Click(After + "HomePage/Exit");
 			Assert.True(play.Until(() => SceneManager.nowScene == SceneManager.Scenes.MainCity && !PlayerData.playerInfo.isInGuild));
+			bob.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
+			Assert.Single(bob.Receive<InGuildRep>(PacketID.PACKET_GUILD_MEMBER_INFO_REP).memberInfos);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	const string Members = After + "MemberPage/";
+
+	/// <summary>Leaves the guild screen for the city and opens it again (lists are asked for when it opens).</summary>
+	static void ReopenGuild(Play play)
+	{
+		play.Click("GuildPanel(Clone)/AnchorTR/Button");
+		Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonGuild")));
+		play.Frames(5);
+		OpenGuild(play, "Joinafter");
+	}
+
+	[Fact]
+	public void G15_G14_LeaderInvitesAMemberAppointsMessagesAndKicksIt()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			Create(play, "Stars");
+			// G15: the roles in no guild are offered; Bob is invited
+			play.Click(Members + "InvitePage/Refresh");
+			Assert.True(play.Until(() => play.Tree(Members + "InvitePage/Container/Grid").Contains("Bob")));
+			play.Click(Members + "InvitePage/Container/Grid/0");
+			play.Click(Members + "InvitePage/Invite");
+			GuildInviteInfo invite = null;
+			bob.Send(PacketID.PACKET_INVITE_PAGE_TURN_REQ, new PageTurnReq { currPage = 1 });
+			invite = bob.Receive<GuildInviteList>(PacketID.PACKET_INVITE_PAGE_TURN_REP).guildInvites[0];
+			Assert.Equal("Nova", invite.inviter);
+			bob.Send(PacketID.PACKET_GUILD_AGREED_REQ, invite.guildinfo);
+			Assert.True(bob.Receive<InGuildRep>(PacketID.PACKET_GUILD_AGREED_REP).isSuccess);
+			// G14 (the member list is fetched at login): Bob's row, made an elite, whispered and kicked
+			Relogin(play);
+			OpenGuild(play, "Joinafter");
+			string row = Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID;
+			Assert.True(play.Until(() => play.Shows(row)));
+			play.Click(row);
+			play.Click(Members + "ExistingPage/Tips/Button2");
+			Assert.True(play.Until(() =>
+			{
+				bob.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
+				return bob.Receive<InGuildRep>(PacketID.PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Find(m => m.name == "Bob").job == 2;
+			}, 100));
+			play.Click(Members + "ExistingPage/Tips/PM");
+			Assert.True(play.Until(() => play.Shows("ChatPanel(Clone)/BtnSend")));
+			play.Type("ChatPanel(Clone)/Input", "welcome");
+			play.Click("ChatPanel(Clone)/BtnSend");
+			Assert.Equal(MessageType.MSG_CHAT_TYPE_WHISPER, bob.Receive<MessageInfo>(PacketID.PACKET_CHAT_SEND_REP).type);
+			play.Click("ChatPanel(Clone)/BtnClose");
+			play.Click(Members + "ExistingPage/Tips/Kick");
+			Assert.True(play.Until(() => Host.Resolve(row) == null));
+			bob.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
+			Assert.Equal((int)PacketID.PACKET_GUILD_MEMBER_INFO_REQ, bob.Receive<Error>(PacketID.PACKET_SERVER_ERROR).msgID);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G14_MemberWithoutTheRightCannotKick()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			Found(bob, "Bobs");
+			play.ToMainCity("Nova");
+			JoinBobs(play, bob);
+			string row = Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID;
+			Assert.True(play.Until(() => play.Shows(row)));
+			play.Click(row);
+			Assert.StartsWith("disabled", Host.Execute("click " + Members + "ExistingPage/Tips/Kick"));
+			bob.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
+			Assert.Equal(2, bob.Receive<InGuildRep>(PacketID.PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Count);
+		}
+	}
+
+	[Fact]
+	public void G16_LeaderRefusesConsentsAndDeniesJoinRequests()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		using (Other eve = new Other(play.server, "Eve"))
+		using (Other max = new Other(play.server, "Max"))
+		{
+			play.ToMainCity("Nova");
+			Create(play, "Stars");
+			foreach (Other o in new[] { bob, eve, max })
+			{
+				o.Send(PacketID.PACKET_GUILD_APPLY_REQ, GuildManager.GuildInfo);
+				o.Receive<CommonRep>(PacketID.PACKET_GUILD_APPLY_REP);
+			}
+			ReopenGuild(play);
+			Assert.True(play.Until(() => play.Shows(Members + "RequestPage/Container/Grid/2")));
+			Assert.True(play.Shows(Members + "Request/TIPS"));
+			play.Click(Members + "RequestPage/Container/Grid/1");
+			play.Click(Members + "RequestPage/Refuse");
+			Assert.True(play.Until(() => !play.Shows(Members + "RequestPage/Container/Grid/1")));
+			play.Click(Members + "RequestPage/Container/Grid/0");
+			play.Click(Members + "RequestPage/Consent");
+			Assert.True(play.Until(() => play.Shows(Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID)));
+			play.Click(Members + "RequestPage/Container/Grid/2");
+			play.Click(Members + "RequestPage/DenyAll");
+			Assert.True(play.Until(() => play.Shows(Members + "RequestPage/Tips") && !play.Shows(Members + "Request/TIPS")));
+			max.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
+			Assert.Equal((int)PacketID.PACKET_GUILD_MEMBER_INFO_REQ, max.Receive<Error>(PacketID.PACKET_SERVER_ERROR).msgID);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G4_GuildMailFromTheGuildHome()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			Create(play, "Stars");
+			play.Click(After + "HomePage/Mail");
+			Assert.True(play.Until(() => play.Shows("MailPanel(Clone)/PageSend/target") && play.Tree("MailPanel(Clone)/PageSend/target").Contains("AllGuildMember")));
+			play.Type("MailPanel(Clone)/PageSend/content", "all hands");
+			play.Click("MailPanel(Clone)/PageSend/BtnSend");
+			Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 1));
+			Assert.Equal("all hands", PlayerData.playerInfo.mailInfos[0].mailContent.message);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G17_RankingsFromTheStart()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			play.ToMainCity("Nova");
+			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonRank");
+			Assert.True(play.Until(() => play.Shows("RankPanel(Clone)/Container/Grid/2")));
+			Assert.Contains("Bob", play.Tree("RankPanel(Clone)/Container/Grid"));
+			Assert.Contains("Nova", play.Tree("RankPanel(Clone)/Container/Grid"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void G11_InvitationAcceptedAfterJoiningElsewhereIsRefused()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		using (Other eve = new Other(play.server, "Eve"))
+		{
+			Found(eve, "Eves");
+			Found(bob, "Bobs");
+			play.ToMainCity("Nova");
+			bob.Send(PacketID.PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = PlayerData.playerInfo.PlayerID });
+			bob.Receive<CommonRep>(PacketID.PACKET_GUILD_MEMBER_INVITE_REP);
+			Relogin(play);
+			OpenGuild(play, "Joinbefore");
+			play.Click(Before + "GuildPage/GuildList/0");
+			play.Click(Before + "Tips/Apply");
+			Assert.True(play.Until(() => play.Shows(Before + "GuildPage/GuildList/0/isApply")));
+			play.Click(Before + "InvitePage/Grid/0");
+			// Eve takes Nova in while Bob's invitation is still on the screen
+			eve.Send(PacketID.PACKET_GUILD_MEMBER_REQUEST_AGREED_REQ, new GuildMemberInfo { uID = PlayerData.playerInfo.PlayerID });
+			eve.Receive<GuildMemberInfo>(PacketID.PACKET_GUILD_MEMBER_REQUEST_AGREED_REP);
+			play.Click(Before + "Tips/Agree");
+			Assert.True(play.Until(() => play.Shows(After + "HomePage") && play.Tree(After + "HomePage/Name").Contains("Eves")));
 			bob.Send(PacketID.PACKET_GUILD_MEMBER_INFO_REQ, null);
 			Assert.Single(bob.Receive<InGuildRep>(PacketID.PACKET_GUILD_MEMBER_INFO_REP).memberInfos);
 			Assert.Empty(Host.exceptions);
