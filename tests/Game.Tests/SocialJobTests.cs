@@ -81,7 +81,10 @@ public class SocialJobTests
 			Assert.True(play.Until(() => play.Tree(Chat + "Container/Grid").Contains("hello all")));
 			Assert.Contains("hello all", play.Tree("MainUIPanel(Clone)/AnchorBL/Chat/Label"));
 			// an empty line is not sent
+			int lines = ChatMessageManager.chatMsgs.Count;
 			play.Click(Chat + "BtnSend");
+			play.Frames(30);
+			Assert.Equal(lines, ChatMessageManager.chatMsgs.Count);
 			play.Click(Chat + "BtnClose");
 			bob.Send(PACKET_CHAT_SEND_REQ, new MessageInfo { type = MessageType.MSG_CHAT_TYPE_WHISPER, recipient = new ChaterInfo { name = "Nova" },
 				messageContent = new MessageContent { contentType = MessageContentType.MSG_CONTENT_TYPE_STR, msg = "psst" } });
@@ -149,9 +152,11 @@ public class SocialJobTests
 			play.ToMainCity("Nova");
 			play.Click(Bar + "ButtonMail");
 			Sees(play, Mail + "PageSend/BtnSend");
-			// no recipient: nothing is sent
+			// no recipient: nothing is sent (the server would refuse it with "no role named")
 			play.Type(Mail + "PageSend/content", "hi there");
 			play.Click(Mail + "PageSend/BtnSend");
+			play.Frames(30);
+			Assert.DoesNotContain("no role named", Host.Tree(null));
 			play.Type(Mail + "PageSend/target", "Bob");
 			play.Type(Mail + "PageSend/subject", "Hello");
 			play.Click(Mail + "PageSend/BtnSend");
