@@ -83,6 +83,9 @@ public class UIToggle : MonoBehaviour
 
 	void Start()
 	{
+		// A placeholder's tab bar: its toggles are one group, as the prefab's tabs are.
+		if (group == 0 && gameObject.placeholder && transform.parent != null && transform.parent.name == "TabBar")
+			group = transform.parent.GetHashCode();
 		mIsActive = !startsActive;
 		mStarted = true;
 		Set(startsActive);

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Factories, research and motherships (jobs D1-D12), played from the start.</summary>
+public class FactoryJobTests
+{
+	/// <summary>Taps a city building and waits for its screen.</summary>
+	static void Open(Play play, int build, string screen)
+	{
+		play.Hit("/Builds/" + build + "/model");
+		play.Click("MainCityDragPanel(Clone)/bg");
+		Assert.True(play.Until(() => play.Shows(screen), 600));
+		play.Frames(5);
+	}
+
+	static string Label(string path) { return Host.Resolve(path).GetComponent<UILabel>().text; }
+
+	static int Have(int shipId) { pb.WarShipInfo w = PlayerData.playerInfo.warShipsIsHave.Find(x => x.ID == shipId); return w == null ? 0 : w.count; }
+
+	[Theory]
+	[InlineData(4)]
+	[InlineData(11)]
+	public void ShipFactoryBuildsSpeedsUpCancelsAndFinishesOnTime(int yard)
+	{
+		using (Play play = new Play())
+		{
+			play.server.WorkSeconds = 5;
+			play.ToMainCity("Nova");
+			Func<pb.InProdutionWarship> line = () => yard == 4 ? PlayerData.playerInfo.warshipInProduc : PlayerData.playerInfo.warshipInProduc2;
+			Open(play, yard, "ShipFactory(Clone)");
+			int ship = 101, had = Have(ship);
+			string page = "ShipFactory(Clone)/";
+			// D1: one job (VIP 0 has one queue place); a second is refused with the pay prompt.
+			play.Click(page + "PageMake/ButtonOK");
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1, 200));
+			Assert.Equal("×1", Label(page + "PageQueue/ShipInfo/shipnum"));
+			play.Click(page + "PageMake/ButtonOK");
+			play.Frames(10);
+			Assert.Equal(LangConfig.GetString("L0023"), Label("AlertPanel(Clone)/Label_Content"));
+			Assert.Single(line().warShipsInProduction);
+			play.Click("AlertPanel(Clone)/bg");
+			// D2: speed up the running job: its ships join the player's; a cancelled one gives none.
+			play.Click(page + "PageQueue/ButtonQuick");
+			play.Click(play.Shows("AlertPanel(Clone)/button_Yes") ? "AlertPanel(Clone)/button_Yes" : "AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0, 200));
+			Assert.Equal(had + 1, Have(ship));
+			play.Click(page + "PageMake/ButtonOK");
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1, 200));
+			play.Frames(25);
+			play.Click(page + "PageQueue/ButtonCancel");
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0, 200));
+			Assert.Equal(had + 1, Have(ship));
+			// D3: a job finishes on its timer, once, with the toast.
+			play.Click(page + "PageMake/ButtonOK");
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1, 200));
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0, 5 * 20 + 100));
+			Assert.Contains(LangConfig.GetString("L0008", OwnShipConfig.GetNameByID(ship)), play.Tree());
+			play.Frames(60);
+			Assert.Equal(had + 2, Have(ship));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+}
