@@ -12,11 +12,13 @@ namespace GameServer
 		{
 			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_BUILD_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_WARSHIP_BUILD_REP, Queue(Line(s, r.buildID), r.ID, r.count)));
-			// Upgrade: ID is the ship after the upgrade, uID the ship before it (as the client sends them).
+			// Upgrade: ID is the ShipUpdate row, uID the ship before it (as the client sends them); the
+			// job makes the row's After ship, which the reply names.
 			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_UPDATE_REQ, (s, r) =>
 			{
 				Ships(s.Info.warShipsIsHave, (int)r.uID, -r.count);
-				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, r.ID, r.count));
+				Dictionary<string, string> row = ConfigRows("ShipUpdate").Find(x => x["ID"] == r.ID.ToString());
+				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, int.Parse(row["After"]), r.count));
 			});
 			// The reply id follows the yard: 4 and the rest FINISH_REP, 11 TWO_BUILD_FINISH_REP, 5 UPDATE_BUILD_FINISH_REP.
 			On<WarShipBuildFinishReq>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REQ, (s, r) =>

@@ -62,4 +62,44 @@ public class FactoryJobTests
 			Assert.Empty(Host.exceptions);
 		}
 	}
+
+	[Fact]
+	public void UpgradeFactoryUpgradesSpeedsUpCancelsAndFinishesOnTime()
+	{
+		using (Play play = new Play())
+		{
+			play.server.WorkSeconds = 5;
+			play.ToMainCity("Nova");
+			Func<int> queued = () => PlayerData.playerInfo.warshipInUpdate.warShipsInProduction.Count;
+			Open(play, 5, "ShipUpFactory(Clone)");
+			string page = "ShipUpFactory(Clone)/";
+			int before = Have(101), after = Have(103);
+			// D4: two Frigates go in; the queue shows the Heavy Frigates they become.
+			play.Click(page + "TabBar/ToggleMake");
+			play.Click(page + "PageMake/ButtonPlus");
+			play.Click(page + "PageMake/ButtonOK");
+			Assert.True(play.Until(() => queued() == 1, 200));
+			Assert.Equal(before - 2, Have(101));
+			Assert.Equal(OwnShipConfig.GetNameByID(103), Label(page + "PageQueue/ShipInfo/shipname"));
+			// D5: speed up gives the upgraded ships; cancel gives the old ones back; the timer finishes one.
+			play.Click(page + "PageQueue/ButtonQuick");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.Equal(after + 2, Have(103));
+			play.Click(page + "TabBar/ToggleMake");
+			play.Click(page + "PageMake/ButtonOK");
+			Assert.True(play.Until(() => queued() == 1, 200));
+			play.Frames(25);
+			play.Click(page + "PageQueue/ButtonCancel");
+			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.Equal(before - 2, Have(101));
+			play.Click(page + "TabBar/ToggleMake");
+			play.Click(page + "PageMake/ButtonOK");
+			Assert.True(play.Until(() => queued() == 1, 200));
+			Assert.True(play.Until(() => queued() == 0, 200));
+			play.Frames(60);
+			Assert.Equal(after + 3, Have(103));
+			Assert.Empty(Host.exceptions);
+		}
+	}
 }
