@@ -23,6 +23,11 @@ public static class Player
 			"AnchorTR/RightTips/Grid/ButtonEnemy", "AnchorTR/RightTips/Grid/ButtonLogin",
 			"AnchorTL/UsingTips/panel/BtnFormation", "AnchorTL/UsingTips/panel/BtnBuild", "AnchorTL/UsingTips/panel/BtnShipFactory1",
 			"AnchorTL/UsingTips/panel/BtnShipFactory2", "AnchorTL/UsingTips/panel/BtnTechCenter" };
+		// Carousels look for the grid below them.
+		Host.content["ShipFactory"] = new[] { "PageMake/Container/Ships/Grid:UIGrid" };
+		Host.content["ShipUpFactory"] = new[] { "PageMake/Container/Ships/Grid:UIGrid" };
+		Host.content["TechCenter"] = new[] { "PageMake/Items/grid:UIGrid" };
+		Host.content["ItemFactory"] = new[] { "PageMake/Container/Grid:UIGrid" };
 		Host.LoadFirstScene("AssetUpdate");
 	}
 

@@ -16,14 +16,20 @@ namespace UnityEngine
 		/// Scene name → the action that lays its objects; a scene's index is its registration order.
 		public static readonly OrderedDictionary<string, Action> scenes = new OrderedDictionary<string, Action>();
 		/// Prefab and scene content that the game walks by index rather than asks for by name: a
-		/// Resources path ("MainUIPanel") or a scene root ("/Builds") → the child paths it holds.
+		/// Resources path ("MainUIPanel") or a scene root ("/Builds") → the child paths it holds;
+		/// "path:Type" also gives that child the stand-in component the prefab has there.
 		public static readonly Dictionary<string, string[]> content = new Dictionary<string, string[]>();
 
 		internal static GameObject Lay(GameObject placeholder, string key)
 		{
 			string[] paths;
 			if (content.TryGetValue(key, out paths))
-				foreach (string p in paths) placeholder.transform.FindPath(p, true);
+				foreach (string p in paths)
+				{
+					string[] part = p.Split(':');
+					Transform t = placeholder.transform.FindPath(part[0], true);
+					if (part.Length > 1) t.gameObject.AddComponent(typeof(Host).Assembly.GetType(part[1]));
+				}
 			return placeholder;
 		}
 		/// Where Debug.Log writes (Run points it at its output).

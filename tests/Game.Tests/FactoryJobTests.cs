@@ -102,4 +102,49 @@ public class FactoryJobTests
 			Assert.Empty(Host.exceptions);
 		}
 	}
+
+	[Fact]
+	public void TechCentreResearchesSpeedsUpCancelsAndFinishesOnTime()
+	{
+		using (Play play = new Play())
+		{
+			play.server.WorkSeconds = 5;
+			play.ToMainCity("Nova");
+			Open(play, 2, "TechCenter(Clone)");
+			string page = "TechCenter(Clone)/";
+			int tech = TechConfig.ids[0];
+			Func<pb.BuildInfo> info = () => TechTimeManager.GetTechInfo(tech);
+			Action start = () =>
+			{
+				play.Click(page + "TabBar/ToggleMake");
+				play.Click(page + "PageMake/ButtonOK");
+				Assert.True(play.Until(() => info().isOperate, 200));
+			};
+			// D6: research starts and the queue shows it.
+			start();
+			Assert.Equal(TechConfig.GetNameByID(tech) + "  Lv.0", Label(page + "PageQueue/Tech/techname"));
+			// D7: speed up raises the level, up to the reputation level: no further research then.
+			play.Click(page + "PageQueue/ButtonQuick");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => !info().isOperate, 200));
+			Assert.Equal(1, info().level);
+			play.Click(page + "TabBar/ToggleMake");
+			Assert.Contains(LangConfig.GetString("L0072"), Label(page + "PageMake/msg"));
+			// The carousel dragged to the next tech: cancel leaves it; the timer finishes one level, once.
+			Host.Resolve(page + "PageMake/Items").GetComponent<MovingControl>().centerIndex = 1;
+			play.Click(page + "PageMake/Items/grid/" + (100 + TechConfig.ids[1]));
+			tech = TechConfig.ids[1];
+			start();
+			play.Frames(25);
+			play.Click(page + "PageQueue/ButtonCancel");
+			Assert.True(play.Until(() => !info().isOperate, 200));
+			Assert.Equal(0, info().level);
+			start();
+			Assert.True(play.Until(() => !info().isOperate, 200));
+			play.Frames(60);
+			Assert.Equal(1, info().level);
+			Assert.Empty(TechTimeManager.operateTechIds);
+			Assert.Empty(Host.exceptions);
+		}
+	}
 }
