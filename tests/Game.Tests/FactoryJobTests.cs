@@ -147,4 +147,50 @@ public class FactoryJobTests
 			Assert.Empty(Host.exceptions);
 		}
 	}
+
+	static int Items(int id) { pb.ItemInfo i = PlayerData.playerInfo.itemsInBackpack.Find(x => x.ID == id); return i == null ? 0 : i.count; }
+
+	[Fact]
+	public void ItemFactoryProducesSpeedsUpCancelsAndFinishesOnTime()
+	{
+		using (Play play = new Play())
+		{
+			play.server.WorkSeconds = 5;
+			play.ToMainCity("Nova");
+			Func<int> queued = () => PlayerData.playerInfo.itemInProduc.itemsInProduction.Count;
+			Open(play, 8, "ItemFactory(Clone)");
+			string page = "ItemFactory(Clone)/";
+			int item = 11, had = Items(item);
+			Action make = () =>
+			{
+				play.Click(page + "TabBar/ToggleMake");
+				play.Click(page + "PageMake/ButtonPlus");
+				play.Click(page + "PageMake/ButtonOK");
+				Assert.True(play.Until(() => queued() == 1, 200));
+			};
+			// D8: two Gold Boosts go into production; the queue shows them.
+			make();
+			Assert.Equal(ItemConfig.GetNameByID(item), Label(page + "PageQueue/Item/name"));
+			// D9: speed up puts them in the backpack; cancel adds none; the timer finishes a job once.
+			play.Click(page + "PageQueue/ButtonQuick");
+			play.Click("AlertPanel(Clone)/button_Yes");
+			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.Equal(had + 2, Items(item));
+			make();
+			play.Frames(25);
+			play.Click(page + "PageQueue/ButtonCancel");
+			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.Equal(had + 2, Items(item));
+			// The carousel dragged to Silicate Boosts, which the backpack lacks: new-item dot.
+			Host.Resolve(page + "PageMake/Container").GetComponent<MovingControl>().centerIndex = 3;
+			play.Click(page + "PageMake/Container/Grid/14");
+			Assert.False(ItemTimeManager.newItem);
+			make();
+			Assert.True(play.Until(() => queued() == 0, 200));
+			play.Frames(60);
+			Assert.Equal(2, Items(14));
+			Assert.True(ItemTimeManager.newItem);
+			Assert.Empty(Host.exceptions);
+		}
+	}
 }
