@@ -51,6 +51,7 @@ public static class MothershipTimeManager
     {
         // Init rebuilds the tracked list from PlayerData, so calling it again drops stale entries.
         // It does not remove the previous finish listener, so a second call adds a duplicate.
+        timeID = 0;
         waitDelId.Clear();
         operateMotherShips.Clear();
         #region init mothership build

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -190,6 +191,73 @@ public class FactoryJobTests
 			play.Frames(60);
 			Assert.Equal(2, Items(14));
 			Assert.True(ItemTimeManager.newItem);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void MotherShipBuildsCancelsAndSpeedsUp()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			Open(play, 12, "MotherShipPanel(Clone)");
+			string page = "MotherShipPanel(Clone)/PageMake/", make = page + "shipmakeinfo/";
+			play.Click("MotherShipPanel(Clone)/TabBar/ToggleMake");
+			// The second needs a level-3 yard: locked.
+			play.Click(page + "ButtonRight");
+			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(12), 3), Label(make + "msg"));
+			Assert.StartsWith("disabled", Host.Execute("click " + make + "ButtonOK"));
+			play.Click(page + "ButtonLeft");
+			// D10: the first is built; the page shows its countdown and the speed-up/cancel buttons.
+			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(make + "shipname"));
+			play.Click(make + "ButtonOK");
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Prodution, 200));
+			Assert.True(play.Shows(make + "ButtonUpSpeed") && play.Shows(make + "ButtonCanel"));
+			// D11: cancel gives it back to be built; speed up finishes it: the ship's info shows.
+			play.Click(make + "ButtonCanel");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.All, 200));
+			play.Click(make + "ButtonOK");
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Prodution, 200));
+			play.Click(make + "ButtonUpSpeed");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have, 200));
+			Assert.True(play.Shows(page + "shipInfo"));
+			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(page + "shipInfo/shipname"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	static pb.MotherShipStatus Status(int id) { return MothershipTimeManager.GetMotherShipInfoByID(id).status; }
+
+	[Fact]
+	public void MotherShipFinishesOnTimeThenEquipmentUpgradesAndResets()
+	{
+		using (Play play = new Play())
+		{
+			play.server.WorkSeconds = 3;
+			System.IO.StringWriter log = new System.IO.StringWriter();
+			play.server.Log = System.IO.TextWriter.Synchronized(log);
+			play.ToMainCity("Nova");
+			Open(play, 12, "MotherShipPanel(Clone)");
+			string page = "MotherShipPanel(Clone)/PageMake/", info = page + "shipInfo/";
+			play.Click("MotherShipPanel(Clone)/TabBar/ToggleMake");
+			play.Click(page + "shipmakeinfo/ButtonOK");
+			// D11: the build finishes on its timer, with one finish request.
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have, 200));
+			play.Frames(60);
+			Assert.Single(Regex.Matches(log.ToString(), "<- PACKET_MOTHERSHIP_BUILD_FINISH_REQ"));
+			Assert.True(play.Shows(info + "shipunit"));
+			// D12: the first equipment goes up a level, then back to 0.
+			Assert.Equal("LV.0", Label(info + "shipunit/Button0/lv"));
+			play.Click(info + "shipunit/Button0");
+			play.Click(info + "bufTips/ButtonOK");
+			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.1", 200));
+			play.Click(info + "shipunit/Button0");
+			play.Click(info + "bufTips/ButtonCanel");
+			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.0", 200));
+			Assert.False(play.Shows(info + "bufTips"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
