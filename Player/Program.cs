@@ -28,6 +28,8 @@ public static class Player
 		Host.content["ShipUpFactory"] = new[] { "PageMake/Container/Ships/Grid:UIGrid" };
 		Host.content["TechCenter"] = new[] { "PageMake/Items/grid:UIGrid" };
 		Host.content["ItemFactory"] = new[] { "PageMake/Container/Grid:UIGrid" };
+		// A chapter's stage slots (three stages a chapter).
+		Host.content["CardNode"] = new[] { "Grid/0", "Grid/1", "Grid/2" };
 		Host.LoadFirstScene("AssetUpdate");
 	}
 
