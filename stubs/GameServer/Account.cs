@@ -105,8 +105,8 @@ namespace GameServer
 				p.buildInfos.Add(new BuildInfo { ID = id, uID = id, level = 1, limitLevel = 30, isUnlock = true,
 					totalUpgradeTime = WorkSeconds, energy = new Energy() });
 			// warShipsAll and itemsAll are the catalogues of what can be made (no costs); the player has a few of each.
-			foreach (int id in ConfigIds("OwnShip"))
-				p.warShipsAll.Add(new WarShipInfo { ID = id, uID = NewUid(), leftTime = WorkSeconds, totalTime = WorkSeconds, energy = new Energy() });
+			foreach (Dictionary<string, string> row in ConfigRows("OwnShip"))
+				p.warShipsAll.Add(new WarShipInfo { ID = int.Parse(row["ID"]), uID = NewUid(), leftTime = WorkSeconds, totalTime = WorkSeconds, energy = Cost(row) });
 			foreach (int id in First(ConfigIds("OwnShip"), 3))
 				p.warShipsIsHave.Add(new WarShipInfo { ID = id, uID = NewUid(), count = 10, energy = new Energy() });
 			foreach (int id in ConfigIds("Item"))
@@ -122,10 +122,11 @@ namespace GameServer
 				p.itemsInShop.Add(new ItemInfo { ID = id, uID = NewUid(), count = 1, price = 10, totalTime = WorkSeconds, energy = new Energy() });
 			foreach (int id in First(ConfigIds("Item"), 3))
 				p.itemsInBackpack.Add(new ItemInfo { ID = id, uID = NewUid(), count = 5, energy = new Energy() });
-			foreach (int id in ConfigIds("MotherShip"))
+			foreach (Dictionary<string, string> row in ConfigRows("MotherShip"))
 			{
-				MotherShipInfo ship = new MotherShipInfo { ID = id, uID = NewUid(), status = MotherShipStatus.All,
-					totalTime = WorkSeconds, energy = new Energy() };
+				MotherShipInfo ship = new MotherShipInfo { ID = int.Parse(row["ID"]), uID = NewUid(), status = MotherShipStatus.All,
+					totalTime = WorkSeconds, energy = Cost(row) };
+				ship.skill.Add(new MotherShipSkillInfo { ID = int.Parse(row["skill"]) });
 				foreach (int equip in First(ConfigIds("accessories"), 8))
 					ship.equip.Add(new MotherShipEquipInfo { ID = equip, uID = NewUid(), isUnlocked = true });
 				p.motherShipInfos.Add(ship);
@@ -137,6 +138,12 @@ namespace GameServer
 			for (int vip = 0; vip <= 15; vip++)
 				p.isBuyVipPack.Add(false);
 			return p;
+		}
+
+		/// <summary>What one of a design table's rows costs to make (its silicon, crystal and uranium columns).</summary>
+		static Energy Cost(Dictionary<string, string> row)
+		{
+			return new Energy { silicate = long.Parse(row["silicon"]), crystal = long.Parse(row["crystal"]), uranium = long.Parse(row["uranium"]) };
 		}
 
 		/// <summary>The tasks a new role starts with: one story task, five daily tasks, three achievements.</summary>

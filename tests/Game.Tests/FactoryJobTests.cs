@@ -28,6 +28,8 @@ public class FactoryJobTests
 		using (Play play = new Play())
 		{
 			play.server.WorkSeconds = 5;
+			System.IO.StringWriter log = new System.IO.StringWriter();
+			play.server.Log = System.IO.TextWriter.Synchronized(log);
 			play.ToMainCity("Nova");
 			Func<pb.InProdutionWarship> line = () => yard == 4 ? PlayerData.playerInfo.warshipInProduc : PlayerData.playerInfo.warshipInProduc2;
 			Open(play, yard, "ShipFactory(Clone)");
@@ -60,7 +62,23 @@ public class FactoryJobTests
 			Assert.Contains(LangConfig.GetString("L0008", OwnShipConfig.GetNameByID(ship)), play.Tree());
 			play.Frames(60);
 			Assert.Equal(had + 2, Have(ship));
+			Assert.Single(Regex.Matches(log.ToString(), "<- PACKET_WARSHIP_BUILD_FINISH_REQ"));
 			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void ShipFactoryCannotBuildWithTooFewResources()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			PlayerData.playerInfo.energy.silicate = 50;
+			Open(play, 4, "ShipFactory(Clone)");
+			string page = "ShipFactory(Clone)/PageMake/";
+			Assert.Equal("0", Label(page + "Scroll Bar/LabelCount"));
+			Assert.Contains(LangConfig.GetString("L0071"), Label(page + "LabelDescription"));
+			Assert.StartsWith("disabled", Host.Execute("click " + page + "ButtonOK"));
 		}
 	}
 
@@ -258,6 +276,9 @@ public class FactoryJobTests
 			play.Click(info + "bufTips/ButtonCanel");
 			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.0", 200));
 			Assert.False(play.Shows(info + "bufTips"));
+			// Its skill's tips tell what it does.
+			play.Click(info + "shipskill/Button0");
+			Assert.Equal(SkillConfig.GetNameByID(MotherShipConfig.GetSkillByID(1)), Label(info + "bufTips/bufname"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
