@@ -104,7 +104,8 @@ namespace GameServer
 			for (int id = 1; id <= 17; id++)
 				p.buildInfos.Add(new BuildInfo { ID = id, uID = id, level = 1, limitLevel = 30, isUnlock = true,
 					totalUpgradeTime = WorkSeconds, energy = new Energy() });
-			// warShipsAll and itemsAll are the catalogues of what can be made (no costs); the player has a few of each.
+			// warShipsAll and itemsAll are the catalogues of what can be made (ships cost what their table row says,
+			// items nothing); the player has a few of each.
 			foreach (Dictionary<string, string> row in ConfigRows("OwnShip"))
 				p.warShipsAll.Add(new WarShipInfo { ID = int.Parse(row["ID"]), uID = NewUid(), leftTime = WorkSeconds, totalTime = WorkSeconds, energy = Cost(row) });
 			foreach (int id in First(ConfigIds("OwnShip"), 3))
