@@ -28,6 +28,9 @@ public static class Player
 		Host.content["ShipUpFactory"] = new[] { "PageMake/Container/Ships/Grid:UIGrid" };
 		Host.content["TechCenter"] = new[] { "PageMake/Items/grid:UIGrid" };
 		Host.content["ItemFactory"] = new[] { "PageMake/Container/Grid:UIGrid" };
+		// The help screen's tabs are one toggle group.
+		Host.content["Help"] = new[] { "togSummary:UIToggle.group=1", "togShip:UIToggle.group=1", "togBuild:UIToggle.group=1",
+			"togRecharge:UIToggle.group=1", "togUnion:UIToggle.group=1" };
 		// A chapter's stage slots (three stages a chapter).
 		Host.content["CardNode"] = new[] { "Grid/0", "Grid/1", "Grid/2" };
 		Host.LoadFirstScene("AssetUpdate");

@@ -26,9 +26,18 @@ namespace UnityEngine
 			if (content.TryGetValue(key, out paths))
 				foreach (string p in paths)
 				{
+					// "child/path", "child/path:Type" (a component the prefab gives it) or
+					// "child/path:Type.field=value" (a value set on that component in the prefab).
 					string[] part = p.Split(':');
 					Transform t = placeholder.transform.FindPath(part[0], true);
-					if (part.Length > 1) t.gameObject.AddComponent(typeof(Host).Assembly.GetType(part[1]));
+					if (part.Length == 1) continue;
+					string[] set = part[1].Split('.', '=');
+					Component c = t.gameObject.AddComponent(typeof(Host).Assembly.GetType(set[0]));
+					if (set.Length == 3)
+					{
+						FieldInfo f = c.GetType().GetField(set[1]);
+						f.SetValue(c, Convert.ChangeType(set[2], f.FieldType));
+					}
 				}
 			return placeholder;
 		}

@@ -25,12 +25,6 @@ public class RoleVipJobTests
 		play.Frames(5);
 	}
 
-	/// <summary>The prefab's tab toggles are one group (a placeholder prefab has no groups).</summary>
-	static void Group(string parent, params string[] tabs)
-	{
-		foreach (string tab in tabs) Host.Resolve(parent + tab).GetComponent<UIToggle>().group = 1;
-	}
-
 	[Fact]
 	public void H1_VipPrivilegesPageThroughLevels()
 	{
@@ -199,7 +193,6 @@ public class RoleVipJobTests
 			PlayerData.playerInfo.energy.needBadge = 10;
 			PlayerData.playerInfo.level = 5;
 			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageSkill");
-			Group("RolePanel(Clone)/TabBar/", "role", "skill", "friend");
 			play.Click("RolePanel(Clone)/TabBar/skill");
 			int id = PlayerSkillConfig.ids[1];
 			string item = "RolePanel(Clone)/PageSkill/Container/Grid/" + id;
@@ -241,7 +234,6 @@ public class RoleVipJobTests
 		using (Play play = Start())
 		{
 			Open(play, Res + "ButtonHelp", "Help(Clone)/Contents/8");
-			Group("Help(Clone)/", "togSummary", "togShip", "togBuild", "togRecharge", "togUnion");
 			play.Click("Help(Clone)/ButtonR");
 			Assert.True(play.Shows("Help(Clone)/Contents/9"));
 			Assert.False(play.Shows("Help(Clone)/Contents/8"));
