@@ -55,8 +55,6 @@ public class LoginPanel : UnityEngine.MonoBehaviour
         if (www.error == null) {
 			Debug.Log("Conect Success "+www.text);
 			LoginData.serverJsonData = JsonMapper.ToObject (www.text);
-			if (LocalDataer.lastLoginServerIndex >= LoginData.serverJsonData.Count)
-				LocalDataer.lastLoginServerIndex = 0;
 			labServerName.text = (string)LoginData.serverJsonData [LocalDataer.lastLoginServerIndex] ["ServerName"];
 		}else{
 			Debug.Log("Conect Error "+www.error);

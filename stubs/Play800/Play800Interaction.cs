@@ -14,11 +14,6 @@ public class Play800Interaction
 	/// </summary>
 	public static bool paid;
 
-	/// <summary>
-	/// The answer Recharge last gave: null before any, else "paid" or "unpaid".
-	/// </summary>
-	public static string lastRechargeAnswer;
-
 	public static Play800Interaction getInstance()
 	{
 		if (instance == null)
@@ -60,8 +55,7 @@ public class Play800Interaction
 
 	public void Recharge()
 	{
-		lastRechargeAnswer = paid ? "paid" : "unpaid";
-		Debug.Log("Play800Interaction::Recharge() " + lastRechargeAnswer);
+		Debug.Log("Play800Interaction::Recharge() " + (paid ? "paid" : "unpaid"));
 	}
 
 	static void CallGame(string typeName, string method)

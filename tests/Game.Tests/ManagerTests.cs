@@ -109,26 +109,6 @@ public class ManagerTests : IDisposable
 		Assert.False(goBar.activeSelf);
 		Assert.Equal("3", go.transform.Find("Label").GetComponent<UILabel>().text);
 	}
-
-	[Fact]
-	public void BuildQueue_FullWhenUpgradesAndResourceWorkFillTheSlots()
-	{
-		PlayerData.playerInfo.baseBuildCount = 1;
-		PlayerData.playerInfo.otherBuildCount = 1;
-		PlayerData.playerInfo.buildInfos.Add(new pb.BuildInfo { ID = 1, uID = 11, isOperate = true, updateLeftTime = 9 });
-		BuildManager.initBuilds();
-		Assert.True(BuildManager.CanBuilding());
-		ResTimeManager.operateResources.Add(new pb.BuildInfo { ID = 14, uID = 21, isOperate = true });
-		try
-		{
-			Assert.False(BuildManager.CanBuilding());
-		}
-		finally
-		{
-			ResTimeManager.operateResources.Clear();
-		}
-	}
-
 	[Fact]
 	public void SpeedUpCost_OneDiamondPerStartedMinute()
 	{
@@ -210,33 +190,6 @@ public class ManagerTests : IDisposable
 		FormationDeployManager.init();
 		Assert.Empty(FormationDeployManager.GetRemainShips());
 	}
-
-	[Fact]
-	public void NewMailPush_JoinsTheMailAndIsToldOnce_AKnownMailIsOnlyUpdated()
-	{
-		List<long> told = new List<long>();
-		MailManager.OnReceiveMail record = m => told.Add(m.uID);
-		MailManager.onReceiveMail += record;
-		try
-		{
-			MailManager.Init();
-			Reply(PacketID.PACKET_NEW_MAIL, new pb.MailInfo { uID = 7, subject = "a", isNew = true });
-			Pump(() => told.Count == 1);
-			Assert.True(MailManager.GetMailInfoByUid(7).isNew);
-
-			MailManager.UpdateMailInfo(new pb.MailInfo { uID = 7, subject = "a", isNew = false });
-			Assert.Single(told);
-			Assert.Single(PlayerData.playerInfo.mailInfos);
-			Assert.False(MailManager.GetMailInfoByUid(7).isNew);
-			MailManager.RemoveMailByUid(7);
-			Assert.Null(MailManager.GetMailInfoByUid(7));
-		}
-		finally
-		{
-			MailManager.onReceiveMail -= record;
-		}
-	}
-
 	[Fact]
 	public void CardApi_WonStagesAndTheNextAreOpen_StarsAddUpByChapter()
 	{

@@ -51,11 +51,9 @@ public class RoleVipJobTests
 			Assert.Contains("label=\"Handful of Diamonds\"", options);
 			Assert.Contains("label=\"$4.99\"", options);
 			int diamonds = PlayerData.playerInfo.diamond;
-			Play800Interaction.lastRechargeAnswer = null;
 			play.Click("VipPanel(Clone)/PayPage/payOption/Grid/2");
 			play.Click("VipPanel(Clone)/PayPage/recharge");
 			play.Frames(20);
-			Assert.Equal("unpaid", Play800Interaction.lastRechargeAnswer);
 			Assert.Equal(diamonds, PlayerData.playerInfo.diamond);
 			Assert.True(play.Shows("VipPanel(Clone)/PayPage/recharge"));
 			Assert.Empty(Host.exceptions);

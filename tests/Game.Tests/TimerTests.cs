@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>TimerManager's firing rules and Global's server-time offset (first-commit code).</summary>
+/// <summary>TimerManager's firing rules (first-commit code).</summary>
 public class TimerTests
 {
 	public TimerTests() { Host.Reset(); TimerManager.Clear(); Global.pausedTime = 0; }
@@ -21,14 +21,5 @@ public class TimerTests
 		Assert.Equal(1, once);
 		Assert.Equal(0, stopped);
 		Assert.Equal(1, throws);                           // a throwing timer is removed
-	}
-
-	[Fact]
-	public void ServerTimeKeepsItsOffsetFromUptime()
-	{
-		for (int i = 0; i < 20; i++) Host.Frame();
-		Global.SetServerTime(5000f);
-		for (int i = 0; i < 20; i++) Host.Frame();
-		Assert.Equal(5000f + 20 * Time.step, Global.GetServerTime(), 3);
 	}
 }

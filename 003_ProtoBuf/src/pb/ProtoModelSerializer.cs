@@ -786,8 +786,8 @@
     private static void Write(global::pb.BattleContentHit a, global::ProtoBuf.ProtoWriter b) {
       if((object)a.GetType() != typeof(global::pb.BattleContentHit)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pb.BattleContentHit), a.GetType());
       var tmp1 = a.type;
-      // Hit is the default and is not written. Wire values 1 to 3 map to normal, crit
-      // and miss, and any other enum value throws.
+      // Hit is the default and is not written. Wire values 1 to 3 map to Hit, Miss
+      // and Double, and any other enum value throws.
       if(tmp1!=global::pb.BattleContentHitType.Hit) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
         switch (tmp1) {
