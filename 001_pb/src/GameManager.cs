@@ -1053,7 +1053,7 @@ public static class WindowsManager
 
 
 			case Windows.Task:
-				go = UIManager.AddUI("Mission");		
+				go = UIManager.AddUI("TaskPanel");		
 				go.AddComponent<TaskPanel>();				
 				break;
 

@@ -878,7 +878,7 @@ public class MainUi : MonoBehaviour {
                 WindowsManager.LoadWindow(WindowsManager.Windows.EnemyTeam);
                 break;
             case "ButtonLogin":
-                Alert.ShowAlert(LangConfig.GetString("L0009", new object[0]));
+                WindowsManager.LoadWindow(WindowsManager.Windows.DailyReward);
                 break;
             default:
                 break;

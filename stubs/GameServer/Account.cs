@@ -130,28 +130,52 @@ namespace GameServer
 					ship.equip.Add(new MotherShipEquipInfo { ID = equip, uID = NewUid(), isUnlocked = true });
 				p.motherShipInfos.Add(ship);
 			}
+			// The sign-in rewards are items of the Item table: one a day of the week, one a day of the month, and the cycle's.
+			List<int> items = ConfigIds("Item");
 			for (int day = 0; day < 7; day++)
-				p.weekRewards.rewardInfo.rewards.Add(new ObjectInfo { ID = 1, count = 1 });
+				p.weekRewards.rewardInfo.rewards.Add(new ObjectInfo { ID = items[day % items.Count], count = 1 });
 			for (int day = 0; day < 30; day++)
-				p.dailyReward.rewardInfos.Add(new RewardInfo());
+			{
+				RewardInfo reward = new RewardInfo();
+				reward.rewards.Add(new ObjectInfo { ID = items[day % items.Count], count = 1 });
+				p.dailyReward.rewardInfos.Add(reward);
+			}
+			p.dailyReward.cycleReward.rewards.Add(new ObjectInfo { ID = items[0], count = 10 });
 			for (int vip = 0; vip <= 15; vip++)
 				p.isBuyVipPack.Add(false);
 			return p;
 		}
 
-		/// <summary>The tasks a new role starts with: one story task, five daily tasks, three achievements.</summary>
+		/// <summary>
+		/// The tasks a new role starts with: two story tasks, five daily tasks, three achievements.
+		/// Making the role is done already: its story task, the first daily task and the basic
+		/// achievement wait to be claimed (the role has not played, so nothing else moves on).
+		/// </summary>
 		void NewTasks(Account a)
 		{
 			a.tasks.Add(NewTask(TaskType.MAIN_TYPE, 1, "Upgrade the main centre"));
 			a.tasks[0].mainTaskType = MainTaskType.BUILD_TYPE;
+			TaskInfo role = Done(NewTask(TaskType.MAIN_TYPE, 1, "Make your role"));
+			role.mainTaskType = MainTaskType.ROLE_TYPE;
+			// and an item for the backpack (a reward of type 1)
+			role.rewardList.Add(new ObjectInfo { ID = int.Parse(ConfigRows("MissionReward").Find(r => r["type"] == "1")["ID"]), count = 1 });
+			a.tasks.Add(role);
 			for (int star = 1; star <= 5; star++)
 				a.tasks.Add(NewTask(TaskType.DAY_TYPE, star, "Daily task " + star));
+			a.tasks[2].process = a.tasks[2].processLimit;
 			foreach (AchiveType type in new[] { AchiveType.BASIC_TYPE, AchiveType.MILITARY_TYPE, AchiveType.HONOUR_TYPE })
 			{
 				TaskInfo t = NewTask(TaskType.ACHIVEMENT_TYPE, 1, "Achievement " + (int)type);
 				t.achiveType = type;
-				a.tasks.Add(t);
+				a.tasks.Add(type == AchiveType.BASIC_TYPE ? Done(t) : t);
 			}
+		}
+
+		static TaskInfo Done(TaskInfo t)
+		{
+			t.process = t.processLimit;
+			t.isFinished = true;
+			return t;
 		}
 
 		TaskInfo NewTask(TaskType type, int star, string name)

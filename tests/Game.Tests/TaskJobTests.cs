@@ -1,0 +1,260 @@
+using System.Linq;
+using pb;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Jobs F1-F8 from the start: the task book (main line, daily, achievements), the 7-day and 30-day
+/// sign-in rewards and the new-player guide, against the server stand-in.
+/// </summary>
+public class TaskJobTests
+{
+	const string Quest = "MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonQuest";
+	const string Daily = "TaskPanel(Clone)/DailyPage/";
+
+	/// <summary>A started program has no guide step yet (tests that stop short of logging out may leave one).</summary>
+	public TaskJobTests() { GuideManager.Clear(); }
+
+	static string Text(string path) { return Host.Resolve(path).GetComponent<UILabel>().text; }
+
+	/// <summary>A new role in the main city with the guide skipped and the week's check-in taken.</summary>
+	static void Ready(Play play)
+	{
+		play.ToMainCity("Nova");
+		play.Click("GuideArrowPanel(Clone)/Lnpc/Button");
+		play.Click("AlertPanel(Clone)/button_Yes");
+		Assert.True(play.Until(() => play.Shows("Loginreward(Clone)/BtnEnter")));
+		play.Click("Loginreward(Clone)/BtnEnter");
+		Assert.True(play.Until(() => !play.Shows("Loginreward(Clone)")));
+	}
+
+	static void OpenTaskBook(Play play)
+	{
+		play.Click(Quest);
+		Assert.True(play.Until(() => play.Shows("TaskPanel(Clone)/PlotlinePage/Container/Grid/ROLE_TYPE")));
+	}
+
+	static void Yes(Play play, string question)
+	{
+		Assert.True(play.Until(() => play.Shows("AlertPanel(Clone)")));
+		Assert.Equal(question, Text("AlertPanel(Clone)/Label_Content"));
+		play.Click("AlertPanel(Clone)/button_Yes");
+	}
+
+	/// <summary>Waits for the guide's step drawn: its hint beside the character.</summary>
+	static void Step(Play play, int id)
+	{
+		string label = "GuideArrowPanel(Clone)/" + (GuideCfg.GetGuideData(id).npcDirect == NpcDirect.Left ? "Lnpc" : "Rnpc") + "/Label";
+		Assert.True(play.Until(() => GuideManager.nowGuide != null && GuideManager.nowGuide.ID == id
+			&& play.Shows(label) && Text(label) == GuideManager.nowGuide.tip));
+	}
+
+	static int Backpack(int itemID)
+	{
+		ItemInfo item = PlayerData.playerInfo.itemsInBackpack.Find(i => i.ID == itemID);
+		return item == null ? 0 : item.count;
+	}
+
+	[Fact]
+	public void F1_TheTaskBookShowsTheTasksTheServerSent()
+	{
+		using (Play play = new Play())
+		{
+			Ready(play);
+			OpenTaskBook(play);
+			Assert.Equal("Make your role", Text("TaskPanel(Clone)/PlotlinePage/Container/Grid/ROLE_TYPE/name"));
+			Assert.Equal("Progress: 0/1", Text("TaskPanel(Clone)/PlotlinePage/Container/Grid/BUILD_TYPE/schedule"));
+			Assert.Equal("Daily task 5", Text(Daily + "Container/4/name"));
+			Assert.Equal(3, TaskManager.achievementTasks.Count);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>The finished story task comes first and is claimed once; claiming it again gives nothing.</summary>
+	[Fact]
+	public void F2_AMainLineRewardIsClaimedOnce()
+	{
+		using (Play play = new Play())
+		{
+			Ready(play);
+			OpenTaskBook(play);
+			int books = Backpack(31);
+			play.Click("TaskPanel(Clone)/PlotlinePage/btnFulfil");
+			Assert.True(play.Until(() => play.Shows("TaskPanel(Clone)/Tips")));
+			Assert.Equal("Governing Book  ×1", Text("TaskPanel(Clone)/Tips/reward1"));
+			Assert.Equal(books + 1, Backpack(31));
+			play.Click("TaskPanel(Clone)/Tips/btnOk");
+			play.Click("TaskPanel(Clone)/PlotlinePage/btnFulfil");
+			Assert.True(play.Until(() => play.Shows("AutoAlertPrefab(Clone)")));
+			Assert.False(play.Shows("TaskPanel(Clone)/Tips"));
+			Assert.Equal(books + 1, Backpack(31));
+		}
+	}
+
+	/// <summary>Accept a task and finish it for diamonds; accept the done one and claim it; accept one and drop it.</summary>
+	[Fact]
+	public void F3_DailyTasksAreAcceptedFinishedClaimedAndDropped()
+	{
+		using (Play play = new Play())
+		{
+			Ready(play);
+			OpenTaskBook(play);
+			play.Click(Daily + "Container/2");
+			play.Click(Daily + "BtnReceive");
+			Assert.True(play.Until(() => play.Shows(Daily + "BtnSpeedUp")));
+			Assert.Equal("Progress: 0/1", Text(Daily + "Container/2/schedule"));
+			play.Click(Daily + "BtnSpeedUp");
+			Yes(play, "Finish it now for 15 diamonds?");
+			Assert.True(play.Until(() => PlayerData.playerInfo.dailyTaskuID == -1));
+			Assert.False(play.Shows(Daily + "BtnSpeedUp"));
+
+			play.Click(Daily + "Container/0");
+			play.Click(Daily + "BtnReceive");
+			Assert.True(play.Until(() => play.Shows(Daily + "BtnFulfil")));
+			play.Click(Daily + "BtnFulfil");
+			Assert.True(play.Until(() => PlayerData.playerInfo.dailyTaskuID == -1));
+			Assert.True(TaskManager.dailyTasks[0].isFinished);
+
+			play.Click(Daily + "Container/4");
+			play.Click(Daily + "BtnReceive");
+			Assert.True(play.Until(() => play.Shows(Daily + "BtnCanel")));
+			play.Click(Daily + "BtnCanel");
+			play.Click("AlertPanel(Clone)/button_Yes");
+			Assert.True(play.Until(() => play.Shows(Daily + "BtnReceive")));
+			Assert.Equal(-1, PlayerData.playerInfo.dailyTaskuID);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>The first refresh is free; while its countdown runs the next one asks for diamonds.</summary>
+	[Fact]
+	public void F4_TheDailyListIsRefreshedFreeThenForDiamonds()
+	{
+		using (Play play = new Play())
+		{
+			Ready(play);
+			OpenTaskBook(play);
+			long[] before = TaskManager.dailyTasks.Select(t => t.uID).ToArray();
+			play.Click(Daily + "BtnRefresh");
+			Assert.True(play.Until(() => TaskManager.dailyTasks.All(t => !before.Contains(t.uID))));
+			Assert.False(play.Shows("AlertPanel(Clone)"));
+			Assert.Equal(play.server.WorkSeconds, TaskManager.time);
+			play.Frames(5);
+			Assert.Equal("00:01:00", Text(Daily + "Time"));
+
+			before = TaskManager.dailyTasks.Select(t => t.uID).ToArray();
+			play.Click(Daily + "BtnRefresh");
+			Yes(play, "Finish it now for " + BuildApi.GetNeedDiamondBySpeed(TaskManager.time) + " diamonds?");
+			Assert.True(play.Until(() => TaskManager.dailyTasks.All(t => !before.Contains(t.uID))));
+			Assert.Equal("Daily task 1", Text(Daily + "Container/0/name"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void F5_AchievementsAreBrowsedByKindAndClaimed()
+	{
+		using (Play play = new Play())
+		{
+			Ready(play);
+			OpenTaskBook(play);
+			string grid = "TaskPanel(Clone)/AchievementPage/Container/Grid/";
+			TaskInfo basic = TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.BASIC_TYPE);
+			TaskInfo military = TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.MILITARY_TYPE);
+			Assert.True(play.Shows(grid + basic.uID + "/finished/BtnGet"));
+			Assert.False(play.Shows(grid + military.uID));
+			Host.Resolve("TaskPanel(Clone)/AchievementPage/togMilitary").GetComponent<UIToggle>().value = true;
+			Assert.True(play.Shows(grid + military.uID));
+			Assert.False(play.Shows(grid + basic.uID));
+			Host.Resolve("TaskPanel(Clone)/AchievementPage/togBase").GetComponent<UIToggle>().value = true;
+			play.Click(grid + basic.uID + "/finished/BtnGet");
+			Assert.True(play.Until(() => Host.Resolve(grid + basic.uID) == null));
+			Assert.Equal("1/100", Text("TaskPanel(Clone)/AchievementPage/num"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>The week's check-in shows by itself; once taken it is not offered again.</summary>
+	[Fact]
+	public void F6_TheWeeksCheckInIsTakenOnce()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			Assert.False(play.Shows("Loginreward(Clone)"));   // not during the guide
+			play.Click("GuideArrowPanel(Clone)/Lnpc/Button");
+			play.Click("AlertPanel(Clone)/button_Yes");
+			Assert.True(play.Until(() => play.Shows("Loginreward(Clone)")));
+			Assert.Equal("Check-in day 1 of this week.", Text("Loginreward(Clone)/checktime"));
+			Assert.Equal("Gold Boost", Text("Loginreward(Clone)/0/Label"));
+			play.Click("Loginreward(Clone)/BtnEnter");
+			Assert.True(play.Until(() => !play.Shows("Loginreward(Clone)")));
+			OpenTaskBook(play);
+			play.Click("TaskPanel(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+			play.Frames(5);
+			Assert.False(play.Shows("Loginreward(Clone)"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>The login button opens the month's rewards; today's is taken and then offered no more.</summary>
+	[Fact]
+	public void F7_TodaysLoginRewardIsTakenOnce()
+	{
+		using (Play play = new Play())
+		{
+			Ready(play);
+			play.Click("MainUIPanel(Clone)/AnchorTR/RightTips/Grid/ButtonLogin");
+			Assert.True(play.Until(() => play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet")));
+			play.Click("DailyRewardPanel(Clone)/Group/0");
+			Assert.True(play.Until(() => PlayerData.playerInfo.dailyReward.count == 1));
+			Assert.False(play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet"));
+			Assert.Equal(1f, Host.Resolve("DailyRewardPanel(Clone)/Group/0/Sprite").GetComponent<UISprite>().alpha);
+			play.Click("DailyRewardPanel(Clone)/ButtonClose");
+			play.Frames(2);
+			play.Click("MainUIPanel(Clone)/AnchorTR/RightTips/Grid/ButtonLogin");
+			Assert.True(play.Until(() => play.Shows("DailyRewardPanel(Clone)")));
+			Assert.False(play.Shows("DailyRewardPanel(Clone)/CanGet"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>
+	/// Each tap leads to the guide's next step; a framed step passes the tap on to the button it
+	/// frames (the task book opens, the reward is claimed); the last step ends it and the check-in follows.
+	/// </summary>
+	[Fact]
+	public void F8_TheGuideLeadsANewPlayerStepByStep()
+	{
+		using (Play play = new Play())
+		{
+			play.ToMainCity("Nova");
+			Step(play, 10);
+			play.Click("GuideArrowPanel(Clone)/bg");
+			Step(play, 20);
+			Assert.Equal(20, PlayerData.playerInfo.nowPlayerGuideID);
+			Assert.True(play.Shows("GuideArrowPanel(Clone)/CityBorder/20"));
+			play.Click("GuideArrowPanel(Clone)/bg");
+			Step(play, 400);
+			Assert.True(play.Shows("GuideArrowPanel(Clone)/Arrow"));
+			play.Click("GuideArrowPanel(Clone)/bg");   // a framed step takes only a tap on its frame
+			Assert.Equal(400, GuideManager.nowGuide.ID);
+			play.Click("GuideArrowPanel(Clone)/border");
+			Step(play, 410);
+			Assert.True(play.Shows("TaskPanel(Clone)"));
+			int books = Backpack(31);
+			play.Click("GuideArrowPanel(Clone)/border");
+			Assert.True(play.Until(() => play.Shows("TaskPanel(Clone)/Tips")));
+			Assert.Equal(books + 1, Backpack(31));
+			Step(play, 420);
+			play.Click("GuideArrowPanel(Clone)/border");
+			Step(play, 30);
+			play.Click("GuideArrowPanel(Clone)/CityBorder/30");
+			Assert.True(play.Until(() => play.Shows("Loginreward(Clone)")));
+			Assert.Null(GuideManager.nowGuide);
+			Assert.Equal(-1, PlayerData.playerInfo.nowPlayerGuideID);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+}
