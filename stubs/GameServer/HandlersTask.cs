@@ -35,18 +35,22 @@ namespace GameServer
 				s.Info.dailyTaskuID = -1;
 				Send(s, PacketID.PACKET_DROP_DAILY_TASK_REP, Ok());
 			});
-			// Five new daily tasks in place of the old ones, pushed one by one after the reply.
+			// New daily tasks in place of the old ones, pushed one by one after the reply: the five
+			// of the list, the accepted one (kept) first and new ones after it.
 			On<TaskInfo>(PacketID.PACKET_DAILY_TASK_REFRESH_REQ, (s, r) =>
 			{
 				s.account.tasks.RemoveAll(t => t.type == TaskType.DAY_TYPE && t.uID != s.Info.dailyTaskuID);
 				s.Info.nextFreshTime = WorkSeconds;
 				Send(s, PacketID.PACKET_DAILY_TASK_REFRESH_REP, new DailyTaskRefreshRep { isSuccess = true, nextFreshTime = s.Info.nextFreshTime });
-				for (int star = 1; star <= 5; star++)
+				List<TaskInfo> list = s.account.tasks.FindAll(t => t.type == TaskType.DAY_TYPE);
+				for (int star = list.Count + 1; star <= 5; star++)
 				{
 					TaskInfo t = NewTask(TaskType.DAY_TYPE, star, "Daily task " + star);
 					s.account.tasks.Add(t);
-					Send(s, PacketID.PACKET_SYNC_TASK_INFO, t);
+					list.Add(t);
 				}
+				foreach (TaskInfo t in list)
+					Send(s, PacketID.PACKET_SYNC_TASK_INFO, t);
 			});
 			On<GetRewardReq>(PacketID.PACKET_GET_7REWARD_REQ, (s, r) =>
 			{

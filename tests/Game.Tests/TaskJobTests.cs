@@ -126,7 +126,10 @@ public class TaskJobTests
 		}
 	}
 
-	/// <summary>The first refresh is free; while its countdown runs the next one asks for diamonds.</summary>
+	/// <summary>
+	/// The first refresh is free; while its countdown runs the next one asks for diamonds, and an
+	/// accepted task outlasts it.
+	/// </summary>
 	[Fact]
 	public void F4_TheDailyListIsRefreshedFreeThenForDiamonds()
 	{
@@ -142,11 +145,17 @@ public class TaskJobTests
 			play.Frames(5);
 			Assert.Equal("00:01:00", Text(Daily + "Time"));
 
+			play.Click(Daily + "Container/2");
+			play.Click(Daily + "BtnReceive");
+			Assert.True(play.Until(() => play.Shows(Daily + "BtnSpeedUp")));
+			long accepted = PlayerData.playerInfo.dailyTaskuID;
 			before = TaskManager.dailyTasks.Select(t => t.uID).ToArray();
 			play.Click(Daily + "BtnRefresh");
 			Yes(play, "Finish it now for " + BuildApi.GetNeedDiamondBySpeed(TaskManager.time) + " diamonds?");
-			Assert.True(play.Until(() => TaskManager.dailyTasks.All(t => !before.Contains(t.uID))));
-			Assert.Equal("Daily task 1", Text(Daily + "Container/0/name"));
+			Assert.True(play.Until(() => TaskManager.dailyTasks.Count(t => !before.Contains(t.uID)) == 4));
+			Assert.Equal(accepted, TaskManager.dailyTasks[0].uID);   // the accepted task stays, in its place
+			Assert.Equal("Progress: 0/1", Text(Daily + "Container/2/schedule"));
+			Assert.Equal("Daily task 5", Text(Daily + "Container/4/name"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
