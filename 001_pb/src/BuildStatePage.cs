@@ -282,6 +282,7 @@ public class BuildStatePage : MonoBehaviour
                     }
                 );
             }
+            removeuids.Remove(info.uID);
 
             operateBuilds[info.uID].time.text = Func.GetFormatTime(info.updateLeftTime);
             // The bar starts at 0. OnTimer sets the real value on its first tick, which runs with
@@ -376,9 +377,9 @@ public class BuildStatePage : MonoBehaviour
         }
         else
         {
-            pb.BuildSpeedUpReq speed = new pb.BuildSpeedUpReq();
-            speed.uID = currInfo.uID;
-            NetService.SendPacket(PacketID.PACKET_BUILD_CANCEL_REQ, speed);
+            pb.BuildCancelReq stop = new pb.BuildCancelReq();
+            stop.uID = currInfo.uID;
+            NetService.SendPacket(PacketID.PACKET_BUILD_CANCEL_REQ, stop);
             Messenger.AddListener<byte[]>(PacketID.PACKET_BUILD_CANCEL_REP, OnBuildStopRep);
         }
     }
@@ -387,7 +388,7 @@ public class BuildStatePage : MonoBehaviour
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_BUILD_CANCEL_REP, OnBuildStopRep);
 
-        pb.BuildSpeedUpRep rep = NetService.ProtoDeserialize<pb.BuildSpeedUpRep>(bytes);
+        pb.BuildCancelRep rep = NetService.ProtoDeserialize<pb.BuildCancelRep>(bytes);
         Debug.Log("OnStopRep() " + rep.isSuccess + " isOperate" + rep.buildInfo.isOperate);
         if (rep.isSuccess)
         {
