@@ -108,7 +108,7 @@ public class CityJobTests
 				"AnchorBL/Chat/ButtonChat", "ChatPanel", "AnchorTL/UsingTips/panel/BtnFormation", "Formation",
 				"AnchorTL/UsingTips/panel/BtnBuild", "Statistics", "AnchorTL/UsingTips/panel/BtnShipFactory1", "ShipFactory",
 				"AnchorTL/UsingTips/panel/BtnShipFactory2", "ShipFactory", "AnchorTL/UsingTips/panel/BtnTechCenter", "TechCenter",
-				"AnchorTR/RightTips/Grid/ButtonEnemy", "AttackMessage", "AnchorTR/RightTips/Grid/ButtonLogin", "AlertPanel" };
+				"AnchorTR/RightTips/Grid/ButtonEnemy", "AttackMessage", "AnchorTR/RightTips/Grid/ButtonLogin", "DailyRewardPanel" };
 			Back(play);
 			for (int i = 0; i < buttons.Length; i += 2)
 			{
