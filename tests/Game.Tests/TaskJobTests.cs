@@ -219,6 +219,7 @@ public class TaskJobTests
 			play.Click("DailyRewardPanel(Clone)/Group/0");
 			Assert.True(play.Until(() => PlayerData.playerInfo.dailyReward.count == 1));
 			Assert.False(play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet"));
+			Assert.Equal("Signed in 1 days in a row.", Text("DailyRewardPanel(Clone)/ContinuousNumber"));
 			Assert.Equal(1f, Host.Resolve("DailyRewardPanel(Clone)/Group/0/Sprite").GetComponent<UISprite>().alpha);
 			play.Click("DailyRewardPanel(Clone)/ButtonClose");
 			play.Frames(2);
