@@ -144,6 +144,13 @@ namespace GameServer
 				mailContent = new MailContent { type = MailType.Report, reportInfo = report }, isNew = true,
 				time = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm") };
 			s.Info.mailInfos.Add(mail);
+			// The one attacked is told by NEW_MAIL; its report points at the attacker's base.
+			MailInfo theirs = new MailInfo { uID = NewUid(), sender = s.Info.RoleName, recipient = target.info.RoleName, subject = mail.subject,
+				mailContent = new MailContent { type = MailType.Report, reportInfo = new ReportInfo { attacker = report.attacker, victim = report.victim,
+					level = s.Info.level, point = s.Info.currentPoint, isWin = true, energy = new Energy(), battleContent = report.battleContent } },
+				isNew = true, time = mail.time };
+			target.info.mailInfos.Add(theirs);
+			foreach (Session t in SessionsOf(target)) Send(t, PacketID.PACKET_NEW_MAIL, theirs);
 			return mail;
 		}
 
