@@ -88,6 +88,7 @@ public class TaskJobTests
 			Assert.True(play.Until(() => play.Shows("AutoAlertPrefab(Clone)")));
 			Assert.False(play.Shows("TaskPanel(Clone)/Tips"));
 			Assert.Equal(books + 1, Backpack(31));
+			Assert.Empty(Host.exceptions);
 		}
 	}
 
@@ -264,6 +265,7 @@ public class TaskJobTests
 			Assert.True(play.Until(() => play.Shows("Loginreward(Clone)")));
 			Assert.Null(GuideManager.nowGuide);
 			Assert.Equal(-1, PlayerData.playerInfo.nowPlayerGuideID);
+			Assert.False(play.Shows("DontClickAnythingPanel(Clone)"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
