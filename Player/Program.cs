@@ -23,6 +23,11 @@ public static class Player
 			"AnchorTR/RightTips/Grid/ButtonEnemy", "AnchorTR/RightTips/Grid/ButtonLogin",
 			"AnchorTL/UsingTips/panel/BtnFormation", "AnchorTL/UsingTips/panel/BtnBuild", "AnchorTL/UsingTips/panel/BtnShipFactory1",
 			"AnchorTL/UsingTips/panel/BtnShipFactory2", "AnchorTL/UsingTips/panel/BtnTechCenter" };
+		// The resource area holds, beside the globe, the three mine models and the camera its build window shows.
+		Host.scenes["Diggings"] = () => { new GameObject("GameDriver").AddComponent<GameDriver>(); GameObject.Find("/obj"); };
+		Host.content["/obj"] = new[] { "CrystalBuilding", "SiliconBuilding", "UraniumbBuilding", "Camera" };
+		Host.content["/BuildsHull"] = new[] { "Builds/dingwei/Uraniumparcel/1/2parcel", "Builds/dingwei/OtherParcel/2/2parcel",
+			"Builds/dingwei/OtherParcel/3/2parcel", "Builds/dingwei/OtherParcel/4/2parcel", "Builds/dingwei/OtherParcel/5/2parcel" };
 		Host.LoadFirstScene("AssetUpdate");
 	}
 

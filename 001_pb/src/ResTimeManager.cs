@@ -28,6 +28,8 @@ public static class ResTimeManager {
         waitDelUid.Clear();
         //初始化maxtime
         operateResources.Clear();
+        // A new login starts from no timer (logging out clears them all).
+        timeID = 0;
         int max = PlayerData.playerInfo.resourceInfos.Count;
         for (int i = 0; i < max; i++) {
             info = PlayerData.playerInfo.resourceInfos[i];

@@ -88,7 +88,7 @@ namespace GameServer
 				PlayerID = NewUid(), RoleName = req.RoleName, isMale = req.isMale,
 				level = 1, exp = 0, expLimit = 100, vipLevel = 0, vipExp = 0, vipExpLimit = 100,
 				power = 100, powerLimit = 100, combatPower = 100, governingLevel = 1, leadTroops = 100, otherTroops = 0,
-				reputation = 0, limitReputation = 100, reputationLevel = 1, diamond = 1000,
+				reputation = 0, limitReputation = 100, reputationLevel = 1, diamond = 1000, baseBuildCount = 2,
 				achievement = 0, achievementLimit = 100, technologyPoint = 100, dailyTaskuID = -1,
 				energy = new Energy { gold = 50000, silicate = 50000, crystal = 50000, uranium = 50000 },
 				currentPoint = new Point { x = 100 + 4 * index, y = 100 },
@@ -134,6 +134,9 @@ namespace GameServer
 				p.weekRewards.rewardInfo.rewards.Add(new ObjectInfo { ID = 1, count = 1 });
 			for (int day = 0; day < 30; day++)
 				p.dailyReward.rewardInfos.Add(new RewardInfo());
+			// Parcels 1 (uranium) to 4 of the resource area are open and empty; the others stay locked (not sent).
+			for (int loc = 1; loc <= 4; loc++)
+				p.resourceInfos.Add(new BuildInfo { uID = NewUid(), LocIndex = loc, isUnlock = false, energy = new Energy() });
 			for (int vip = 0; vip <= 15; vip++)
 				p.isBuyVipPack.Add(false);
 			return p;

@@ -10,13 +10,12 @@ namespace GameServer
 	{
 		void AddWorldMapHandlers()
 		{
-			// uID 0: a new resource building of that ID on parcel locIndex, built from level 0.
+			// uID 0: a new resource building of that ID on the open, empty parcel locIndex, built from level 0.
 			On<BuildOperateReq>(PacketID.PACKET_RESOURCE_BUILD_OP_REQ, (s, r) =>
 			{
-				BuildInfo b = r.uID != 0 ? Find(s.Info.resourceInfos, r.uID, 0) : null;
-				if (b == null)
-					s.Info.resourceInfos.Add(b = new BuildInfo { ID = r.ID, uID = NewUid(), LocIndex = r.locIndex, level = 0,
-						limitLevel = 30, isUnlock = true, energy = new Energy() });
+				BuildInfo b = r.uID != 0 ? Find(s.Info.resourceInfos, r.uID, 0) : s.Info.resourceInfos.Find(x => x.LocIndex == r.locIndex && !x.isUnlock);
+				if (b == null) throw new KeyNotFoundException("parcel " + r.locIndex + " is locked or built");
+				if (r.uID == 0) { b.ID = r.ID; b.level = 0; b.limitLevel = 30; b.isUnlock = true; }
 				Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = Begin(b) });
 			});
 			On<BuildOperateReq>(PacketID.PACKET_RESOURCE_BUILD_OP_FINISH_REQ, (s, r) =>
@@ -28,19 +27,27 @@ namespace GameServer
 			On<BuildCancelReq>(PacketID.PACKET_RESOURCE_BUILD_CANCEL_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_RESOURCE_BUILD_CANCEL_REP, new BuildCancelRep { isSuccess = true,
 					buildInfo = Idle(Find(s.Info.resourceInfos, r.uID, 0)) }));
+			// Removed: the parcel is empty again.
 			On<BuildCancelReq>(PacketID.PACKET_RESOURCE_BUILD_ROMOVE_REQ, (s, r) =>
 			{
-				BuildInfo b = Find(s.Info.resourceInfos, r.uID, 0);
-				s.Info.resourceInfos.Remove(b);
+				BuildInfo b = Idle(Find(s.Info.resourceInfos, r.uID, 0));
+				b.isUnlock = false;
+				b.ID = b.level = 0;
 				Send(s, PacketID.PACKET_RESOURCE_BUILD_ROMOVE_REP, new BuildCancelRep { isSuccess = true, buildInfo = b });
 			});
 
-			// The places are the players' bases.
+			// The places are the players' bases and the map's resource fields (held where one of the player's fleets is).
 			On<PlaceRefreshReq>(PacketID.PACKET_WORLDMAP_REFRESH_REQ, (s, r) =>
 			{
 				PlaceRefreshRep rep = new PlaceRefreshRep { isSuccess = true };
 				foreach (Account a in accounts.Values)
 					if (a.info != null) rep.placeInfo.Add(Place(a));
+				foreach (PlaceInfo field in fields)
+				{
+					PlaceInfo place = (PlaceInfo)model.DeepClone(field);
+					place.isHolded = s.Info.warshipTeamInfos.Exists(t => t.point.x == field.point.x && t.point.y == field.point.y);
+					rep.placeInfo.Add(place);
+				}
 				Send(s, PacketID.PACKET_WORLDMAP_REFRESH_REP, rep);
 			});
 			On<PlaceRefreshReq>(PacketID.PACKET_WORLDMAP_DETECT_REQ, (s, r) =>
@@ -123,9 +130,13 @@ namespace GameServer
 			});
 		}
 
+		static readonly PlaceInfo[] fields = {
+			new PlaceInfo { name = "Crystal Field", level = 1, point = new Point { x = 100, y = 104 }, type = PlaceType.CRYSTAL_TYPE, headIndex = 201, detectGold = 100 },
+			new PlaceInfo { name = "Gold Field", level = 2, point = new Point { x = 96, y = 100 }, type = PlaceType.GOLD_TYPE, headIndex = 202, detectGold = 100 } };
+
 		PlaceInfo Place(Account a)
 		{
-			return new PlaceInfo { name = a.info.RoleName, level = a.info.level, rankLevel = a.info.reputationLevel, point = a.info.currentPoint,
+			return new PlaceInfo { detectGold = 100, name = a.info.RoleName, level = a.info.level, rankLevel = a.info.reputationLevel, point = a.info.currentPoint,
 				combatPower = a.info.combatPower, league = a.guild != null ? a.guild.info.name : "", type = PlaceType.BASE_TYPE,
 				isProtected = a.info.isProtected, headIndex = a.info.isMale ? 1 : 0 };
 		}

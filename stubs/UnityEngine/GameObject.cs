@@ -70,7 +70,8 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>()
 		{
 			T t = FindInChildren<T>(this);
-			if (t == null && placeholder && CanAdd(typeof(T))) t = (T)(object)AddComponent(typeof(T));
+			// A game's own script is never prefab content: only engine/NGUI parts are made.
+			if (t == null && placeholder && CanAdd(typeof(T)) && typeof(T).Assembly == typeof(GameObject).Assembly) t = (T)(object)AddComponent(typeof(T));
 			return t;
 		}
 
