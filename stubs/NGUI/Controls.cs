@@ -148,8 +148,15 @@ public class UIScrollBar : UISlider { }
 
 public class UIInput : MonoBehaviour
 {
-	public UILabel label;
+	UILabel mLabel;
 	[SerializeField] string mValue = "";
+
+	/// A placeholder input stands for one whose prefab gives it its label.
+	public UILabel label
+	{
+		get { if (mLabel == null && gameObject.placeholder) mLabel = GetComponentInChildren<UILabel>(); return mLabel; }
+		set { mLabel = value; }
+	}
 
 	/// The typed text; the label shows it.
 	public string value

@@ -10,16 +10,20 @@ public class ResourceMapJobTests
 {
 	const string Parcels = "/BuildsHull/Builds/dingwei/";
 
-	static Play Start(int workSeconds = 60)
+	static Play Start(int workSeconds = 60, string neighbour = null)
 	{
 		Play play = new Play();
-		play.server.Log = TextWriter.Synchronized(new StringWriter());
+		play.server.Log = TextWriter.Synchronized(log = new StringWriter());
 		play.server.WorkSeconds = workSeconds;
+		if (neighbour != null) MakeRole(play, neighbour);
 		play.ToMainCity("Nova");
 		return play;
 	}
 
-	static string Log(Play play) { return play.server.Log.ToString(); }
+	static StringWriter log;
+
+	/// <summary>The requests and replies so far (the server notes them on its own threads).</summary>
+	static string Log(Play play) { lock (play.server.Log) return log.ToString(); }
 
 	static void Enter(Play play, string building, string screen)
 	{
@@ -32,17 +36,18 @@ public class ResourceMapJobTests
 	/// <summary>Taps a parcel of the resource area (or a place of the world map) and waits for the window it opens.</summary>
 	static void Tap(Play play, string hit, string tapped, string window)
 	{
+		Assert.True(play.Until(() => play.Shows(hit), 60));
 		play.Hit(hit);
 		play.Click(tapped);
-		Assert.True(play.Until(() => play.Shows(window), 300), string.Join("\n", Host.exceptions) + play.Tree());
+		Assert.True(play.Until(() => play.Shows(window), 300), string.Join("\n", Host.exceptions));
 		play.Frames(2);
 	}
 
 	static void Confirm(Play play)
 	{
-		Assert.True(play.Until(() => play.Shows("AlertPanel(Clone)/button_Yes"), 60));
+		Assert.True(play.Until(() => play.Shows("AlertPanel(Clone)/Label_Content"), 60));
 		play.Frames(2);
-		play.Click("AlertPanel(Clone)/button_Yes");
+		play.Click(play.Shows("AlertPanel(Clone)/button_Yes") ? "AlertPanel(Clone)/button_Yes" : "AlertPanel(Clone)/button_Ok");
 	}
 
 	static void OpenParcel(Play play, string parcel, string window)
@@ -174,6 +179,232 @@ public class ResourceMapJobTests
 			play.Click("IncreaseProduction/Container/Grid/14/BtnBuy");
 			Confirm(play);
 			Assert.True(play.Until(() => PlayerData.playerInfo.buffInfos.Exists(b => b.ID == 14), 120));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>Another player makes a role on the server (a base on the world map).</summary>
+	static void MakeRole(Play play, string name)
+	{
+		ProtoModelSerializer model = new ProtoModelSerializer();
+		using (TcpClient client = new TcpClient("127.0.0.1", play.server.TcpPort))
+		{
+			NetworkStream net = client.GetStream();
+			net.ReadTimeout = 5000;
+			foreach (var (id, body) in new (PacketID, object)[] { (PacketID.PACKET_LOGIN_REQ, new pb.LoginReq { account = name, password = "pw" }),
+				(PacketID.PACKET_CREATE_ROLE_REQ, new pb.CreateRoleReq { account = name, RoleName = name, isMale = true }) })
+			{
+				MemoryStream b = new MemoryStream();
+				model.Serialize(b, body);
+				model.SerializeWithLengthPrefix(net, new pb.Header { packetID = (int)id, packetSize = (int)b.Length }, typeof(pb.Header), PrefixStyle.Base128, 0);
+				b.WriteTo(net);
+			}
+			for (pb.Header h = null; h == null || h.packetID != (int)PacketID.PACKET_CREATE_ROLE_REP; )
+			{
+				h = (pb.Header)model.DeserializeWithLengthPrefix(net, null, typeof(pb.Header), PrefixStyle.Base128, 0);
+				for (int read = 0; read < h.packetSize; ) read += net.Read(new byte[h.packetSize - read], 0, h.packetSize - read);
+			}
+		}
+	}
+
+	static string At(pb.Point p) { return "/Places/" + p.x + "_" + p.y; }
+
+	const string Card = "WorldMapTargetInfoPanel(Clone)/";
+	static readonly pb.Point Field = new pb.Point { x = 100, y = 104 };
+
+	static void OpenCard(Play play, string place, string button)
+	{
+		Tap(play, place, "MainCityDragPanel(Clone)/bg", Card + button);
+	}
+
+	[Fact]
+	public void C7_C13_CardsOfOwnAndOtherBasesLeadHomeAndToMail()
+	{
+		using (Play play = Start(neighbour: "Vega"))
+		{
+			Enter(play, "17", "WorldMap(Clone)");
+			OpenCard(play, At(PlayerData.playerInfo.currentPoint), "baseInfo/self/BtnEnter");
+			Assert.Contains("label=\"Nova\"", play.Tree(Card + "baseInfo"));
+			Assert.False(play.Shows("WorldMap(Clone)/AnchorBR"));
+			play.Click(Card + "bg/BtnClose");
+			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorBR") && !play.Shows(Card + "bg"), 30));
+			OpenCard(play, "/Places/104_100", "baseInfo/other/BtnMail");
+			Assert.Contains("label=\"Vega\"", play.Tree(Card + "baseInfo"));
+			play.Click(Card + "baseInfo/other/BtnMail");
+			Assert.True(play.Until(() => play.Tree().Contains("input=\"Vega\""), 60));
+			play.Click(Card + "bg/BtnClose");
+			OpenCard(play, At(PlayerData.playerInfo.currentPoint), "baseInfo/self/BtnEnter");
+			play.Click(Card + "baseInfo/self/BtnEnter");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)"), 600));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void C8_SpiesOnABase()
+	{
+		using (Play play = Start(neighbour: "Vega"))
+		{
+			Enter(play, "17", "WorldMap(Clone)");
+			OpenCard(play, "/Places/104_100", "baseInfo/other/BtnSpy");
+			play.Click(Card + "baseInfo/other/BtnSpy");
+			Confirm(play);
+			Assert.True(play.Until(() => play.Shows("Detectinfo(Clone)/BtnFire"), 60));
+			Assert.Contains("label=\"50,000\"", play.Tree("Detectinfo(Clone)/resourceInfo"));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	static void SendFleetToField(Play play)
+	{
+		Enter(play, "17", "WorldMap(Clone)");
+		OpenCard(play, At(Field), "resourceInfo/other/BtnFire");
+		play.Click(Card + "resourceInfo/other/BtnFire");
+		Assert.True(play.Until(() => play.Shows("Formation(Clone)/PageDeploy/ButtonFire"), 600));
+		play.Frames(2);
+		play.Click("Formation(Clone)/PageDeploy/ButtonMax");
+		play.Click("Formation(Clone)/PageDeploy/ButtonFire");
+		Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field) != null, 120));
+	}
+
+	[Fact]
+	public void C9_C12_GathersAtAFieldAndRecallsTheFleet()
+	{
+		using (Play play = Start(5))
+		{
+			int ships = PlayerData.playerInfo.warShipsIsHave[0].count;
+			SendFleetToField(play);
+			Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field).status == pb.WarshipTeamStatus.GATHER, 600));
+			play.Click("Formation(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)"), 600));
+			OpenCard(play, At(Field), "resourceInfo/self/BtnReturn");
+			play.Click(Card + "resourceInfo/self/BtnReturn");
+			Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field).status == pb.WarshipTeamStatus.INWARD, 60));
+			Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field) == null, 600));
+			Assert.Equal(ships, PlayerData.playerInfo.warShipsIsHave[0].count);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void C9_TheFleetLimitOffersVipInstead()
+	{
+		using (Play play = Start())
+		{
+			SendFleetToField(play);
+			play.Click("Formation(Clone)/AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)"), 600));
+			OpenCard(play, At(Field), "resourceInfo/self");
+			Assert.True(play.Until(() => play.Shows("/Places/96_100"), 60));
+			play.Click(Card + "bg/BtnClose");
+			OpenCard(play, "/Places/96_100", "resourceInfo/other/BtnFire");
+			play.Click(Card + "resourceInfo/other/BtnFire");
+			Assert.True(play.Until(() => play.Tree("AlertPanel(Clone)").Contains("limit of your VIP level"), 60));
+			Assert.False(play.Shows("Formation(Clone)"));
+		}
+	}
+
+	[Fact]
+	public void C10_C11_BookmarksAFieldAndManagesTheBookmark()
+	{
+		using (Play play = Start())
+		{
+			Enter(play, "17", "WorldMap(Clone)");
+			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
+			play.Click(Card + "resourceInfo/other/BtnCollect");
+			Confirm(play);
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1, 60));
+			pb.CollectInfo mark = PlayerData.playerInfo.collectInfos[0];
+			play.Click(Card + "bg/BtnClose");
+			play.Frames(2);
+			play.Click("WorldMap(Clone)/AnchorBR/BtnCollect");
+			string row = "Collect(Clone)/SinglePage/Container/Grid/" + mark.uID + "/";
+			Assert.True(play.Until(() => play.Shows(row + "lv_name"), 60));
+			Assert.Contains("LV:1 Crystal Field", play.Tree(row + "lv_name"));
+			// a label left empty is not sent
+			play.Click(row + "beizhu");
+			play.Frames(10);
+			Assert.DoesNotContain("COLLECT_UPDATE_REQ", Log(play));
+			play.Type(row + "InputBZ", "mine");
+			play.Click(row + "beizhu");
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].label == "mine", 60));
+			// the placeholder icon has no sprite, so the first tap only sets it to "up"
+			play.Click(row + "youshan");
+			play.Click(row + "youshan");
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].isFriend, 60));
+			play.Click("Collect(Clone)/togHostile");
+			Assert.False(play.Shows(row + "lv_name"));
+			play.Click("Collect(Clone)/togHostile");
+			play.Click("Collect(Clone)/togFriend");
+			Assert.True(play.Shows(row + "lv_name"));
+			play.Click(row + "close");
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 0 && !play.Shows(row + "lv_name"), 60));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void C11_C14_ABookmarkLeadsThereAndDraggingRefreshesTheMap()
+	{
+		using (Play play = Start())
+		{
+			Enter(play, "17", "WorldMap(Clone)");
+			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
+			play.Click(Card + "resourceInfo/other/BtnCollect");
+			Confirm(play);
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1, 60));
+			play.Click(Card + "bg/BtnClose");
+			play.Frames(2);
+			play.Click("WorldMap(Clone)/AnchorBR/BtnCollect");
+			string row = "Collect(Clone)/SinglePage/Container/Grid/" + PlayerData.playerInfo.collectInfos[0].uID + "/";
+			Assert.True(play.Until(() => play.Shows(row + "select"), 60));
+			play.Click(row + "select");
+			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorTL/pos"), 600));
+			play.Frames(2);
+			Assert.Contains("label=\"X100    Y104\"", play.Tree("WorldMap(Clone)/AnchorTL"));
+			// a drag of 240 pixels to the left moves the camera 12 units (3 points) east
+			int refreshes = Log(play).Split("WORLDMAP_REFRESH_REQ").Length;
+			GameObject bg = Host.Resolve("MainCityDragPanel(Clone)/bg");
+			bg.SendMessage("OnPress", true);
+			Input.mousePosition -= new Vector3(240, 0, 0);
+			play.Frames(1);
+			bg.SendMessage("OnPress", false);
+			play.Frames(2);
+			Assert.Contains("label=\"X103    Y104\"", play.Tree("WorldMap(Clone)/AnchorTL"));
+			Assert.True(play.Until(() => Log(play).Split("WORLDMAP_REFRESH_REQ").Length > refreshes, 60));
+			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)"), 600));
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void C15_SeesTheIncomingEnemyFleet()
+	{
+		using (Play play = Start())
+		{
+			Assert.True(play.Until(() => play.Shows("RightTips/Grid/ButtonEnemy"), 60));
+			play.Click("RightTips/Grid/ButtonEnemy");
+			Assert.True(play.Until(() => play.Tree("AttackMessage(Clone)").Contains("label=\"Raiders\""), 60));
+			play.Click("AttackMessage(Clone)/bg/BtnClose");
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	[Fact]
+	public void C16_ShowsTheWorldBossIntelligence()
+	{
+		using (Play play = Start())
+		{
+			Enter(play, "17", "WorldMap(Clone)");
+			play.Click("WorldMap(Clone)/AnchorBR/BtnIntelligence");
+			Assert.True(play.Until(() => play.Shows("Intelligence(Clone)/Homepage/0"), 600));
+			play.Frames(2);
+			play.Click("Intelligence(Clone)/Homepage/0");
+			Assert.True(play.Shows("Intelligence(Clone)/WorldBoss/PageBoss/Logbuch"));
+			Assert.False(play.Shows("Intelligence(Clone)/Homepage"));
+			play.Click("Intelligence(Clone)/WorldBoss/PageBoss/Logbuch");
+			Assert.True(play.Until(() => play.Shows("Intelligence(Clone)/WorldBoss/PageLogbuch/Back"), 30));
 			Assert.Empty(Host.exceptions);
 		}
 	}
