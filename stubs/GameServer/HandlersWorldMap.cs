@@ -1,6 +1,7 @@
 // The game server stand-in (stubs/GameServer): answers to the resource-area buildings and the world
 // map (places, spying, fleets out, repairs, bookmarks). Fleets march, are recalled or arrive only
-// when the client asks; nothing is fought here.
+// when the client asks; a fleet reaching a base brings a report of rounds built from the two
+// formations (HandlersBattle), no battle rules.
 using System.Collections.Generic;
 using pb;
 
@@ -36,7 +37,8 @@ namespace GameServer
 				Send(s, PacketID.PACKET_RESOURCE_BUILD_ROMOVE_REP, new BuildCancelRep { isSuccess = true, buildInfo = b });
 			});
 
-			// The places are the players' bases and the map's resource fields (held where one of the player's fleets is).
+			// The places are the players' bases and the map's resource fields within 10 points of the point asked
+			// (held where one of the player's fleets is).
 			On<PlaceRefreshReq>(PacketID.PACKET_WORLDMAP_REFRESH_REQ, (s, r) =>
 			{
 				PlaceRefreshRep rep = new PlaceRefreshRep { isSuccess = true };
@@ -44,6 +46,7 @@ namespace GameServer
 					if (a.info != null) rep.placeInfo.Add(Place(a));
 				foreach (PlaceInfo field in fields)
 				{
+					if (r.point == null || System.Math.Abs(field.point.x - r.point.x) > 10 || System.Math.Abs(field.point.y - r.point.y) > 10) continue;
 					PlaceInfo place = (PlaceInfo)model.DeepClone(field);
 					place.isHolded = s.Info.warshipTeamInfos.Exists(t => t.point.x == field.point.x && t.point.y == field.point.y);
 					rep.placeInfo.Add(place);
@@ -81,8 +84,14 @@ namespace GameServer
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_FINISH_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
-				if (team.status == WarshipTeamStatus.MARCH && AtPoint(team.point) == null) team.status = WarshipTeamStatus.GATHER;
-				else if (team.status != WarshipTeamStatus.INWARD) team.status = WarshipTeamStatus.INWARD;
+				Account target = AtPoint(team.point);
+				MailInfo report = null;
+				if (team.status == WarshipTeamStatus.MARCH && target == null) team.status = WarshipTeamStatus.GATHER;
+				else if (team.status != WarshipTeamStatus.INWARD)
+				{
+					if (team.status == WarshipTeamStatus.MARCH) report = Report(s, team, target);
+					team.status = WarshipTeamStatus.INWARD;
+				}
 				else team.status = WarshipTeamStatus.END;
 				team.leftTime = team.totalTime = team.status == WarshipTeamStatus.END ? 0 : WorkSeconds;
 				if (team.status == WarshipTeamStatus.END)
@@ -90,7 +99,7 @@ namespace GameServer
 					s.Info.warshipTeamInfos.Remove(team);
 					foreach (FormationInfo f in team.formationInfos) if (f.loc != 7) Ships(s.Info.warShipsIsHave, f.shipID, f.shipCount);
 				}
-				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
+				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team, mailInfo = report });
 			});
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_SPEED_UP_REQ, (s, r) =>
 			{
@@ -100,7 +109,11 @@ namespace GameServer
 			});
 			On<WTRepairReq>(PacketID.PACKET_WT_REPAIR_REQ, (s, r) =>
 			{
-				s.Info.warshipRepairInfo.RemoveAll(x => r.isAll || x.uID == r.uID);
+				foreach (WarshipRepairInfo x in s.Info.warshipRepairInfo.FindAll(x => r.isAll || x.uID == r.uID))
+				{
+					Ships(s.Info.warShipsIsHave, x.ID, x.count);
+					s.Info.warshipRepairInfo.Remove(x);
+				}
 				Send(s, PacketID.PACKET_WT_REPAIR_REP, Ok());
 			});
 			On<CollectInfo>(PacketID.PACKET_WORLDMAP_COLLECT_REQ, (s, r) =>
@@ -131,8 +144,21 @@ namespace GameServer
 		}
 
 		static readonly PlaceInfo[] fields = {
-			new PlaceInfo { name = "Crystal Field", level = 1, point = new Point { x = 100, y = 104 }, type = PlaceType.CRYSTAL_TYPE, headIndex = 201, detectGold = 100 },
-			new PlaceInfo { name = "Gold Field", level = 2, point = new Point { x = 96, y = 100 }, type = PlaceType.GOLD_TYPE, headIndex = 202, detectGold = 100 } };
+			new PlaceInfo { name = "Crystal Field", level = 1, point = new Point { x = 100, y = 120 }, type = PlaceType.CRYSTAL_TYPE, headIndex = 201, detectGold = 100 },
+			new PlaceInfo { name = "Gold Field", level = 2, point = new Point { x = 96, y = 120 }, type = PlaceType.GOLD_TYPE, headIndex = 202, detectGold = 100 } };
+
+		/// <summary>The report of a fleet reaching a base, in the attacker's mail: its ships against the base's defence.</summary>
+		MailInfo Report(Session s, WarshipTeamInfo team, Account target)
+		{
+			ReportInfo report = new ReportInfo { attacker = s.Info.RoleName, victim = target.info.RoleName, level = target.info.level,
+				point = team.point, isWin = true, energy = new Energy(),
+				battleContent = Battle(s, team.formationInfos, BattleContentPlayerType.Player, target.info.RoleName, target.info.formationInfo) };
+			MailInfo mail = new MailInfo { uID = NewUid(), sender = target.info.RoleName, recipient = s.Info.RoleName, subject = "Battle report",
+				mailContent = new MailContent { type = MailType.Report, reportInfo = report }, isNew = true,
+				time = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm") };
+			s.Info.mailInfos.Add(mail);
+			return mail;
+		}
 
 		PlaceInfo Place(Account a)
 		{

@@ -27,6 +27,8 @@ public class ResourceMapJobTests
 
 	static void Enter(Play play, string building, string screen)
 	{
+		Assert.True(play.Until(() => Host.Resolve("/Builds/" + building + "/model") != null, 60));
+		play.Frames(10);
 		play.Hit("/Builds/" + building + "/model");
 		play.Click("MainCityDragPanel(Clone)/bg");
 		Assert.True(play.Until(() => play.Shows(screen), 600));
@@ -85,10 +87,12 @@ public class ResourceMapJobTests
 	[Fact]
 	public void C2_BuildsMinesOnEmptyParcels()
 	{
-		using (Play play = Start())
+		using (Play play = Start(2))
 		{
 			BuildCrystalMine(play);
 			Assert.Contains("label=\"Crystal Mine\"", play.Tree("BuildBar(Clone)"));
+			// one build queue: the second mine waits for the first
+			Assert.True(play.Until(() => play.Tree("BuildBar(Clone)").Contains("Label label=\"1\""), 600));
 			OpenParcel(play, "Uraniumparcel/1", "UpResource(Clone)/PageUpgrade/ButtonBuild");
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonBuild");
 			Assert.True(play.Until(() => play.Shows(Parcels + "Uraniumparcel/1/Build16(Clone)"), 120));
@@ -143,6 +147,7 @@ public class ResourceMapJobTests
 			Confirm(play);
 			Assert.True(play.Until(() => play.Tree("UpResource(Clone)").Contains("label=\"Crystal Mine LV:1\""), 120));
 			Assert.True(play.Shows("UpResource(Clone)/PageUpgrade/ButtonRemove"));
+			play.Frames(40);   // the build queue frees on the timer's next tick
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonUpgrade");
 			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/PageUpgrade/ButtonCancel"), 120));
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonCancel");
@@ -210,7 +215,20 @@ public class ResourceMapJobTests
 	static string At(pb.Point p) { return "/Places/" + p.x + "_" + p.y; }
 
 	const string Card = "WorldMapTargetInfoPanel(Clone)/";
-	static readonly pb.Point Field = new pb.Point { x = 100, y = 104 };
+	static readonly pb.Point Field = new pb.Point { x = 100, y = 120 };
+
+	/// <summary>Opens the world map and drags it from home to the fields (80 pixels a point); the map refreshes round them.</summary>
+	static void ToFields(Play play)
+	{
+		if (!play.Shows("WorldMap(Clone)")) Enter(play, "17", "WorldMap(Clone)");
+		pb.Point home = PlayerData.playerInfo.currentPoint;
+		GameObject bg = Host.Resolve("MainCityDragPanel(Clone)/bg");
+		bg.SendMessage("OnPress", true);
+		Input.mousePosition -= new Vector3((Field.x - home.x) * 80, (Field.y - home.y) * 80, 0);
+		play.Frames(1);
+		bg.SendMessage("OnPress", false);
+		Assert.True(play.Until(() => play.Shows(At(Field)), 60));
+	}
 
 	static void OpenCard(Play play, string place, string button)
 	{
@@ -257,7 +275,7 @@ public class ResourceMapJobTests
 
 	static void SendFleetToField(Play play)
 	{
-		Enter(play, "17", "WorldMap(Clone)");
+		ToFields(play);
 		OpenCard(play, At(Field), "resourceInfo/other/BtnFire");
 		play.Click(Card + "resourceInfo/other/BtnFire");
 		Assert.True(play.Until(() => play.Shows("Formation(Clone)/PageDeploy/ButtonFire"), 600));
@@ -295,9 +313,9 @@ public class ResourceMapJobTests
 			play.Click("Formation(Clone)/AnchorTR/Button");
 			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)"), 600));
 			OpenCard(play, At(Field), "resourceInfo/self");
-			Assert.True(play.Until(() => play.Shows("/Places/96_100"), 60));
+			Assert.True(play.Until(() => play.Shows("/Places/96_120"), 60));
 			play.Click(Card + "bg/BtnClose");
-			OpenCard(play, "/Places/96_100", "resourceInfo/other/BtnFire");
+			OpenCard(play, "/Places/96_120", "resourceInfo/other/BtnFire");
 			play.Click(Card + "resourceInfo/other/BtnFire");
 			Assert.True(play.Until(() => play.Tree("AlertPanel(Clone)").Contains("limit of your VIP level"), 60));
 			Assert.False(play.Shows("Formation(Clone)"));
@@ -309,7 +327,7 @@ public class ResourceMapJobTests
 	{
 		using (Play play = Start())
 		{
-			Enter(play, "17", "WorldMap(Clone)");
+			ToFields(play);
 			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
 			play.Click(Card + "resourceInfo/other/BtnCollect");
 			Confirm(play);
@@ -344,36 +362,30 @@ public class ResourceMapJobTests
 	}
 
 	[Fact]
-	public void C11_C14_ABookmarkLeadsThereAndDraggingRefreshesTheMap()
+	public void C14_C11_DraggingRefreshesTheMapAndABookmarkLeadsBack()
 	{
 		using (Play play = Start())
 		{
 			Enter(play, "17", "WorldMap(Clone)");
+			Assert.False(play.Shows(At(Field)));
+			ToFields(play);
+			Assert.Contains("label=\"X100    Y120\"", play.Tree("WorldMap(Clone)/AnchorTL"));
 			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
 			play.Click(Card + "resourceInfo/other/BtnCollect");
 			Confirm(play);
 			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1, 60));
 			play.Click(Card + "bg/BtnClose");
 			play.Frames(2);
+			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)"), 600));
+			Enter(play, "17", "WorldMap(Clone)");
 			play.Click("WorldMap(Clone)/AnchorBR/BtnCollect");
 			string row = "Collect(Clone)/SinglePage/Container/Grid/" + PlayerData.playerInfo.collectInfos[0].uID + "/";
 			Assert.True(play.Until(() => play.Shows(row + "select"), 60));
 			play.Click(row + "select");
 			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorTL/pos"), 600));
-			play.Frames(2);
-			Assert.Contains("label=\"X100    Y104\"", play.Tree("WorldMap(Clone)/AnchorTL"));
-			// a drag of 240 pixels to the left moves the camera 12 units (3 points) east
-			int refreshes = Log(play).Split("WORLDMAP_REFRESH_REQ").Length;
-			GameObject bg = Host.Resolve("MainCityDragPanel(Clone)/bg");
-			bg.SendMessage("OnPress", true);
-			Input.mousePosition -= new Vector3(240, 0, 0);
-			play.Frames(1);
-			bg.SendMessage("OnPress", false);
-			play.Frames(2);
-			Assert.Contains("label=\"X103    Y104\"", play.Tree("WorldMap(Clone)/AnchorTL"));
-			Assert.True(play.Until(() => Log(play).Split("WORLDMAP_REFRESH_REQ").Length > refreshes, 60));
-			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
-			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)"), 600));
+			Assert.True(play.Until(() => play.Shows(At(Field)), 60));
+			Assert.Contains("label=\"X100    Y120\"", play.Tree("WorldMap(Clone)/AnchorTL"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
