@@ -23,6 +23,14 @@ public static class Player
 			"AnchorTR/RightTips/Grid/ButtonEnemy", "AnchorTR/RightTips/Grid/ButtonLogin",
 			"AnchorTL/UsingTips/panel/BtnFormation", "AnchorTL/UsingTips/panel/BtnBuild", "AnchorTL/UsingTips/panel/BtnShipFactory1",
 			"AnchorTL/UsingTips/panel/BtnShipFactory2", "AnchorTL/UsingTips/panel/BtnTechCenter" };
+		// Carousels look for the grid below them.
+		Host.content["ShipFactory"] = new[] { "PageMake/Container/Ships/Grid:UIGrid" };
+		Host.content["ShipUpFactory"] = new[] { "PageMake/Container/Ships/Grid:UIGrid" };
+		Host.content["TechCenter"] = new[] { "PageMake/Items/grid:UIGrid" };
+		Host.content["ItemFactory"] = new[] { "PageMake/Container/Grid:UIGrid" };
+		// The help screen's tabs are one toggle group.
+		Host.content["Help"] = new[] { "togSummary:UIToggle.group=1", "togShip:UIToggle.group=1", "togBuild:UIToggle.group=1",
+			"togRecharge:UIToggle.group=1", "togUnion:UIToggle.group=1" };
 		// A chapter's stage slots (three stages a chapter).
 		Host.content["CardNode"] = new[] { "Grid/0", "Grid/1", "Grid/2" };
 		// The resource area holds, beside the globe, the three mine models and the camera its build window shows.

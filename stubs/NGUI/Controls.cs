@@ -78,11 +78,16 @@ public class UIToggle : MonoBehaviour
 
 	internal static void Reset() { list.Clear(); current = null; }
 
+	// A prefab's toggle has its check mark assigned; a placeholder's gets a child sprite for it.
+	void Awake() { if (activeSprite == null) activeSprite = transform.FindPath("Checkmark", true).gameObject.GetComponent<UISprite>(); }
 	void OnEnable() { list.Add(this); }
 	void OnDisable() { list.Remove(this); }
 
 	void Start()
 	{
+		// A placeholder's tab bar: its toggles are one group, as the prefab's tabs are.
+		if (group == 0 && gameObject.placeholder && transform.parent != null && transform.parent.name == "TabBar")
+			group = transform.parent.GetHashCode();
 		mIsActive = !startsActive;
 		mStarted = true;
 		Set(startsActive);
