@@ -33,6 +33,11 @@ public static class Player
 			"togRecharge:UIToggle.group=1", "togUnion:UIToggle.group=1" };
 		// A chapter's stage slots (three stages a chapter).
 		Host.content["CardNode"] = new[] { "Grid/0", "Grid/1", "Grid/2" };
+		// The resource area holds, beside the globe, the three mine models and the camera its build window shows.
+		Host.scenes["Diggings"] = () => { new GameObject("GameDriver").AddComponent<GameDriver>(); GameObject.Find("/obj"); };
+		Host.content["/obj"] = new[] { "CrystalBuilding", "SiliconBuilding", "UraniumbBuilding", "Camera" };
+		Host.content["/BuildsHull"] = new[] { "Builds/dingwei/Uraniumparcel/1/2parcel", "Builds/dingwei/OtherParcel/2/2parcel",
+			"Builds/dingwei/OtherParcel/3/2parcel", "Builds/dingwei/OtherParcel/4/2parcel", "Builds/dingwei/OtherParcel/5/2parcel" };
 		Host.LoadFirstScene("AssetUpdate");
 	}
 

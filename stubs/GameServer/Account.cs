@@ -143,6 +143,9 @@ namespace GameServer
 				p.dailyReward.rewardInfos.Add(reward);
 			}
 			p.dailyReward.cycleReward.rewards.Add(new ObjectInfo { ID = items[0], count = 10 });
+			// Parcels 1 (uranium) to 4 of the resource area are open and empty; the others stay locked (not sent).
+			for (int loc = 1; loc <= 4; loc++)
+				p.resourceInfos.Add(new BuildInfo { uID = NewUid(), LocIndex = loc, isUnlock = false, energy = new Energy() });
 			for (int vip = 0; vip <= 15; vip++)
 				p.isBuyVipPack.Add(false);
 			return p;
