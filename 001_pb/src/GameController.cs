@@ -49,7 +49,8 @@ public static class GameController
             LayerType.init();
             Play800Interaction.getInstance().Init();
         }
-        // Runs on every Awake, outside the guard; AddRoot makes the UI root only the first time.
+        // Runs on every Awake, outside the guard, so the UI root is added again each time a
+        // GameEngine wakes.
         UIManager.AddRoot();
     }
 
