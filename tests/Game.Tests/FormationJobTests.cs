@@ -1,7 +1,4 @@
-using System.IO;
-using System.Net.Sockets;
 using pb;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -29,25 +26,13 @@ public class FormationJobTests
 	}
 
 	/// <summary>Another player's base on the map, 4 destroyers in its defence: a role made by a plain client of the stand-in.</summary>
-	static TcpClient Neighbour(Play play)
+	static Other Neighbour(Play play)
 	{
-		TcpClient client = new TcpClient("127.0.0.1", play.server.TcpPort);
+		Other bob = new Other(play.server, "Bob");
 		BattleCardReq defence = new BattleCardReq();
 		defence.formationInfos.Add(new FormationInfo { loc = 1, shipID = 102, shipCount = 4 });
-		Send(client, PacketID.PACKET_LOGIN_REQ, new LoginReq { account = "neighbour", password = "x" });
-		Send(client, PacketID.PACKET_CREATE_ROLE_REQ, new CreateRoleReq { RoleName = "Bob" });
-		Send(client, PacketID.PACKET_SET_FORMATION_REQ, defence);
-		return client;
-	}
-
-	static void Send(TcpClient client, PacketID id, object req)
-	{
-		ProtoModelSerializer model = new ProtoModelSerializer();
-		MemoryStream body = new MemoryStream(), frame = new MemoryStream();
-		model.Serialize(body, req);
-		model.SerializeWithLengthPrefix(frame, new Header { packetID = (int)id, packetSize = (int)body.Length }, typeof(Header), PrefixStyle.Base128, 0);
-		body.WriteTo(frame);
-		client.GetStream().Write(frame.ToArray(), 0, (int)frame.Length);
+		bob.Send(PacketID.PACKET_SET_FORMATION_REQ, defence);
+		return bob;
 	}
 
 	[Fact]
@@ -229,7 +214,7 @@ public class FormationJobTests
 	public void E7_FleetSpedUpGathersAndIsRecalledHome()
 	{
 		using (Play play = new Play())
-		using (TcpClient bob = Neighbour(play))
+		using (Other bob = Neighbour(play))
 		{
 			play.ToMainCity("Nova");
 			SendFleet(play);
@@ -244,7 +229,7 @@ public class FormationJobTests
 			Assert.True(play.Until(() => play.Shows(row) && Label(row + "/time").StartsWith("Marching")));
 			Assert.Equal("Nova", Label(row + "/name"));
 
-			Send(bob, PacketID.PACKET_WORLD_MAP_CHANGE_HOME_REQ, new PlaceRefreshReq { point = new Point { x = 300, y = 300 } });
+			bob.Send(PacketID.PACKET_WORLD_MAP_CHANGE_HOME_REQ, new PlaceRefreshReq { point = new Point { x = 300, y = 300 } });
 			play.Click(row);
 			play.Click("Formation(Clone)/PageTeam/BtnSpeedUp");
 			Assert.True(play.Until(() => PlayerData.playerInfo.warshipTeamInfos[0].status == WarshipTeamStatus.GATHER));

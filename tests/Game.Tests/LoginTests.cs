@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -302,20 +301,6 @@ public class LoginTests : IDisposable
 
 	// ---- K: networking ----
 
-	static byte[] Frame(PacketID id, object body)
-	{
-		ProtoModelSerializer model = new ProtoModelSerializer();
-		MemoryStream b = new MemoryStream();
-		model.Serialize(b, body);
-		pb.Header header = new pb.Header();
-		header.packetID = (int)id;
-		header.packetSize = (int)b.Length;
-		MemoryStream frame = new MemoryStream();
-		model.SerializeWithLengthPrefix(frame, header, typeof(pb.Header), PrefixStyle.Base128, 0);
-		b.WriteTo(frame);
-		return frame.ToArray();
-	}
-
 	static void Pump(Func<bool> done)
 	{
 		DateTime end = DateTime.Now.AddSeconds(5);
@@ -342,7 +327,7 @@ public class LoginTests : IDisposable
 		using (TcpClient peer = listener.AcceptTcpClient())
 		{
 			NetworkStream s = peer.GetStream();
-			byte[] one = Frame(PacketID.PACKET_SERVER_ERROR, error);
+			byte[] one = Wire.Frame(PacketID.PACKET_SERVER_ERROR, error);
 			// the length, most of the header, the rest of it with part of the body, the rest
 			foreach (int[] part in new[] { new[] { 0, 1 }, new[] { 1, 4 }, new[] { 5, 100 }, new[] { 105, one.Length - 105 } })
 			{
@@ -351,7 +336,7 @@ public class LoginTests : IDisposable
 				NetService.Update();
 				Assert.True(got == null || part[0] == 105);
 			}
-			byte[] two = Frame(PacketID.PACKET_LOGIN_REP, new pb.LoginRep());
+			byte[] two = Wire.Frame(PacketID.PACKET_LOGIN_REP, new pb.LoginRep());
 			byte[] both = new byte[two.Length * 2];
 			two.CopyTo(both, 0);
 			two.CopyTo(both, two.Length);
@@ -390,11 +375,8 @@ public class LoginTests : IDisposable
 			req.password = "secret";
 			NetService.SendPacket(PacketID.PACKET_LOGIN_REQ, req);
 
-			ProtoModelSerializer model = new ProtoModelSerializer();
-			NetworkStream s = peer.GetStream();
-			pb.Header header = (pb.Header)model.DeserializeWithLengthPrefix(s, null, typeof(pb.Header), PrefixStyle.Base128, 0);
-			byte[] body = new byte[header.packetSize];
-			for (int n = 0; n < body.Length; ) n += s.Read(body, n, body.Length - n);
+			byte[] body;
+			pb.Header header = Wire.Read(peer.GetStream(), out body);
 			pb.LoginReq sent = NetService.ProtoDeserialize<pb.LoginReq>(body);
 			Assert.Equal((int)PacketID.PACKET_LOGIN_REQ, header.packetID);
 			Assert.Equal("pilot", sent.account);

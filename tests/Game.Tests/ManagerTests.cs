@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -17,7 +16,6 @@ public class ManagerTests : IDisposable
 	readonly TcpListener listener;
 	readonly TcpClient peer;
 	readonly NetworkStream stream;
-	readonly ProtoModelSerializer model = new ProtoModelSerializer();
 
 	public ManagerTests()
 	{
@@ -64,24 +62,16 @@ public class ManagerTests : IDisposable
 
 	T Read<T>(PacketID expected)
 	{
-		pb.Header header = (pb.Header)model.DeserializeWithLengthPrefix(stream, null, typeof(pb.Header), PrefixStyle.Base128, 0);
+		byte[] body;
+		pb.Header header = Wire.Read(stream, out body);
 		Assert.Equal(expected, (PacketID)header.packetID);
-		byte[] body = new byte[header.packetSize];
-		for (int got = 0; got < body.Length; ) got += stream.Read(body, got, body.Length - got);
-		return (T)model.Deserialize(new MemoryStream(body), null, typeof(T));
+		return Wire.Decode<T>(body);
 	}
 
 	void Reply(PacketID id, object body)
 	{
-		MemoryStream b = new MemoryStream();
-		model.Serialize(b, body);
-		pb.Header header = new pb.Header();
-		header.packetID = (int)id;
-		header.packetSize = (int)b.Length;
-		MemoryStream frame = new MemoryStream();
-		model.SerializeWithLengthPrefix(frame, header, typeof(pb.Header), PrefixStyle.Base128, 0);
-		b.WriteTo(frame);
-		stream.Write(frame.ToArray(), 0, (int)frame.Length);
+		byte[] frame = Wire.Frame(id, body);
+		stream.Write(frame, 0, frame.Length);
 	}
 
 	[Fact]

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net.Sockets;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -191,25 +189,7 @@ public class ResourceMapJobTests
 	/// <summary>Another player makes a role on the server (a base on the world map).</summary>
 	static void MakeRole(Play play, string name)
 	{
-		ProtoModelSerializer model = new ProtoModelSerializer();
-		using (TcpClient client = new TcpClient("127.0.0.1", play.server.TcpPort))
-		{
-			NetworkStream net = client.GetStream();
-			net.ReadTimeout = 5000;
-			foreach (var (id, body) in new (PacketID, object)[] { (PacketID.PACKET_LOGIN_REQ, new pb.LoginReq { account = name, password = "pw" }),
-				(PacketID.PACKET_CREATE_ROLE_REQ, new pb.CreateRoleReq { account = name, RoleName = name, isMale = true }) })
-			{
-				MemoryStream b = new MemoryStream();
-				model.Serialize(b, body);
-				model.SerializeWithLengthPrefix(net, new pb.Header { packetID = (int)id, packetSize = (int)b.Length }, typeof(pb.Header), PrefixStyle.Base128, 0);
-				b.WriteTo(net);
-			}
-			for (pb.Header h = null; h == null || h.packetID != (int)PacketID.PACKET_CREATE_ROLE_REP; )
-			{
-				h = (pb.Header)model.DeserializeWithLengthPrefix(net, null, typeof(pb.Header), PrefixStyle.Base128, 0);
-				for (int read = 0; read < h.packetSize; ) read += net.Read(new byte[h.packetSize - read], 0, h.packetSize - read);
-			}
-		}
+		using (new Other(play.server, name)) { }
 	}
 
 	static string At(pb.Point p) { return "/Places/" + p.x + "_" + p.y; }

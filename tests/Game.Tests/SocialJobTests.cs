@@ -1,11 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Net.Sockets;
 using pb;
 using static PacketID;
-using ProtoBuf;
-using ProtoBuf.Meta;
 using UnityEngine;
 using Xunit;
 
@@ -19,52 +14,6 @@ public class SocialJobTests
 	static PlayerInfo Me { get { return PlayerData.playerInfo; } }
 
 	static void Sees(Play play, string path) { Assert.True(play.Until(() => play.Shows(path)), path); }
-
-	/// <summary>A second player: a plain client speaking the game's framing; packets not yet asked for are kept.</summary>
-	sealed class Other : IDisposable
-	{
-		readonly TypeModel model = new ProtoModelSerializer();
-		readonly TcpClient client = new TcpClient();
-		readonly List<KeyValuePair<int, byte[]>> got = new List<KeyValuePair<int, byte[]>>();
-		public readonly PlayerInfo info;
-
-		public Other(GameServer.Server server, string roleName)
-		{
-			client.Connect("127.0.0.1", server.TcpPort);
-			client.ReceiveTimeout = 5000;
-			Send(PACKET_LOGIN_REQ, new LoginReq { account = roleName, password = "pw" });
-			Send(PACKET_CREATE_ROLE_REQ, new CreateRoleReq { account = roleName, RoleName = roleName, isMale = true });
-			info = Receive<CreateRoleRep>(PACKET_CREATE_ROLE_REP).playerInfo;
-		}
-
-		public void Send(PacketID id, object body)
-		{
-			MemoryStream b = new MemoryStream(), frame = new MemoryStream();
-			model.Serialize(b, body ?? new EmptyPacket());
-			model.SerializeWithLengthPrefix(frame, new Header { packetID = (int)id, packetSize = (int)b.Length }, typeof(Header), PrefixStyle.Base128, 0);
-			b.WriteTo(frame);
-			frame.WriteTo(client.GetStream());
-		}
-
-		/// <summary>The first packet of that id not yet taken.</summary>
-		public T Receive<T>(PacketID id)
-		{
-			int at;
-			while ((at = got.FindIndex(p => p.Key == (int)id)) < 0)
-			{
-				Stream s = client.GetStream();
-				Header h = (Header)model.DeserializeWithLengthPrefix(s, null, typeof(Header), PrefixStyle.Base128, 0);
-				byte[] body = new byte[h.packetSize];
-				for (int read = 0; read < body.Length; ) read += s.Read(body, read, body.Length - read);
-				got.Add(new KeyValuePair<int, byte[]>(h.packetID, body));
-			}
-			byte[] found = got[at].Value;
-			got.RemoveAt(at);
-			return (T)model.Deserialize(new MemoryStream(found), null, typeof(T));
-		}
-
-		public void Dispose() { client.Close(); }
-	}
 
 	[Fact]
 	public void G1_ChatFromTheCityAndWhisperReachTheOtherPlayer()
