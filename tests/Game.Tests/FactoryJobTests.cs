@@ -37,7 +37,7 @@ public class FactoryJobTests
 			string page = "ShipFactory(Clone)/";
 			// D1: one job (VIP 0 has one queue place); a second is refused with the pay prompt.
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1, 200));
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1));
 			Assert.Equal("×1", Label(page + "PageQueue/ShipInfo/shipnum"));
 			play.Click(page + "PageMake/ButtonOK");
 			play.Frames(10);
@@ -47,17 +47,17 @@ public class FactoryJobTests
 			// D2: speed up the running job: its ships join the player's; a cancelled one gives none.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click(play.Shows("AlertPanel(Clone)/button_Yes") ? "AlertPanel(Clone)/button_Yes" : "AlertPanel(Clone)/button_Ok");
-			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0, 200));
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0));
 			Assert.Equal(had + 1, Have(ship));
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1, 200));
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1));
 			play.Frames(25);
 			play.Click(page + "PageQueue/ButtonCancel");
-			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0, 200));
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0));
 			Assert.Equal(had + 1, Have(ship));
 			// D3: a job finishes on its timer, once, with the toast.
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1, 200));
+			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1));
 			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0, 5 * 20 + 100));
 			Assert.Contains(LangConfig.GetString("L0008", OwnShipConfig.GetNameByID(ship)), play.Tree());
 			play.Frames(60);
@@ -97,25 +97,25 @@ public class FactoryJobTests
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonPlus");
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => queued() == 1, 200));
+			Assert.True(play.Until(() => queued() == 1));
 			Assert.Equal(before - 2, Have(101));
 			Assert.Equal(OwnShipConfig.GetNameByID(103), Label(page + "PageQueue/ShipInfo/shipname"));
 			// D5: speed up gives the upgraded ships; cancel gives the old ones back; the timer finishes one.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click("AlertPanel(Clone)/button_Ok");
-			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(after + 2, Have(103));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => queued() == 1, 200));
+			Assert.True(play.Until(() => queued() == 1));
 			play.Frames(25);
 			play.Click(page + "PageQueue/ButtonCancel");
-			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(before - 2, Have(101));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => queued() == 1, 200));
-			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.True(play.Until(() => queued() == 1));
+			Assert.True(play.Until(() => queued() == 0));
 			play.Frames(60);
 			Assert.Equal(after + 3, Have(103));
 			Assert.Empty(Host.exceptions);
@@ -137,7 +137,7 @@ public class FactoryJobTests
 			{
 				play.Click(page + "TabBar/ToggleMake");
 				play.Click(page + "PageMake/ButtonOK");
-				Assert.True(play.Until(() => info().isOperate, 200));
+				Assert.True(play.Until(() => info().isOperate));
 			};
 			// D6: research starts and the queue shows it.
 			start();
@@ -145,7 +145,7 @@ public class FactoryJobTests
 			// D7: speed up raises the level, up to the reputation level: no further research then.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click("AlertPanel(Clone)/button_Ok");
-			Assert.True(play.Until(() => !info().isOperate, 200));
+			Assert.True(play.Until(() => !info().isOperate));
 			Assert.Equal(1, info().level);
 			play.Click(page + "TabBar/ToggleMake");
 			Assert.Contains(LangConfig.GetString("L0072"), Label(page + "PageMake/msg"));
@@ -156,10 +156,10 @@ public class FactoryJobTests
 			start();
 			play.Frames(25);
 			play.Click(page + "PageQueue/ButtonCancel");
-			Assert.True(play.Until(() => !info().isOperate, 200));
+			Assert.True(play.Until(() => !info().isOperate));
 			Assert.Equal(0, info().level);
 			start();
-			Assert.True(play.Until(() => !info().isOperate, 200));
+			Assert.True(play.Until(() => !info().isOperate));
 			play.Frames(60);
 			Assert.Equal(1, info().level);
 			Assert.Empty(TechTimeManager.operateTechIds);
@@ -185,7 +185,7 @@ public class FactoryJobTests
 				play.Click(page + "TabBar/ToggleMake");
 				play.Click(page + "PageMake/ButtonPlus");
 				play.Click(page + "PageMake/ButtonOK");
-				Assert.True(play.Until(() => queued() == 1, 200));
+				Assert.True(play.Until(() => queued() == 1));
 			};
 			// D8: two Gold Boosts go into production; the queue shows them.
 			make();
@@ -193,19 +193,19 @@ public class FactoryJobTests
 			// D9: speed up puts them in the backpack; cancel adds none; the timer finishes a job once.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click("AlertPanel(Clone)/button_Yes");
-			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(had + 2, Items(item));
 			make();
 			play.Frames(25);
 			play.Click(page + "PageQueue/ButtonCancel");
-			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(had + 2, Items(item));
 			// The carousel dragged to Silicate Boosts, which the backpack lacks: new-item dot.
 			Host.Resolve(page + "PageMake/Container").GetComponent<MovingControl>().centerIndex = 3;
 			play.Click(page + "PageMake/Container/Grid/14");
 			Assert.False(ItemTimeManager.newItem);
 			make();
-			Assert.True(play.Until(() => queued() == 0, 200));
+			Assert.True(play.Until(() => queued() == 0));
 			play.Frames(60);
 			Assert.Equal(2, Items(14));
 			Assert.True(ItemTimeManager.newItem);
@@ -230,17 +230,17 @@ public class FactoryJobTests
 			// D10: the first is built; the page shows its countdown and the speed-up/cancel buttons.
 			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(make + "shipname"));
 			play.Click(make + "ButtonOK");
-			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Prodution, 200));
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Prodution));
 			Assert.True(play.Shows(make + "ButtonUpSpeed") && play.Shows(make + "ButtonCanel"));
 			// D11: cancel gives it back to be built; speed up finishes it: the ship's info shows.
 			play.Click(make + "ButtonCanel");
 			play.Click("AlertPanel(Clone)/button_Ok");
-			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.All, 200));
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.All));
 			play.Click(make + "ButtonOK");
-			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Prodution, 200));
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Prodution));
 			play.Click(make + "ButtonUpSpeed");
 			play.Click("AlertPanel(Clone)/button_Ok");
-			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have, 200));
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have));
 			Assert.True(play.Shows(page + "shipInfo"));
 			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(page + "shipInfo/shipname"));
 			Assert.Empty(Host.exceptions);
@@ -263,7 +263,7 @@ public class FactoryJobTests
 			play.Click("MotherShipPanel(Clone)/TabBar/ToggleMake");
 			play.Click(page + "shipmakeinfo/ButtonOK");
 			// D11: the build finishes on its timer, with one finish request.
-			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have, 200));
+			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have));
 			play.Frames(60);
 			Assert.Single(Regex.Matches(log.ToString(), "<- PACKET_MOTHERSHIP_BUILD_FINISH_REQ"));
 			Assert.True(play.Shows(info + "shipunit"));
@@ -271,10 +271,10 @@ public class FactoryJobTests
 			Assert.Equal("LV.0", Label(info + "shipunit/Button0/lv"));
 			play.Click(info + "shipunit/Button0");
 			play.Click(info + "bufTips/ButtonOK");
-			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.1", 200));
+			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.1"));
 			play.Click(info + "shipunit/Button0");
 			play.Click(info + "bufTips/ButtonCanel");
-			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.0", 200));
+			Assert.True(play.Until(() => Label(info + "shipunit/Button0/lv") == "LV.0"));
 			Assert.False(play.Shows(info + "bufTips"));
 			// Its skill's tips tell what it does.
 			play.Click(info + "shipskill/Button0");

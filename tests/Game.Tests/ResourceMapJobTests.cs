@@ -25,7 +25,7 @@ public class ResourceMapJobTests
 
 	static void Enter(Play play, string building, string screen)
 	{
-		Assert.True(play.Until(() => Host.Resolve("/Builds/" + building + "/model") != null, 60));
+		Assert.True(play.Until(() => Host.Resolve("/Builds/" + building + "/model") != null));
 		play.Frames(10);
 		play.Hit("/Builds/" + building + "/model");
 		play.Click("MainCityDragPanel(Clone)/bg");
@@ -36,7 +36,7 @@ public class ResourceMapJobTests
 	/// <summary>Taps a parcel of the resource area (or a place of the world map) and waits for the window it opens.</summary>
 	static void Tap(Play play, string hit, string tapped, string window)
 	{
-		Assert.True(play.Until(() => play.Shows(hit), 60));
+		Assert.True(play.Until(() => play.Shows(hit)));
 		play.Hit(hit);
 		play.Click(tapped);
 		Assert.True(play.Until(() => play.Shows(window), 300), string.Join("\n", Host.exceptions));
@@ -45,7 +45,7 @@ public class ResourceMapJobTests
 
 	static void Confirm(Play play)
 	{
-		Assert.True(play.Until(() => play.Shows("AlertPanel(Clone)/Label_Content"), 60));
+		Assert.True(play.Until(() => play.Shows("AlertPanel(Clone)/Label_Content")));
 		play.Frames(2);
 		play.Click(play.Shows("AlertPanel(Clone)/button_Yes") ? "AlertPanel(Clone)/button_Yes" : "AlertPanel(Clone)/button_Ok");
 	}
@@ -60,7 +60,7 @@ public class ResourceMapJobTests
 		Enter(play, "13", "ResourceMainUI(Clone)");
 		OpenParcel(play, "OtherParcel/2", "ChooseResource(Clone)/Recource0/ButtonOK");
 		play.Click("ChooseResource(Clone)/Recource0/ButtonOK");
-		Assert.True(play.Until(() => play.Shows(Parcels + "OtherParcel/2/Build14(Clone)"), 120));
+		Assert.True(play.Until(() => play.Shows(Parcels + "OtherParcel/2/Build14(Clone)")));
 	}
 
 	[Fact]
@@ -93,7 +93,7 @@ public class ResourceMapJobTests
 			Assert.True(play.Until(() => play.Tree("BuildBar(Clone)").Contains("Label label=\"1\""), 600));
 			OpenParcel(play, "Uraniumparcel/1", "UpResource(Clone)/PageUpgrade/ButtonBuild");
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonBuild");
-			Assert.True(play.Until(() => play.Shows(Parcels + "Uraniumparcel/1/Build16(Clone)"), 120));
+			Assert.True(play.Until(() => play.Shows(Parcels + "Uraniumparcel/1/Build16(Clone)")));
 			Assert.False(play.Shows(Parcels + "Uraniumparcel/1/2parcel"));
 			Assert.Empty(Host.exceptions);
 		}
@@ -124,7 +124,7 @@ public class ResourceMapJobTests
 			OpenParcel(play, "OtherParcel/2", "UpResource(Clone)/PageUpgrade/ButtonUpgrade");
 			Assert.Contains("label=\"Crystal Mine LV:1\"", play.Tree("UpResource(Clone)"));
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonUpgrade");
-			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/Progress"), 120));
+			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/Progress")));
 			Assert.True(play.Until(() => play.Tree("UpResource(Clone)").Contains("label=\"Crystal Mine LV:2\""), 600));
 			Assert.True(play.Shows("UpResource(Clone)/PageUpgrade/ButtonUpgrade"));
 			Assert.Contains("Label label=\"2\"", play.Tree("BuildBar(Clone)"));
@@ -143,18 +143,18 @@ public class ResourceMapJobTests
 			OpenParcel(play, "OtherParcel/2", "UpResource(Clone)/PageUpgrade/ButtonSpeedUp");
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonSpeedUp");
 			Confirm(play);
-			Assert.True(play.Until(() => play.Tree("UpResource(Clone)").Contains("label=\"Crystal Mine LV:1\""), 120));
+			Assert.True(play.Until(() => play.Tree("UpResource(Clone)").Contains("label=\"Crystal Mine LV:1\"")));
 			Assert.True(play.Shows("UpResource(Clone)/PageUpgrade/ButtonRemove"));
 			play.Frames(40);   // the build queue frees on the timer's next tick
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonUpgrade");
-			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/PageUpgrade/ButtonCancel"), 120));
+			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/PageUpgrade/ButtonCancel")));
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonCancel");
 			Confirm(play);
-			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/PageUpgrade/ButtonRemove"), 120));
+			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/PageUpgrade/ButtonRemove")));
 			Assert.Contains("label=\"Crystal Mine LV:1\"", play.Tree("UpResource(Clone)"));
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonRemove");
 			Confirm(play);
-			Assert.True(play.Until(() => !play.Shows("UpResource(Clone)") && play.Shows(Parcels + "OtherParcel/2/2parcel"), 120));
+			Assert.True(play.Until(() => !play.Shows("UpResource(Clone)") && play.Shows(Parcels + "OtherParcel/2/2parcel")));
 			Assert.False(play.Shows(Parcels + "OtherParcel/2/Build14(Clone)"));
 			Assert.Empty(Host.exceptions);
 		}
@@ -174,14 +174,14 @@ public class ResourceMapJobTests
 			play.Frames(2);
 			Assert.Contains("label=\"x5\"", play.Tree("ResourcePage/IncreaseProduction"));
 			play.Click("IncreaseProduction/Container/Grid/11/BtnUse");
-			Assert.True(play.Until(() => ItemTimeManager.GetBagItemInfoByID(11).count == 4, 120));
+			Assert.True(play.Until(() => ItemTimeManager.GetBagItemInfoByID(11).count == 4));
 			Assert.Contains(PlayerData.playerInfo.buffInfos, b => b.ID == 11);
 			play.Click("IncreaseProduction/ButtonClose");
 			play.Click("ResourcePage/Container/Grid/4/BtnAdd");
 			play.Frames(2);
 			play.Click("IncreaseProduction/Container/Grid/14/BtnBuy");
 			Confirm(play);
-			Assert.True(play.Until(() => PlayerData.playerInfo.buffInfos.Exists(b => b.ID == 14), 120));
+			Assert.True(play.Until(() => PlayerData.playerInfo.buffInfos.Exists(b => b.ID == 14)));
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -207,7 +207,7 @@ public class ResourceMapJobTests
 		Input.mousePosition -= new Vector3((Field.x - home.x) * 80, (Field.y - home.y) * 80, 0);
 		play.Frames(1);
 		bg.SendMessage("OnPress", false);
-		Assert.True(play.Until(() => play.Shows(At(Field)), 60));
+		Assert.True(play.Until(() => play.Shows(At(Field))));
 	}
 
 	static void OpenCard(Play play, string place, string button)
@@ -229,7 +229,7 @@ public class ResourceMapJobTests
 			OpenCard(play, "/Places/104_100", "baseInfo/other/BtnMail");
 			Assert.Contains("label=\"Vega\"", play.Tree(Card + "baseInfo"));
 			play.Click(Card + "baseInfo/other/BtnMail");
-			Assert.True(play.Until(() => play.Tree().Contains("input=\"Vega\""), 60));
+			Assert.True(play.Until(() => play.Tree().Contains("input=\"Vega\"")));
 			play.Click(Card + "bg/BtnClose");
 			OpenCard(play, At(PlayerData.playerInfo.currentPoint), "baseInfo/self/BtnEnter");
 			play.Click(Card + "baseInfo/self/BtnEnter");
@@ -247,7 +247,7 @@ public class ResourceMapJobTests
 			OpenCard(play, "/Places/104_100", "baseInfo/other/BtnSpy");
 			play.Click(Card + "baseInfo/other/BtnSpy");
 			Confirm(play);
-			Assert.True(play.Until(() => play.Shows("Detectinfo(Clone)/BtnFire"), 60));
+			Assert.True(play.Until(() => play.Shows("Detectinfo(Clone)/BtnFire")));
 			Assert.Contains("label=\"50,000\"", play.Tree("Detectinfo(Clone)/resourceInfo"));
 			Assert.Empty(Host.exceptions);
 		}
@@ -262,7 +262,7 @@ public class ResourceMapJobTests
 		play.Frames(2);
 		play.Click("Formation(Clone)/PageDeploy/ButtonMax");
 		play.Click("Formation(Clone)/PageDeploy/ButtonFire");
-		Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field) != null, 120));
+		Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field) != null));
 	}
 
 	[Fact]
@@ -277,7 +277,7 @@ public class ResourceMapJobTests
 			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)"), 600));
 			OpenCard(play, At(Field), "resourceInfo/self/BtnReturn");
 			play.Click(Card + "resourceInfo/self/BtnReturn");
-			Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field).status == pb.WarshipTeamStatus.INWARD, 60));
+			Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field).status == pb.WarshipTeamStatus.INWARD));
 			Assert.True(play.Until(() => WorldMapManager.GetWarshipTeamInfoByPoint(Field) == null, 600));
 			Assert.Equal(ships, PlayerData.playerInfo.warShipsIsHave[0].count);
 			Assert.Empty(Host.exceptions);
@@ -293,11 +293,11 @@ public class ResourceMapJobTests
 			play.Click("Formation(Clone)/AnchorTR/Button");
 			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)"), 600));
 			OpenCard(play, At(Field), "resourceInfo/self");
-			Assert.True(play.Until(() => play.Shows("/Places/96_120"), 60));
+			Assert.True(play.Until(() => play.Shows("/Places/96_120")));
 			play.Click(Card + "bg/BtnClose");
 			OpenCard(play, "/Places/96_120", "resourceInfo/other/BtnFire");
 			play.Click(Card + "resourceInfo/other/BtnFire");
-			Assert.True(play.Until(() => play.Tree("AlertPanel(Clone)").Contains("limit of your VIP level"), 60));
+			Assert.True(play.Until(() => play.Tree("AlertPanel(Clone)").Contains("limit of your VIP level")));
 			Assert.False(play.Shows("Formation(Clone)"));
 		}
 	}
@@ -311,13 +311,13 @@ public class ResourceMapJobTests
 			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
 			play.Click(Card + "resourceInfo/other/BtnCollect");
 			Confirm(play);
-			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1, 60));
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1));
 			pb.CollectInfo mark = PlayerData.playerInfo.collectInfos[0];
 			play.Click(Card + "bg/BtnClose");
 			play.Frames(2);
 			play.Click("WorldMap(Clone)/AnchorBR/BtnCollect");
 			string row = "Collect(Clone)/SinglePage/Container/Grid/" + mark.uID + "/";
-			Assert.True(play.Until(() => play.Shows(row + "lv_name"), 60));
+			Assert.True(play.Until(() => play.Shows(row + "lv_name")));
 			Assert.Contains("LV:1 Crystal Field", play.Tree(row + "lv_name"));
 			// a label left empty is not sent
 			play.Click(row + "beizhu");
@@ -325,18 +325,18 @@ public class ResourceMapJobTests
 			Assert.DoesNotContain("COLLECT_UPDATE_REQ", Log(play));
 			play.Type(row + "InputBZ", "mine");
 			play.Click(row + "beizhu");
-			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].label == "mine", 60));
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].label == "mine"));
 			// the placeholder icon has no sprite, so the first tap only sets it to "up"
 			play.Click(row + "youshan");
 			play.Click(row + "youshan");
-			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].isFriend, 60));
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].isFriend));
 			play.Click("Collect(Clone)/togHostile");
 			Assert.False(play.Shows(row + "lv_name"));
 			play.Click("Collect(Clone)/togHostile");
 			play.Click("Collect(Clone)/togFriend");
 			Assert.True(play.Shows(row + "lv_name"));
 			play.Click(row + "close");
-			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 0 && !play.Shows(row + "lv_name"), 60));
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 0 && !play.Shows(row + "lv_name")));
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -353,7 +353,7 @@ public class ResourceMapJobTests
 			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
 			play.Click(Card + "resourceInfo/other/BtnCollect");
 			Confirm(play);
-			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1, 60));
+			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1));
 			play.Click(Card + "bg/BtnClose");
 			play.Frames(2);
 			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
@@ -361,10 +361,10 @@ public class ResourceMapJobTests
 			Enter(play, "17", "WorldMap(Clone)");
 			play.Click("WorldMap(Clone)/AnchorBR/BtnCollect");
 			string row = "Collect(Clone)/SinglePage/Container/Grid/" + PlayerData.playerInfo.collectInfos[0].uID + "/";
-			Assert.True(play.Until(() => play.Shows(row + "select"), 60));
+			Assert.True(play.Until(() => play.Shows(row + "select")));
 			play.Click(row + "select");
 			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorTL/pos"), 600));
-			Assert.True(play.Until(() => play.Shows(At(Field)), 60));
+			Assert.True(play.Until(() => play.Shows(At(Field))));
 			Assert.Contains("label=\"X100    Y120\"", play.Tree("WorldMap(Clone)/AnchorTL"));
 			Assert.Empty(Host.exceptions);
 		}
@@ -375,9 +375,9 @@ public class ResourceMapJobTests
 	{
 		using (Play play = Start())
 		{
-			Assert.True(play.Until(() => play.Shows("RightTips/Grid/ButtonEnemy"), 60));
+			Assert.True(play.Until(() => play.Shows("RightTips/Grid/ButtonEnemy")));
 			play.Click("RightTips/Grid/ButtonEnemy");
-			Assert.True(play.Until(() => play.Tree("AttackMessage(Clone)").Contains("label=\"Raiders\""), 60));
+			Assert.True(play.Until(() => play.Tree("AttackMessage(Clone)").Contains("label=\"Raiders\"")));
 			play.Click("AttackMessage(Clone)/bg/BtnClose");
 			Assert.Empty(Host.exceptions);
 		}
