@@ -31,6 +31,14 @@ public static class Player
 		// The help screen's tabs are one toggle group.
 		Host.content["Help"] = new[] { "togSummary:UIToggle.group=1", "togShip:UIToggle.group=1", "togBuild:UIToggle.group=1",
 			"togRecharge:UIToggle.group=1", "togUnion:UIToggle.group=1" };
+		// The tab sets and lists whose panels take the first toggle that is on are one toggle group each.
+		Host.content["LoginScene/ChooseServer"] = new[] { "ServerList/Grid/Item:UIToggle.group=2" };
+		Host.content["BagPanel"] = new[] { "Content/togAll:UIToggle.group=3", "Content/togBuff:UIToggle.group=3",
+			"Content/togBox:UIToggle.group=3", "Content/togOther:UIToggle.group=3" };
+		Host.content["TaskPanel"] = new[] { "Toggle/togPlotline:UIToggle.group=4", "Toggle/togDaily:UIToggle.group=4",
+			"Toggle/togAchievement:UIToggle.group=4", "AchievementPage/togBase:UIToggle.group=5",
+			"AchievementPage/togMilitary:UIToggle.group=5", "AchievementPage/togGlory:UIToggle.group=5" };
+		Host.content["Collect"] = new[] { "togAll:UIToggle.group=6", "togFriend:UIToggle.group=6", "togHostile:UIToggle.group=6" };
 		// A chapter's stage slots (three stages a chapter).
 		Host.content["CardNode"] = new[] { "Grid/0", "Grid/1", "Grid/2" };
 		// The resource area holds, beside the globe, the three mine models and the camera its build window shows.

@@ -64,15 +64,15 @@ public class UIToggle : MonoBehaviour
 	[System.NonSerialized] bool mIsActive = true;
 	[System.NonSerialized] bool mStarted;
 
-	/// Before Start the value is only remembered; Start applies it and tells onChange.
-	/// A group toggle is not switched off directly: turning another in its group on does that.
+	/// Before Start the value is only remembered (Start applies it and tells onChange), but turning
+	/// a group toggle on turns the rest of its group off then too. A group toggle is not switched
+	/// off directly: turning another in its group on does that.
 	public bool value
 	{
 		get { return mStarted ? mIsActive : startsActive; }
 		set
 		{
-			if (!mStarted) startsActive = value;
-			else if (group == 0 || value || optionCanBeNone) Set(value);
+			if (!mStarted || group == 0 || value || optionCanBeNone) Set(value);
 		}
 	}
 
@@ -80,14 +80,18 @@ public class UIToggle : MonoBehaviour
 
 	// A prefab's toggle has its check mark assigned; a placeholder's gets a child sprite for it.
 	void Awake() { if (activeSprite == null) activeSprite = transform.FindPath("Checkmark", true).gameObject.GetComponent<UISprite>(); }
-	void OnEnable() { list.Add(this); }
-	void OnDisable() { list.Remove(this); }
-
-	void Start()
+	/// A toggle joins its group when it is enabled.
+	void OnEnable()
 	{
 		// A placeholder's tab bar: its toggles are one group, as the prefab's tabs are.
 		if (group == 0 && gameObject.placeholder && transform.parent != null && transform.parent.name == "TabBar")
 			group = transform.parent.GetHashCode();
+		list.Add(this);
+	}
+	void OnDisable() { list.Remove(this); }
+
+	void Start()
+	{
 		mIsActive = !startsActive;
 		mStarted = true;
 		Set(startsActive);
@@ -97,6 +101,10 @@ public class UIToggle : MonoBehaviour
 
 	void Set(bool state)
 	{
+		if (mStarted && mIsActive == state) return;
+		if (group != 0 && state)
+			foreach (UIToggle other in list.ToArray())
+				if (other != this && other.group == group) other.Set(false);
 		if (!mStarted)
 		{
 			mIsActive = state;
@@ -104,10 +112,6 @@ public class UIToggle : MonoBehaviour
 			if (activeSprite != null) activeSprite.alpha = state ? 1f : 0f;
 			return;
 		}
-		if (mIsActive == state) return;
-		if (group != 0 && state)
-			foreach (UIToggle other in list.ToArray())
-				if (other != this && other.group == group) other.Set(false);
 		mIsActive = state;
 		if (activeSprite != null) activeSprite.alpha = state ? 1f : 0f;
 		if (current == null)
@@ -220,6 +224,14 @@ public class UIScrollView : MonoBehaviour
 {
 	public delegate void OnDragNotification();
 	public OnDragNotification onDragFinished;
+
+	/// A drag moves the content with the pointer (the panel moves, its clip offset moves back).
+	internal void Drag(Vector2 delta)
+	{
+		UIPanel panel = gameObject.Own<UIPanel>();
+		if (panel != null) panel.MoveRelative(new Vector3(delta.x, delta.y, 0f));
+		else transform.localPosition += new Vector3(delta.x, delta.y, 0f);
+	}
 
 	/// Back to the start of the content.
 	public void ResetPosition()

@@ -1,9 +1,10 @@
 // Stands in for the Unity engine's player loop and its touch screen: the scene table, the frame
 // (Start, Update, invokes, coroutines, LateUpdate, end-of-frame destroys, level loads), message
-// methods found by reflection, and typed commands (frames, click, type, hit, tree, quit).
+// methods found by reflection, and typed commands (frames, click, drag, type, hit, tree, quit).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -53,7 +54,9 @@ namespace UnityEngine
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Object> doomed = new List<Object>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
-		internal static GameObject pointed;
+		/// The object under the pointer during a tap (Physics.Raycast hits it), and the one that
+		/// "hit" names for the next tap.
+		internal static GameObject pointed, aimed;
 		internal static string levelName;
 		internal static int levelIndex = -1;
 		static string pendingLevel;
@@ -526,13 +529,25 @@ namespace UnityEngine
 					return "";
 				case "click":
 					g = Resolve(arg);
-					if (g == null) return "no object: " + arg;
-					if (!g.activeInHierarchy) return "inactive: " + PathOf(g);
-					// NGUI sends touches only to objects whose collider is on.
-					Collider col = g.Own<Collider>();
-					if (col != null && !col.enabled) return "disabled: " + PathOf(g);
+					string refused = Untouchable(g, arg);
+					if (refused != null) return refused;
+					pointed = aimed;
+					aimed = null;
 					Click(g);
+					pointed = null;
 					Frame();
+					return "";
+				case "drag":
+					string[] d = arg.Split(' ');
+					float dx = 0f, dy = 0f;
+					if (d.Length < 3 || !float.TryParse(d[d.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)
+						|| !float.TryParse(d[d.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out dy))
+						return "usage: drag PATH DX DY";
+					string from = string.Join(" ", d, 0, d.Length - 2);
+					g = Resolve(from);
+					refused = Untouchable(g, from);
+					if (refused != null) return refused;
+					Drag(g, new Vector2(dx, dy));
 					return "";
 				case "type":
 					int sp2 = arg.IndexOf(' ');
@@ -545,10 +560,10 @@ namespace UnityEngine
 					Frame();
 					return "";
 				case "hit":
-					if (arg.Length == 0) { pointed = null; return ""; }
+					if (arg.Length == 0) { aimed = null; return ""; }
 					g = Resolve(arg);
 					if (g == null) return "no object: " + arg;
-					pointed = g;
+					aimed = g;
 					return "";
 				case "tree":
 					return Tree(arg);
@@ -556,8 +571,19 @@ namespace UnityEngine
 					Quit();
 					return "";
 				default:
-					return "unknown command: " + cmd + " (frames N, click PATH, type PATH TEXT, hit PATH, tree [PATH], quit)";
+					return "unknown command: " + cmd + " (frames N, click PATH, drag PATH DX DY, type PATH TEXT, hit PATH, tree [PATH], quit)";
 			}
+		}
+
+		/// Why the object can't be touched, or null when it can.
+		static string Untouchable(GameObject g, string path)
+		{
+			if (g == null) return "no object: " + path;
+			if (!g.activeInHierarchy) return "inactive: " + PathOf(g);
+			// NGUI sends touches only to objects whose collider is on.
+			Collider col = g.Own<Collider>();
+			if (col != null && !col.enabled) return "disabled: " + PathOf(g);
+			return null;
 		}
 
 		/// A touch: press, release, click, as NGUI sends them to the touched object.
@@ -566,6 +592,27 @@ namespace UnityEngine
 			Send(g, "OnPress", true, true);
 			Send(g, "OnPress", false, true);
 			Send(g, "OnClick", null, false);
+		}
+
+		/// A drag of delta pixels: press, the pointer moved over a few frames with NGUI's drag sent
+		/// to the pressed object (a scroll view it lies in moves with it), then release, after which
+		/// the scroll view tells that its drag finished. The pointer stays where it was let go.
+		static void Drag(GameObject g, Vector2 delta)
+		{
+			const int steps = 5;
+			UIScrollView view = NGUITools.FindInParents<UIScrollView>(g);
+			Vector2 step = delta / steps;
+			Send(g, "OnPress", true, true);
+			for (int i = 0; i < steps; i++)
+			{
+				Input.mousePosition += new Vector3(step.x, step.y, 0f);
+				Send(g, "OnDrag", step, true);
+				if (view != null) view.Drag(step);
+				Frame();
+			}
+			Send(g, "OnPress", false, true);
+			if (view != null && view.onDragFinished != null) view.onDragFinished();
+			Frame();
 		}
 
 		public static void Quit()
@@ -644,7 +691,7 @@ namespace UnityEngine
 			scenes.Clear();
 			content.Clear();
 			exceptions.Clear();
-			pointed = null;
+			pointed = aimed = null;
 			levelName = null;
 			levelIndex = -1;
 			pendingLevel = null;

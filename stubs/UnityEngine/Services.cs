@@ -1,6 +1,6 @@
 // Stands in for the Unity engine's static services: Debug, Time, Input, Application, Screen,
 // PlayerPrefs (in memory), Resources (text beside the program, placeholders otherwise), Physics
-// (hits what the host names), LayerMask, QualitySettings, SystemInfo, Handheld and WWW (a real GET).
+// (hits what the host names for a tap), LayerMask, QualitySettings, SystemInfo, Handheld and WWW (a real GET).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -108,7 +108,8 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		/// Hits the object the host names as under the pointer (command "hit PATH"), else nothing.
+		/// During a tap, hits the object the host named as under the pointer for it (command "hit
+		/// PATH" before "click PATH"); else nothing.
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
 		{
 			hitInfo = new RaycastHit();

@@ -62,15 +62,9 @@ public class CityJobTests
 			// A drag to the left moves the camera right, up to its right limit.
 			Transform camera = Camera.main.transform;
 			float x = camera.localPosition.x;
-			GameObject bg = Host.Resolve("MainCityDragPanel(Clone)/bg");
-			bg.SendMessage("OnPress", true);
-			Input.mousePosition.x -= 100;
-			play.Frames(1);
+			play.Drag("MainCityDragPanel(Clone)/bg", -100, 0);
 			Assert.Equal(x + 1f, camera.localPosition.x, 3);
-			Input.mousePosition.x -= 5000;
-			play.Frames(1);
-			bg.SendMessage("OnPress", false);
-			Input.mousePosition.x += 5100;
+			play.Drag("MainCityDragPanel(Clone)/bg", -5000, 0);
 			Assert.Equal(8.66f, camera.localPosition.x, 3);
 			Assert.Empty(Host.exceptions);
 		}

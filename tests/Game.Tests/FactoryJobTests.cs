@@ -31,6 +31,8 @@ public class FactoryJobTests
 			System.IO.StringWriter log = new System.IO.StringWriter();
 			play.server.Log = System.IO.TextWriter.Synchronized(log);
 			play.ToMainCity("Nova");
+			play.Click("GuideArrowPanel(Clone)/Lnpc/Button");
+			play.Click("AlertPanel(Clone)/button_Yes");
 			Func<pb.InProdutionWarship> line = () => yard == 4 ? PlayerData.playerInfo.warshipInProduc : PlayerData.playerInfo.warshipInProduc2;
 			Open(play, yard, "ShipFactory(Clone)");
 			int ship = 101, had = Have(ship);
@@ -44,7 +46,14 @@ public class FactoryJobTests
 			Assert.Equal(LangConfig.GetString("L0023"), Label("AlertPanel(Clone)/Label_Content"));
 			Assert.Single(line().warShipsInProduction);
 			play.Click("AlertPanel(Clone)/bg");
-			// D2: speed up the running job: its ships join the player's; a cancelled one gives none.
+			// D2: with the guide over, the HUD's tip opens the yard on its queue, which shows the job.
+			play.Click(page + "AnchorTR/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+			play.Click("MainUIPanel(Clone)/AnchorTL/UsingTips/panel/BtnShipFactory" + (yard == 4 ? 1 : 2));
+			Assert.True(play.Until(() => play.Shows(page + "PageQueue/ShipInfo/shipnum")));
+			play.Frames(2);
+			Assert.Equal("×1", Label(page + "PageQueue/ShipInfo/shipnum"));
+			// Speed up the running job: its ships join the player's; a cancelled one gives none.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click(play.Shows("AlertPanel(Clone)/button_Yes") ? "AlertPanel(Clone)/button_Yes" : "AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0));
@@ -150,8 +159,7 @@ public class FactoryJobTests
 			play.Click(page + "TabBar/ToggleMake");
 			Assert.Contains(LangConfig.GetString("L0072"), Label(page + "PageMake/msg"));
 			// The carousel dragged to the next tech: cancel leaves it; the timer finishes one level, once.
-			Host.Resolve(page + "PageMake/Items").GetComponent<MovingControl>().centerIndex = 1;
-			play.Click(page + "PageMake/Items/grid/" + (100 + TechConfig.ids[1]));
+			play.Drag(page + "PageMake/Items/grid/" + (100 + tech), -200, 0);
 			tech = TechConfig.ids[1];
 			start();
 			play.Frames(25);
@@ -201,8 +209,7 @@ public class FactoryJobTests
 			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(had + 2, Items(item));
 			// The carousel dragged to Silicate Boosts, which the backpack lacks: new-item dot.
-			Host.Resolve(page + "PageMake/Container").GetComponent<MovingControl>().centerIndex = 3;
-			play.Click(page + "PageMake/Container/Grid/14");
+			play.Drag(page + "PageMake/Container/Grid/" + item, -600, 0);
 			Assert.False(ItemTimeManager.newItem);
 			make();
 			Assert.True(play.Until(() => queued() == 0));

@@ -189,7 +189,8 @@ public class LoginTests : IDisposable
 			Click("UIRoot/LoginPanel(Clone)/ButtonServer");
 			Assert.True(Until(() => Find("UIRoot/ChooseServer(Clone)/ServerList/Grid/Item(Clone)") != null));
 			Assert.Equal("New", Label("UIRoot/ChooseServer(Clone)/ServerList/Grid/Item(Clone)/Label"));
-			Click("UIRoot/ChooseServer(Clone)/ServerList/Grid/Item");
+			// The servers are one choice: ticking the second unticks the first; a second tap keeps it.
+			Click("UIRoot/ChooseServer(Clone)/ServerList/Grid/Item(Clone)");
 			Click("UIRoot/ChooseServer(Clone)/ServerList/Grid/Item(Clone)");
 			Click("UIRoot/ChooseServer(Clone)/ButtonOK");
 			Assert.True(Until(() => Find("UIRoot/LoginPanel(Clone)") != null));

@@ -28,6 +28,8 @@ public sealed class Play : IDisposable
 
 	public void Click(string path) { Assert.Equal("", Host.Execute("click " + path)); }
 
+	public void Drag(string path, int dx, int dy) { Assert.Equal("", Host.Execute("drag " + path + " " + dx + " " + dy)); }
+
 	public void Type(string path, string text) { Assert.Equal("", Host.Execute("type " + path + " " + text)); }
 
 	public void Hit(string path) { Assert.Equal("", Host.Execute("hit " + path)); }

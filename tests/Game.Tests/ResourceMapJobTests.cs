@@ -76,6 +76,11 @@ public class ResourceMapJobTests
 			play.Click("ResourceAreaDragPanel(Clone)");
 			play.Frames(30);
 			Assert.False(play.Shows("ChooseResource(Clone)"));
+			// a drag 200 pixels left (over five frames) turns the planet 100 degrees
+			Transform planet = Host.Resolve("/BuildsHull/Builds").transform;
+			float turn = planet.localRotation.eulerAngles.y;
+			play.Drag("ResourceAreaDragPanel(Clone)", -200, 0);
+			Assert.InRange((planet.localRotation.eulerAngles.y - turn + 360f) % 360f, 99f, 101f);
 			play.Click("ResourceMainUI(Clone)/AnchorTR/ResourcePanel/Button");
 			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)"), 600));
 			Assert.Empty(Host.exceptions);
@@ -92,6 +97,9 @@ public class ResourceMapJobTests
 			// one build queue: the second mine waits for the first
 			Assert.True(play.Until(() => play.Tree("BuildBar(Clone)").Contains("Label label=\"1\""), 600));
 			OpenParcel(play, "Uraniumparcel/1", "UpResource(Clone)/PageUpgrade/ButtonBuild");
+			// the tap hit the parcel tapped only: the bars, which look under themselves twice a second, stay
+			play.Frames(20);
+			Assert.True(play.Shows("BuildBar(Clone)/LabelName"));
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonBuild");
 			Assert.True(play.Until(() => play.Shows(Parcels + "Uraniumparcel/1/Build16(Clone)")));
 			Assert.False(play.Shows(Parcels + "Uraniumparcel/1/2parcel"));
@@ -202,11 +210,7 @@ public class ResourceMapJobTests
 	{
 		if (!play.Shows("WorldMap(Clone)")) Enter(play, "17", "WorldMap(Clone)");
 		pb.Point home = PlayerData.playerInfo.currentPoint;
-		GameObject bg = Host.Resolve("MainCityDragPanel(Clone)/bg");
-		bg.SendMessage("OnPress", true);
-		Input.mousePosition -= new Vector3((Field.x - home.x) * 80, (Field.y - home.y) * 80, 0);
-		play.Frames(1);
-		bg.SendMessage("OnPress", false);
+		play.Drag("MainCityDragPanel(Clone)/bg", -(Field.x - home.x) * 80, -(Field.y - home.y) * 80);
 		Assert.True(play.Until(() => play.Shows(At(Field))));
 	}
 

@@ -88,7 +88,10 @@ public class RoleVipJobTests
 		{
 			const string bag = "BagPanel(Clone)/Content/";
 			Open(play, "MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonBag", bag + "BagPage/Container/Grid/11");
-			play.Click(bag + "togBox");
+			// The filters are one choice: Other after Buff hides the buff items.
+			play.Click(bag + "togBuff");
+			Assert.True(play.Shows(bag + "BagPage/Container/Grid/11"));
+			play.Click(bag + "togOther");
 			Assert.False(play.Shows(bag + "BagPage/Container/Grid/11"));
 			play.Click(bag + "togAll");
 			play.Click(bag + "BagPage/Container/Grid/11");
@@ -316,32 +319,21 @@ public class RoleVipJobTests
 	{
 		using (Play play = Start())
 		{
-			// The main bar: NGUI drags its scroll view 250 left, then tells the drag finished.
+			// The main bar dragged 250 left snaps to a whole cell.
 			GameObject bar = Host.Resolve("MainUIPanel(Clone)/AnchorBR/MainBar/panel");
-			UIPanel panel = bar.GetComponent<UIPanel>();
 			float x = bar.transform.localPosition.x;
-			bar.transform.localPosition += new Vector3(-250f, 0f, 0f);
-			panel.clipOffset += new Vector2(250f, 0f);
-			bar.GetComponent<UIScrollView>().onDragFinished();
+			play.Drag("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonCard", -250, 0);
 			play.Frames(2);
 			Assert.Equal(x - 200f, bar.transform.localPosition.x);
 			Assert.True(play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/tsspl"));
 
-			// The item factory's carousel (its prefab's Grid holds the UIGrid): a finger drags the
-			// first item one cell left.
-			Resources.Load<GameObject>("ItemFactory").transform.Find("PageMake/Container/Grid").gameObject.AddComponent<UIGrid>();
+			// The item factory's carousel: a finger drags the first item one cell left.
 			play.Hit("/Builds/8/model");
 			play.Click("MainCityDragPanel(Clone)/bg");
 			const string grid = "ItemFactory(Clone)/PageMake/Container/Grid/";
 			Assert.True(play.Until(() => play.Shows(grid + "12")));
 			play.Frames(60);
-			GameObject first = Host.Resolve(grid + "11");
-			Vector3 finger = Input.mousePosition;
-			first.SendMessage("OnPress", true);
-			Input.mousePosition = finger - new Vector3(200f, 0f, 0f);
-			first.SendMessage("OnDrag", Vector2.zero);
-			first.SendMessage("OnPress", false);
-			Input.mousePosition = finger;
+			play.Drag(grid + "11", -200, 0);
 			play.Frames(60);
 			Assert.True(Host.Resolve(grid + "12/CurrBackground").GetComponent<UISprite>().enabled);
 			Assert.False(Host.Resolve(grid + "11/CurrBackground").GetComponent<UISprite>().enabled);

@@ -173,10 +173,15 @@ public class TaskJobTests
 			TaskInfo military = TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.MILITARY_TYPE);
 			Assert.True(play.Shows(grid + basic.uID + "/finished/BtnGet"));
 			Assert.False(play.Shows(grid + military.uID));
-			Host.Resolve("TaskPanel(Clone)/AchievementPage/togMilitary").GetComponent<UIToggle>().value = true;
+			TaskInfo glory = TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.HONOUR_TYPE);
+			play.Click("TaskPanel(Clone)/AchievementPage/togMilitary");
 			Assert.True(play.Shows(grid + military.uID));
 			Assert.False(play.Shows(grid + basic.uID));
-			Host.Resolve("TaskPanel(Clone)/AchievementPage/togBase").GetComponent<UIToggle>().value = true;
+			// The tabs are one choice: Glory after Military shows Glory only.
+			play.Click("TaskPanel(Clone)/AchievementPage/togGlory");
+			Assert.True(play.Shows(grid + glory.uID));
+			Assert.False(play.Shows(grid + military.uID));
+			play.Click("TaskPanel(Clone)/AchievementPage/togBase");
 			play.Click(grid + basic.uID + "/finished/BtnGet");
 			Assert.True(play.Until(() => Host.Resolve(grid + basic.uID) == null));
 			Assert.Equal("1/100", Text("TaskPanel(Clone)/AchievementPage/num"));
