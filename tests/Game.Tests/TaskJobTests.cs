@@ -226,7 +226,7 @@ public class TaskJobTests
 			play.Frames(2);
 			play.Click("MainUIPanel(Clone)/AnchorTR/RightTips/Grid/ButtonLogin");
 			Assert.True(play.Until(() => play.Shows("DailyRewardPanel(Clone)")));
-			Assert.False(play.Shows("DailyRewardPanel(Clone)/CanGet"));
+			Assert.False(play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
