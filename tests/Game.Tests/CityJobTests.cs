@@ -91,9 +91,10 @@ public class CityJobTests
 	}
 
 	[Fact]
-	public void B3_EveryHudButtonOpensItsScreen()
+	public void B3_EveryHudButtonOpensItsScreenAndItsRedDotsLight()
 	{
 		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
 		{
 			play.ToMainCity("Nova");
 			PlayerData.playerInfo.enemyTeamInfos.Add(new pb.WarshipTeamInfo());
@@ -119,6 +120,23 @@ public class CityJobTests
 			Vector3 bar = Host.Resolve("MainUIPanel(Clone)/AnchorBR/MainBar").transform.localPosition;
 			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/Button");
 			Assert.NotEqual(bar, Host.Resolve("MainUIPanel(Clone)/AnchorBR/MainBar").transform.localPosition);
+
+			// Red dots: the role's story task done; a mail that comes; an item kind the bag lacked, bought.
+			string dot = "MainUIPanel(Clone)/AnchorBR/MainBar/panel/", shop = "BagPanel(Clone)/Content/";
+			Assert.True(play.Until(() => play.Shows(dot + "ButtonQuest/TIPS")));
+			Assert.False(play.Shows(dot + "ButtonMail/TIPS") || play.Shows(dot + "ButtonBag/TIPS"));
+			bob.Send(PacketID.PACKET_SEND_MAIL_REQ, new pb.MailInfo { recipient = "Nova", mailContent = new pb.MailContent { type = pb.MailType.Mail, message = "hi" } });
+			Assert.True(play.Until(() => play.Shows(dot + "ButtonMail/TIPS")));
+			play.Click(dot + "ButtonBag");
+			Assert.True(play.Until(() => play.Shows(shop + "bg/tog/ToggleShop")));
+			play.Click(shop + "bg/tog/ToggleShop");
+			play.Frames(40);
+			play.Click(shop + "ShopPage/Container/Grid/21");
+			play.Click(shop + "ShopPage/ButtonOK");
+			play.Click("AlertPanel(Clone)/button_Yes");
+			Assert.True(play.Until(() => play.Shows(shop + "BagPage/Container/Grid/21")));
+			Back(play);
+			Assert.True(play.Shows(dot + "ButtonBag/TIPS"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -194,6 +212,24 @@ public class CityJobTests
 			Assert.True(play.Until(() => play.Tree("BuildPage/Container/Grid/0:1/name").Contains("Lv:2")));
 			Assert.True(play.Until(() => play.Shows("BuildPage/BtnUp")));
 			Assert.Empty(BuildManager.operateBuilds);
+
+			// A mine built in the resource area is upgraded from the list and finished there.
+			play.server.WorkSeconds = 1;
+			play.Click("Statistics(Clone)/AnchorTR/Button");
+			ResourceMapJobTests.BuildCrystalMine(play);
+			Assert.True(play.Until(() => PlayerData.playerInfo.resourceInfos.Exists(b => b.level == 1)));
+			play.server.WorkSeconds = 600;
+			string mine = "BuildPage/Container/Grid/1:" + PlayerData.playerInfo.resourceInfos.Find(b => b.level == 1).uID;
+			play.Click("ResourceMainUI(Clone)/AnchorTR/ResourcePanel/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+			BuildList(play, 1);
+			play.Click(mine);
+			play.Click("BuildPage/BtnUp");
+			Assert.True(play.Until(() => play.Shows("BuildPage/BtnSUP")));
+			play.Click("BuildPage/BtnSUP");
+			play.Click("AlertPanel(Clone)/button_Ok");
+			Assert.True(play.Until(() => play.Tree(mine + "/name").Contains("Crystal Mine Lv:2")));
+			Assert.True(play.Until(() => play.Shows("BuildPage/BtnUp")));
 			Assert.Empty(Host.exceptions);
 		}
 	}

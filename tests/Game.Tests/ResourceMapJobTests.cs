@@ -55,7 +55,7 @@ public class ResourceMapJobTests
 		Tap(play, Parcels + parcel, "ResourceAreaDragPanel(Clone)", window);
 	}
 
-	static void BuildCrystalMine(Play play)
+	internal static void BuildCrystalMine(Play play)
 	{
 		Enter(play, "13", "ResourceMainUI(Clone)");
 		OpenParcel(play, "OtherParcel/2", "ChooseResource(Clone)/Recource0/ButtonOK");
