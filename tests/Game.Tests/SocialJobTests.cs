@@ -85,9 +85,15 @@ public class SocialJobTests
 			RaidAndOpenReport(play, bob);
 			play.Click(Mail + "PageReport/Reportmessage/Button/BtnFriend");
 			Assert.Equal("Bob", ChatMessageManager.chatMsgs[ChatMessageManager.chatMsgs.Count - 1].messageContent.reportInfo.attacker);
+			// G5: the counter-attack is fired at Bob's base and its report reaches Bob
+			play.server.WorkSeconds = 1;
 			play.Click(Mail + "PageReport/Reportmessage/Button/BtnFire");
-			Assert.True(play.Until(() => SceneManager.nowScene == SceneManager.Scenes.Formation));
-			Assert.Equal(bob.info.currentPoint.x, FormationDeploy.destPoint.x);
+			Sees(play, "Formation(Clone)/PageDeploy/ButtonMax");
+			play.Frames(2);
+			play.Click("Formation(Clone)/PageDeploy/ButtonMax");
+			play.Click("Formation(Clone)/PageDeploy/ButtonFire");
+			Assert.True(play.Until(() => Me.mailInfos.Count == 2));
+			Assert.Equal("Nova", bob.Receive<MailInfo>(PACKET_NEW_MAIL).mailContent.reportInfo.attacker);
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -386,6 +392,28 @@ public class SocialJobTests
 			Assert.True(play.Until(() => SceneManager.nowScene == SceneManager.Scenes.MainCity && !Me.isInGuild));
 			bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
 			Assert.Single(bob.Receive<InGuildRep>(PACKET_GUILD_MEMBER_INFO_REP).memberInfos);
+			Assert.Empty(Host.exceptions);
+		}
+	}
+
+	/// <summary>G8: an invitation waiting at login lights the guild's red dot; the open guild screen turns when Nova is taken in and when she is kicked.</summary>
+	[Fact]
+	public void G8_GuildStateLightsTheDotAndTurnsTheOpenScreen()
+	{
+		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
+		{
+			Found(bob, "Bobs");
+			play.ToMainCity("Nova");
+			Assert.False(play.Shows(Bar + "ButtonGuild/TIPS"));
+			bob.Send(PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = Me.PlayerID });
+			bob.Receive<CommonRep>(PACKET_GUILD_MEMBER_INVITE_REP);
+			Relogin(play);
+			Sees(play, Bar + "ButtonGuild/TIPS");
+			JoinBobs(play, bob);
+			bob.Send(PACKET_GUILD_KICK_REQ, new GuildMemberInfo { uID = Me.PlayerID });
+			Sees(play, Before + "GuildPage");
+			Assert.False(play.Shows(After + "HomePage"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
