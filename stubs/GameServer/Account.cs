@@ -15,6 +15,8 @@ namespace GameServer
 		public PlayerInfo info;
 		/// <summary>Tasks of the role (PlayerInfo has no task list; they go out as SYNC_TASK_INFO).</summary>
 		public readonly List<TaskInfo> tasks = new List<TaskInfo>();
+		/// <summary>End times of the motherships being built, by uID (MotherShipInfo has no field for it).</summary>
+		public readonly Dictionary<long, float> motherShipEnds = new Dictionary<long, float>();
 		/// <summary>Guild invitations waiting for the role.</summary>
 		public readonly List<GuildInviteInfo> invites = new List<GuildInviteInfo>();
 		public Guild guild;
@@ -79,18 +81,22 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>A new role: level 1, resources, city buildings 1..17 at level 1, a few warships.</summary>
+		/// <summary>
+		/// A new role: the settings' commander level, badges, diamonds and resources, city buildings
+		/// 1..17 at level 1, a few warships; its base on a point of its own (the roles before it count).
+		/// </summary>
 		PlayerInfo NewPlayer(CreateRoleReq req)
 		{
-			int index = accounts.Count;
+			int index = 1;
+			foreach (Account a in accounts.Values) if (a.info != null) index++;
 			PlayerInfo p = new PlayerInfo
 			{
 				PlayerID = NewUid(), RoleName = req.RoleName, isMale = req.isMale,
-				level = 1, exp = 0, expLimit = 100, vipLevel = 0, vipExp = 0, vipExpLimit = 100,
+				level = RoleLevel, exp = 0, expLimit = 100, vipLevel = 0, vipExp = 0, vipExpLimit = 100,
 				power = 100, powerLimit = 100, combatPower = 100, governingLevel = 1, leadTroops = 100, otherTroops = 0,
-				reputation = 0, limitReputation = 100, reputationLevel = 1, diamond = 1000,
+				reputation = 0, limitReputation = 100, reputationLevel = 1, diamond = RoleDiamonds,
 				achievement = 0, achievementLimit = 100, technologyPoint = 100, dailyTaskuID = -1, baseBuildCount = 1,
-				energy = new Energy { gold = 50000, silicate = 50000, crystal = 50000, uranium = 50000 },
+				energy = new Energy { gold = RoleResources, silicate = RoleResources, crystal = RoleResources, uranium = RoleResources, needBadge = RoleBadges },
 				currentPoint = new Point { x = 100 + 4 * index, y = 100 },
 				warshipInProduc = new InProdutionWarship { producID = NewUid() },
 				warshipInProduc2 = new InProdutionWarship { producID = NewUid() },
@@ -143,6 +149,11 @@ namespace GameServer
 				p.dailyReward.rewardInfos.Add(reward);
 			}
 			p.dailyReward.cycleReward.rewards.Add(new ObjectInfo { ID = items[0], count = 10 });
+			// The first recharge's rewards: the items of the FirstBlood table's first row (ItemID, ItemNum: lists by commas).
+			Dictionary<string, string> firstBlood = ConfigRows("FirstBlood")[0];
+			string[] rewardIds = firstBlood["ItemID"].Split(','), rewardCounts = firstBlood["ItemNum"].Split(',');
+			for (int i = 0; i < rewardIds.Length; i++)
+				p.recharges.rewards.Add(new ObjectInfo { ID = int.Parse(rewardIds[i]), count = int.Parse(rewardCounts[i]) });
 			// Parcels 1 (uranium) to 4 of the resource area are open and empty; the others stay locked (not sent).
 			for (int loc = 1; loc <= 4; loc++)
 				p.resourceInfos.Add(new BuildInfo { uID = NewUid(), LocIndex = loc, isUnlock = false, energy = new Energy() });

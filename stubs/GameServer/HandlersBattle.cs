@@ -78,8 +78,10 @@ namespace GameServer
 				battle.actions.Add(new BattleContentAction { index = battle.actions.Count, type = BattleContentActionType.Round, value = round });
 				for (int i = 0; i < ours.Count && theirs.Count > 0; i++)
 				{
+					// A ship with none left is not shot at again.
 					BattleContentActor target = theirs[i % theirs.Count];
-					int lost = round == BattleRounds ? left[target.ID] : target.shipCount / BattleRounds;
+					if (left[target.ID] == 0) continue;
+					int lost = round == BattleRounds ? left[target.ID] : System.Math.Min(left[target.ID], target.shipCount / BattleRounds);
 					left[target.ID] -= lost;
 					BattleContentAction shot = new BattleContentAction { index = battle.actions.Count, type = BattleContentActionType.Attack,
 						actorID = ours[i].ID, skillSid = ours[i].motherShipSid > 0 ? skill : 0 };
@@ -89,6 +91,22 @@ namespace GameServer
 				}
 			}
 			return battle;
+		}
+
+		/// <summary>The warships (by ship ID) that a team lost: each actor's ships less what the last hit on it left.</summary>
+		static Dictionary<int, int> Losses(BattleContent battle, int team)
+		{
+			Dictionary<int, int> lost = new Dictionary<int, int>();
+			foreach (BattleContentActor a in battle.actors)
+			{
+				if (a.teamID != team || a.shipSid == 0) continue;
+				int left = a.shipCount;
+				foreach (BattleContentAction action in battle.actions)
+					foreach (BattleContentHit hit in action.hits)
+						if (hit.targetID == a.ID) left = hit.shipCount;
+				if (left < a.shipCount) lost[a.shipSid] = (lost.ContainsKey(a.shipSid) ? lost[a.shipSid] : 0) + a.shipCount - left;
+			}
+			return lost;
 		}
 
 		static BattleContentActor Actor(BattleContent battle, int team, int loc, int ship, int count)

@@ -20,29 +20,27 @@ namespace GameServer
 				Dictionary<string, string> row = ConfigRows("ShipUpdate").Find(x => x["ID"] == r.ID.ToString());
 				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, int.Parse(row["After"]), r.count));
 			});
-			// The reply id follows the yard: 4 and the rest FINISH_REP, 11 TWO_BUILD_FINISH_REP, 5 UPDATE_BUILD_FINISH_REP.
+			// A job no longer queued (cancelled, or finished already) is refused with the paired reply.
 			On<WarShipBuildFinishReq>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REQ, (s, r) =>
 			{
 				InProdutionWarship line = Line(s, r.buildID);
 				WarShipInfo w = Take(line, r.uID);
 				Ships(s.Info.warShipsIsHave, w.ID, w.count);
-				PacketID reply = r.buildID == 11 ? PacketID.PACKET_WARSHIP_TWO_BUILD_FINISH_REP
-					: r.buildID == 5 ? PacketID.PACKET_WARSHIP_UPDATE_BUILD_FINISH_REP : PacketID.PACKET_WARSHIP_BUILD_FINISH_REP;
-				Send(s, reply, new WarShipBuildFinishRep { isSuccess = true, ID = w.ID, uID = w.uID, producID = Active(line) });
-			});
+				Send(s, FinishReply(r.buildID), new WarShipBuildFinishRep { isSuccess = true, ID = w.ID, uID = w.uID, producID = Active(line) });
+			}, r => FinishReply(r.buildID));
 			On<WarShipBuildSpeedUpReq>(PacketID.PACKET_WARSHIP_BUILD_SPEED_UP_REQ, (s, r) =>
 			{
 				InProdutionWarship line = Line(s, r.buildID);
 				WarShipInfo w = Take(line, r.uID);
 				Ships(s.Info.warShipsIsHave, w.ID, w.count);
 				Send(s, PacketID.PACKET_WARSHIP_BUILD_SPEED_UP_REP, new WarShipBuildSpeedUpRep { isSuccess = true, uID = w.uID, producID = Active(line) });
-			});
+			}, r => PacketID.PACKET_WARSHIP_BUILD_SPEED_UP_REP);
 			On<WarShipBuildCancelReq>(PacketID.PACKET_WARSHIP_BUILD_CANCEL_REQ, (s, r) =>
 			{
 				InProdutionWarship line = Line(s, r.buildID);
 				WarShipInfo w = Take(line, r.uID);
 				Send(s, PacketID.PACKET_WARSHIP_BUILD_CANCEL_REP, new WarShipBuildCancelRep { isSuccess = true, uID = w.uID, producID = Active(line) });
-			});
+			}, r => PacketID.PACKET_WARSHIP_BUILD_CANCEL_REP);
 			// Upgrade cancel: the ships go back under the ID before the upgrade (the request's ID).
 			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_UPDATE_CANCEL_REQ, (s, r) =>
 			{
@@ -50,7 +48,7 @@ namespace GameServer
 				Ships(s.Info.warShipsIsHave, r.ID, w.count);
 				Send(s, PacketID.PACKET_WARSHIP_UPDATE_CANCEL_REP, new WarShipBuildRep { isSuccess = true, ID = r.ID, uID = w.uID,
 					count = w.count, producID = Active(s.Info.warshipInUpdate) });
-			});
+			}, r => PacketID.PACKET_WARSHIP_UPDATE_CANCEL_REP);
 
 			// Research: producID names the tech (by ID) that is running.
 			On<BuildOperateReq>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_REQ, (s, r) =>
@@ -82,11 +80,11 @@ namespace GameServer
 				Send(s, PacketID.PACKET_ITEM_BUILD_REP, new ItemBuildRep { isSuccess = true, itemInfo = item, producID = ItemActive(s) });
 			});
 			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_FINISH_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_ITEM_BUILD_FINISH_REP, ItemDone(s, r.uID, true)));
+				Send(s, PacketID.PACKET_ITEM_BUILD_FINISH_REP, ItemDone(s, r.uID, true)), r => PacketID.PACKET_ITEM_BUILD_FINISH_REP);
 			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_SPEED_UP_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_ITEM_BUILD_SPEED_UP_REP, ItemDone(s, r.uID, true)));
+				Send(s, PacketID.PACKET_ITEM_BUILD_SPEED_UP_REP, ItemDone(s, r.uID, true)), r => PacketID.PACKET_ITEM_BUILD_SPEED_UP_REP);
 			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_CANCEL_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_ITEM_BUILD_CANCEL_REP, ItemDone(s, r.uID, false)));
+				Send(s, PacketID.PACKET_ITEM_BUILD_CANCEL_REP, ItemDone(s, r.uID, false)), r => PacketID.PACKET_ITEM_BUILD_CANCEL_REP);
 
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_REQ, (s, r) =>
 			{
@@ -94,14 +92,15 @@ namespace GameServer
 				if (m == null) s.Info.motherShipInfos.Add(m = new MotherShipInfo { ID = r.ID, uID = NewUid(), energy = new Energy() });
 				m.status = MotherShipStatus.Prodution;
 				m.leftTime = m.totalTime = WorkSeconds;
+				s.account.motherShipEnds[m.uID] = Now() + WorkSeconds;
 				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_REP, new MotherShipRep { isSuccess = true, motherShipInfo = m });
 			});
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REP, MotherShip(s, r, MotherShipStatus.Have)));
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REP, MotherShip(s, r, MotherShipStatus.Have)), r => PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REP);
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REP, MotherShip(s, r, MotherShipStatus.Have)));
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REP, MotherShip(s, r, MotherShipStatus.Have)), r => PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REP);
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_CANCEL_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_CANCEL_REP, MotherShip(s, r, MotherShipStatus.All)));
+				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_CANCEL_REP, MotherShip(s, r, MotherShipStatus.All)), r => PacketID.PACKET_MOTHERSHIP_BUILD_CANCEL_REP);
 			On<MotherShipEquipSkillReq>(PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REP, Equip(s, r, +1)));
 			On<MotherShipEquipSkillReq>(PacketID.PACKET_MOTHERSHIP_EQUIP_RESET_REQ, (s, r) =>
@@ -114,6 +113,13 @@ namespace GameServer
 				skill.isUnlocked = true;
 				Send(s, PacketID.PACKET_MOTHERSHIP_SKILL_UPDATE_REP, new MotherShipEquipSkillRep { isSuccess = true, motherShipSkillInfo = skill });
 			});
+		}
+
+		/// <summary>The reply to a warship job's finish follows the yard: 11 TWO_BUILD_FINISH_REP, 5 UPDATE_BUILD_FINISH_REP, else FINISH_REP.</summary>
+		static PacketID FinishReply(int buildID)
+		{
+			return buildID == 11 ? PacketID.PACKET_WARSHIP_TWO_BUILD_FINISH_REP
+				: buildID == 5 ? PacketID.PACKET_WARSHIP_UPDATE_BUILD_FINISH_REP : PacketID.PACKET_WARSHIP_BUILD_FINISH_REP;
 		}
 
 		/// <summary>The warship queue of a yard: 11 the second factory, 5 the upgrade factory, else the first.</summary>
@@ -200,12 +206,14 @@ namespace GameServer
 			return m;
 		}
 
+		/// <summary>Ends a mothership's build (finished: Have; cancelled: All); one not being built has no build to end.</summary>
 		MotherShipRep MotherShip(Session s, MotherShipReq r, MotherShipStatus status)
 		{
 			MotherShipInfo m = r.uID != 0 ? Mother(s, r.uID) : s.Info.motherShipInfos.Find(x => x.ID == r.ID && x.status == MotherShipStatus.Prodution);
-			if (m == null) throw new KeyNotFoundException("no mothership job " + r.ID);
+			if (m == null || m.status != MotherShipStatus.Prodution) throw new KeyNotFoundException("no mothership job " + r.ID);
 			m.status = status;
 			m.leftTime = 0;
+			s.account.motherShipEnds.Remove(m.uID);
 			return new MotherShipRep { isSuccess = true, motherShipInfo = m };
 		}
 

@@ -29,7 +29,7 @@ namespace GameServer
 					return;
 				}
 				s.account = a;
-				if (a.info != null) CountDown(a.info);
+				if (a.info != null) CountDown(a);
 				Send(s, PacketID.PACKET_LOGIN_REP, new LoginRep { isSucceed = true, loginReq = r, isHaveRole = a.info != null,
 					ServerTimer = UnixTime(), playerInfo = a.info });
 				if (a.info != null) AfterLogin(s);
@@ -60,23 +60,19 @@ namespace GameServer
 			On<PlayerGuideReq>(PacketID.PACKET_PLAYER_GUIDE_REQ, (s, r) => s.Info.nowPlayerGuideID = r.newPlayerStep);
 		}
 
-		/// <summary>After a login with a role: the standings (SYNC rankInfos), the tasks (SYNC_TASK_INFO, one per task) and one enemy fleet on its way.</summary>
+		/// <summary>After a login with a role: the standings (SYNC rankInfos) and the tasks (SYNC_TASK_INFO, one per task).</summary>
 		void AfterLogin(Session s)
 		{
 			Ranks(s.account);
 			Sync(s, "rankInfos");
 			foreach (TaskInfo task in s.account.tasks)
 				Send(s, PacketID.PACKET_SYNC_TASK_INFO, task);
-			WarshipTeamInfo enemy = new WarshipTeamInfo { uID = NewUid(), name = "Raiders", level = 1, point = s.Info.currentPoint,
-				leftTime = 5 * WorkSeconds, totalTime = 5 * WorkSeconds, status = WarshipTeamStatus.MARCH };
-			foreach (WarShipInfo ship in s.Info.warShipsIsHave)
-				enemy.formationInfos.Add(new FormationInfo { loc = enemy.formationInfos.Count + 1, shipID = ship.ID, shipCount = 5 });
-			Send(s, PacketID.PACKET_NEW_ENEMY_TEAM, enemy);
 		}
 
 		/// <summary>Brings the stored left times of the record's running jobs up to now (from their stored end times).</summary>
-		void CountDown(PlayerInfo p)
+		void CountDown(Account a)
 		{
+			PlayerInfo p = a.info;
 			foreach (BuildInfo b in p.buildInfos) if (b.isOperate) b.updateLeftTime = Left(b.endUpgradeTimestamp);
 			foreach (BuildInfo b in p.resourceInfos) if (b.isOperate) b.updateLeftTime = Left(b.endUpgradeTimestamp);
 			foreach (BuildInfo b in p.techInProduc.technologyInfos) if (b.isOperate) b.updateLeftTime = Left(b.endUpgradeTimestamp);
@@ -85,6 +81,8 @@ namespace GameServer
 				if (line.warShipsInProduction.Count > 0) line.warShipsInProduction[0].leftTime = Left(line.warShipsInProduction[0].endUpgradeTimestamp);
 			if (p.itemInProduc.itemsInProduction.Count > 0)
 				p.itemInProduc.itemsInProduction[0].leftTime = Left(p.itemInProduc.itemsInProduction[0].endUpgradeTimestamp);
+			foreach (MotherShipInfo m in p.motherShipInfos)
+				if (m.status == MotherShipStatus.Prodution) m.leftTime = Left(a.motherShipEnds[m.uID]);
 		}
 
 		int Left(float end)

@@ -1,7 +1,8 @@
 // The game server stand-in (stubs/GameServer): answers to the resource-area buildings and the world
 // map (places, spying, fleets out, repairs, bookmarks). Fleets march, are recalled or arrive only
-// when the client asks; a fleet reaching a base brings a report of rounds built from the two
-// formations (HandlersBattle), no battle rules.
+// when the client asks; a fleet sent at another player's base warns that player (NEW_ENEMY_TEAM);
+// reaching it, it brings a report of rounds built from the two formations (HandlersBattle), no
+// battle rules, and the warships the defence lost go into its owner's repair list.
 using System.Collections.Generic;
 using pb;
 
@@ -71,20 +72,28 @@ namespace GameServer
 				WTSpeedUpOrInwardRep rep = new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team };
 				rep.formationInfos.AddRange(r.formationInfos);
 				Send(s, PacketID.PACKET_WORLDMAP_ATTACK_REP, rep);
+				// Another player's base: that player is warned of the fleet (kept in its record until the fleet gets there).
+				Account target = AtPoint(r.point);
+				if (target == null || target == s.account) return;
+				WarshipTeamInfo enemy = (WarshipTeamInfo)model.DeepClone(team);
+				target.info.enemyTeamInfos.Add(enemy);
+				foreach (Session t in SessionsOf(target)) Send(t, PacketID.PACKET_NEW_ENEMY_TEAM, enemy);
 			});
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_INWARD_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
 				team.status = WarshipTeamStatus.INWARD;
 				team.leftTime = team.totalTime = WorkSeconds;
+				Unwarn(team);
 				Send(s, PacketID.PACKET_WT_INWARD_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
-			});
+			}, r => PacketID.PACKET_WT_INWARD_REP);
 			// The end of a leg: at a base the fleet turns home, elsewhere it gathers first; home, it
 			// ends and its ships are back.
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_FINISH_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
 				Account target = AtPoint(team.point);
+				Unwarn(team);
 				MailInfo report = null;
 				if (team.status == WarshipTeamStatus.MARCH && target == null) team.status = WarshipTeamStatus.GATHER;
 				else if (team.status != WarshipTeamStatus.INWARD)
@@ -100,13 +109,13 @@ namespace GameServer
 					foreach (FormationInfo f in team.formationInfos) if (f.loc != 7) Ships(s.Info.warShipsIsHave, f.shipID, f.shipCount);
 				}
 				Send(s, PacketID.PACKET_WT_FINISH_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team, mailInfo = report });
-			});
+			}, r => PacketID.PACKET_WT_FINISH_REP);
 			On<WTSpeedUpOrInwardReq>(PacketID.PACKET_WT_SPEED_UP_REQ, (s, r) =>
 			{
 				WarshipTeamInfo team = Team(s, r.uID);
 				team.leftTime = 0;
 				Send(s, PacketID.PACKET_WT_SPEED_UP_REP, new WTSpeedUpOrInwardRep { isSuccess = true, warshipTeamInfo = team });
-			});
+			}, r => PacketID.PACKET_WT_SPEED_UP_REP);
 			On<WTRepairReq>(PacketID.PACKET_WT_REPAIR_REQ, (s, r) =>
 			{
 				foreach (WarshipRepairInfo x in s.Info.warshipRepairInfo.FindAll(x => r.isAll || x.uID == r.uID))
@@ -164,7 +173,21 @@ namespace GameServer
 				isNew = true, time = mail.time };
 			target.info.mailInfos.Add(theirs);
 			foreach (Session t in SessionsOf(target)) Send(t, PacketID.PACKET_NEW_MAIL, theirs);
+			// The defence's lost warships wait in its repair list (gold: the battle's hurt, 100 a ship; a diamond a ship).
+			foreach (KeyValuePair<int, int> lost in Losses(report.battleContent, 2))
+			{
+				Ships(target.info.warShipsIsHave, lost.Key, -lost.Value);
+				target.info.warshipRepairInfo.Add(new WarshipRepairInfo { uID = NewUid(), ID = lost.Key, count = lost.Value, gold = 100 * lost.Value, diamond = lost.Value });
+			}
+			foreach (Session t in SessionsOf(target)) Sync(t, "warShipsIsHave", "warshipRepairInfo");
 			return mail;
+		}
+
+		/// <summary>The warning of a fleet (in the record of the one it marches on) goes once the fleet gets there or turns back.</summary>
+		void Unwarn(WarshipTeamInfo team)
+		{
+			foreach (Account a in accounts.Values)
+				if (a.info != null) a.info.enemyTeamInfos.RemoveAll(t => t.uID == team.uID);
 		}
 
 		PlaceInfo Place(Account a)

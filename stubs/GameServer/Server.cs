@@ -22,7 +22,15 @@ namespace GameServer
 		/// <summary>Version given in the server list; the client's Global.version by default.</summary>
 		public string Version = Environment.GetEnvironmentVariable("GAMESERVER_VERSION") ?? "1.10";
 		/// <summary>Seconds given to every timed job (building, research, production, march); setting GAMESERVER_WORK_SECONDS.</summary>
-		public int WorkSeconds = int.Parse(Environment.GetEnvironmentVariable("GAMESERVER_WORK_SECONDS") ?? "60");
+		public int WorkSeconds = Setting("GAMESERVER_WORK_SECONDS", 60);
+		/// <summary>A new role's commander level (setting GAMESERVER_ROLE_LEVEL).</summary>
+		public int RoleLevel = Setting("GAMESERVER_ROLE_LEVEL", 1);
+		/// <summary>A new role's badges (setting GAMESERVER_ROLE_BADGES).</summary>
+		public int RoleBadges = Setting("GAMESERVER_ROLE_BADGES", 0);
+		/// <summary>A new role's diamonds (setting GAMESERVER_ROLE_DIAMONDS).</summary>
+		public int RoleDiamonds = Setting("GAMESERVER_ROLE_DIAMONDS", 1000);
+		/// <summary>A new role's gold, silicate, crystal and uranium, each (setting GAMESERVER_ROLE_RESOURCES).</summary>
+		public int RoleResources = Setting("GAMESERVER_ROLE_RESOURCES", 50000);
 		/// <summary>Where each request and reply is noted (none when null; the program gives standard output).</summary>
 		public TextWriter Log;
 
@@ -43,6 +51,8 @@ namespace GameServer
 		{
 			public Type request;
 			public Action<Session, object> answer;
+			/// <summary>The reply that a refused request gets (null: PACKET_SERVER_ERROR).</summary>
+			public Func<object, PacketID> refusal;
 		}
 
 		public Server(int httpPort, int tcpPort)
@@ -211,12 +221,23 @@ namespace GameServer
 				Fail(session, id, "no role logged in");
 				return;
 			}
+			object request = null;
 			try
 			{
-				object request = handler.request == null ? null : model.Deserialize(new MemoryStream(body), null, handler.request);
+				request = handler.request == null ? null : model.Deserialize(new MemoryStream(body), null, handler.request);
 				handler.answer(session, request);
 			}
-			catch (Exception e) { Fail(session, id, e.Message); }
+			catch (Exception e)
+			{
+				if (handler.refusal == null || request == null)
+				{
+					Fail(session, id, e.Message);
+					return;
+				}
+				// The paired reply with every field at its default: success false.
+				if (Log != null) Log.WriteLine("   refused: " + e.Message);
+				Send(session, handler.refusal(request), null);
+			}
 		}
 
 		void Fail(Session session, PacketID id, string content)
@@ -241,13 +262,18 @@ namespace GameServer
 			catch (Exception) { }
 		}
 
-		/// <summary>Registers the answer to one request; TReq is the body's pb type (EmptyPacket: none).</summary>
-		void On<TReq>(PacketID id, Action<Session, TReq> answer)
+		/// <summary>
+		/// Registers the answer to one request; TReq is the body's pb type (EmptyPacket: none). A
+		/// request that the answer cannot serve (it throws) gets PACKET_SERVER_ERROR, or, where the
+		/// client waits for the paired reply's success flag, that reply unsuccessful (refusal).
+		/// </summary>
+		void On<TReq>(PacketID id, Action<Session, TReq> answer, Func<TReq, PacketID> refusal = null)
 		{
 			handlers[id] = new Handler
 			{
 				request = typeof(TReq) == typeof(EmptyPacket) ? null : typeof(TReq),
-				answer = (s, r) => answer(s, (TReq)r)
+				answer = (s, r) => answer(s, (TReq)r),
+				refusal = refusal == null ? null : (Func<object, PacketID>)(r => refusal((TReq)r))
 			};
 		}
 
@@ -280,6 +306,11 @@ namespace GameServer
 		int UnixTime()
 		{
 			return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		}
+
+		static int Setting(string variable, int fallback)
+		{
+			return int.Parse(Environment.GetEnvironmentVariable(variable) ?? fallback.ToString());
 		}
 
 		static CommonRep Ok()

@@ -96,7 +96,7 @@ public class CityJobTests
 		using (Play play = new Play())
 		{
 			play.ToMainCity("Nova");
-			PlayerData.playerInfo.enemyTeamInfos.Add(new pb.WarshipTeamInfo());
+			PlayerData.playerInfo.enemyTeamInfos.Add(new pb.WarshipTeamInfo { point = PlayerData.playerInfo.currentPoint });
 			string[] buttons = {
 				"AnchorTL/PlayerInfoPanel/ButtonRole", "RolePanel", "AnchorTL/PlayerInfoPanel/BtnVip", "VipPanel",
 				"AnchorTR/ResourcePanel/ButtonSet", "VipPanel", "AnchorTR/ResourcePanel/ButtonHelp", "Help",

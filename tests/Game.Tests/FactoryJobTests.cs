@@ -18,6 +18,12 @@ public class FactoryJobTests
 
 	static string Label(string path) { return Host.Resolve(path).GetComponent<UILabel>().text; }
 
+	/// <summary>
+	/// Frames from a countdown's last tick (left time 0) to the frame before the next, which sends the
+	/// finish request: the timers tick once a second, 20 frames.
+	/// </summary>
+	const int LastSecond = 19;
+
 	static int Have(int shipId) { pb.WarShipInfo w = PlayerData.playerInfo.warShipsIsHave.Find(x => x.ID == shipId); return w == null ? 0 : w.count; }
 
 	[Theory]
@@ -32,6 +38,7 @@ public class FactoryJobTests
 			play.server.Log = System.IO.TextWriter.Synchronized(log);
 			play.ToMainCity("Nova");
 			Func<pb.InProdutionWarship> line = () => yard == 4 ? PlayerData.playerInfo.warshipInProduc : PlayerData.playerInfo.warshipInProduc2;
+			Func<pb.WarShipInfo> timed = () => yard == 4 ? WarshipTimeManager.info : SecondShipFactoryManager.info;
 			Open(play, yard, "ShipFactory(Clone)");
 			int ship = 101, had = Have(ship);
 			string page = "ShipFactory(Clone)/";
@@ -44,14 +51,15 @@ public class FactoryJobTests
 			Assert.Equal(LangConfig.GetString("L0023"), Label("AlertPanel(Clone)/Label_Content"));
 			Assert.Single(line().warShipsInProduction);
 			play.Click("AlertPanel(Clone)/bg");
-			// D2: speed up the running job: its ships join the player's; a cancelled one gives none.
+			// D2: speed up the running job: its ships join the player's; a cancelled one gives none, even
+			// cancelled in its last second (the timer's finish request, sent before the cancel's reply, is refused).
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click(play.Shows("AlertPanel(Clone)/button_Yes") ? "AlertPanel(Clone)/button_Yes" : "AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0));
 			Assert.Equal(had + 1, Have(ship));
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1));
-			play.Frames(25);
+			Assert.True(play.Until(() => timed() != null && timed().leftTime == 0));
+			play.Frames(LastSecond);
 			play.Click(page + "PageQueue/ButtonCancel");
 			Assert.True(play.Until(() => line().warShipsInProduction.Count == 0));
 			Assert.Equal(had + 1, Have(ship));
@@ -62,7 +70,7 @@ public class FactoryJobTests
 			Assert.Contains(LangConfig.GetString("L0008", OwnShipConfig.GetNameByID(ship)), play.Tree());
 			play.Frames(60);
 			Assert.Equal(had + 2, Have(ship));
-			Assert.Single(Regex.Matches(log.ToString(), "<- PACKET_WARSHIP_BUILD_FINISH_REQ"));
+			Assert.Equal(2, Regex.Matches(log.ToString(), "<- PACKET_WARSHIP_BUILD_FINISH_REQ").Count);   // the refused one, then this
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -72,8 +80,8 @@ public class FactoryJobTests
 	{
 		using (Play play = new Play())
 		{
+			play.server.RoleResources = 50;
 			play.ToMainCity("Nova");
-			PlayerData.playerInfo.energy.silicate = 50;
 			Open(play, 4, "ShipFactory(Clone)");
 			string page = "ShipFactory(Clone)/PageMake/";
 			Assert.Equal("0", Label(page + "Scroll Bar/LabelCount"));
@@ -100,15 +108,16 @@ public class FactoryJobTests
 			Assert.True(play.Until(() => queued() == 1));
 			Assert.Equal(before - 2, Have(101));
 			Assert.Equal(OwnShipConfig.GetNameByID(103), Label(page + "PageQueue/ShipInfo/shipname"));
-			// D5: speed up gives the upgraded ships; cancel gives the old ones back; the timer finishes one.
+			// D5: speed up gives the upgraded ships; cancel gives the old ones back, even in the job's last
+			// second (the timer's finish is refused); the timer finishes one, once.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click("AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(after + 2, Have(103));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
-			Assert.True(play.Until(() => queued() == 1));
-			play.Frames(25);
+			Assert.True(play.Until(() => ShipUpTimeManager.info != null && ShipUpTimeManager.info.leftTime == 0));
+			play.Frames(LastSecond);
 			play.Click(page + "PageQueue/ButtonCancel");
 			Assert.True(play.Until(() => queued() == 0));
 			Assert.Equal(before - 2, Have(101));

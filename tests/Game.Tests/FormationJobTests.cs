@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using pb;
 using UnityEngine;
 using Xunit;
@@ -287,27 +288,49 @@ public class FormationJobTests
 		}
 	}
 
-	/// <summary>E8: damaged ships (as a lost defence leaves them: the stand-in fights none) repaired one, then all.</summary>
+	/// <summary>
+	/// E8: the defence that another player's fleet shot away waits in the repair list (the record
+	/// brings it at the next login); its ships are repaired one kind, then all.
+	/// </summary>
 	[Fact]
 	public void E8_DamagedShipsRepairedOneThenAll()
 	{
 		using (Play play = new Play())
+		using (Other bob = new Other(play.server, "Bob"))
 		{
 			play.ToMainCity("Nova");
-			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 1, ID = 101, count = 3, gold = 300, diamond = 3 });
-			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 2, ID = 102, count = 2, gold = 200, diamond = 2 });
+			ToDefence(play);
+			play.Click(Deploy + "ButtonMax");
+			play.Click(Deploy + "BtnDefend");
+			Assert.True(play.Until(() => play.Tree().Contains("Formation saved.")));
+			// Bob's two kinds of warships reach Nova's base: the battle takes Nova's first two defending kinds.
+			PlaceAttackReq attack = new PlaceAttackReq { point = PlayerData.playerInfo.currentPoint };
+			for (int i = 0; i < 2; i++)
+				attack.formationInfos.Add(new FormationInfo { loc = i + 1, shipID = bob.info.warShipsIsHave[i].ID, shipCount = 5 });
+			bob.Send(PacketID.PACKET_WORLDMAP_ATTACK_REQ, attack);
+			long fleet = bob.Receive<WTSpeedUpOrInwardRep>(PacketID.PACKET_WORLDMAP_ATTACK_REP).warshipTeamInfo.uID;
+			bob.Send(PacketID.PACKET_WT_FINISH_REQ, new WTSpeedUpOrInwardReq { uID = fleet });
+			Assert.NotNull(bob.Receive<WTSpeedUpOrInwardRep>(PacketID.PACKET_WT_FINISH_REP).mailInfo);
+			play.Relogin();
+			List<WarshipRepairInfo> repairs = PlayerData.playerInfo.warshipRepairInfo;
+			Assert.Equal(2, repairs.Count);
+			WarshipRepairInfo first = repairs[0], second = repairs[1];
+			WarShipInfo firstHad = PlayerData.playerInfo.warShipsIsHave.Find(w => w.ID == first.ID);
+			WarShipInfo secondHad = PlayerData.playerInfo.warShipsIsHave.Find(w => w.ID == second.ID);
+			int had = firstHad.count;
 			ToDefence(play);
 			play.Click("Formation(Clone)/TabBar/togRepair");
 			string grid = "Formation(Clone)/PageRepair/Container/Grid/";
-			Assert.Equal("Frigate ×3", Label(grid + "1/name"));
-			Assert.Equal("200", Label(grid + "2/goldNum"));
-			play.Click(grid + "1/btnGold");
-			Assert.True(play.Until(() => Host.Resolve(grid + "1") == null));
-			Assert.Equal(13, PlayerData.playerInfo.warShipsIsHave[0].count);
+			Assert.Equal(OwnShipConfig.GetNameByID(first.ID) + " ×" + first.count, Label(grid + first.uID + "/name"));
+			Assert.Equal(Func.GetFormatNum(second.gold), Label(grid + second.uID + "/goldNum"));
+			play.Click(grid + first.uID + "/btnGold");
+			Assert.True(play.Until(() => Host.Resolve(grid + first.uID) == null));
+			Assert.Equal(had + first.count, firstHad.count);
+			had = secondHad.count;
 			play.Click("Formation(Clone)/PageRepair/btnDiamondAll");
-			Assert.True(play.Until(() => PlayerData.playerInfo.warshipRepairInfo.Count == 0));
-			Assert.Equal(12, PlayerData.playerInfo.warShipsIsHave[1].count);
-			Assert.True(play.Until(() => Host.Resolve(grid + "2") == null));
+			Assert.True(play.Until(() => repairs.Count == 0));
+			Assert.Equal(had + second.count, secondHad.count);
+			Assert.True(play.Until(() => Host.Resolve(grid + second.uID) == null));
 			Assert.Equal(0f, Host.Resolve("Formation(Clone)/TabBar/togRepair/Sprite").GetComponent<UISprite>().alpha);
 			Assert.Empty(Host.exceptions);
 		}

@@ -49,6 +49,18 @@ public sealed class Play : IDisposable
 		Frames(10);
 	}
 
+	/// <summary>The program quits and starts again; the quick login finds the role.</summary>
+	public void Relogin()
+	{
+		GameManager.LoginOut();
+		Host.Reset();
+		Player.Start("http://127.0.0.1:" + server.HttpPort + "/", "127.0.0.1");
+		Assert.True(Until(() => Shows("LoginPanel(Clone)/bg")));
+		Click("LoginPanel(Clone)/bg");
+		Assert.True(Until(() => Shows("MainUIPanel(Clone)")));
+		Frames(10);
+	}
+
 	public void Dispose()
 	{
 		GameManager.LoginOut();

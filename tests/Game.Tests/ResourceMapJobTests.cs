@@ -370,14 +370,20 @@ public class ResourceMapJobTests
 		}
 	}
 
+	/// <summary>No warning until another player sends a fleet at the base; the warning names that player.</summary>
 	[Fact]
 	public void C15_SeesTheIncomingEnemyFleet()
 	{
 		using (Play play = Start())
+		using (Other vega = new Other(play.server, "Vega"))
 		{
+			Assert.False(play.Shows("RightTips/Grid/ButtonEnemy"));
+			pb.PlaceAttackReq attack = new pb.PlaceAttackReq { point = PlayerData.playerInfo.currentPoint };
+			attack.formationInfos.Add(new pb.FormationInfo { loc = 1, shipID = vega.info.warShipsIsHave[0].ID, shipCount = 5 });
+			vega.Send(PacketID.PACKET_WORLDMAP_ATTACK_REQ, attack);
 			Assert.True(play.Until(() => play.Shows("RightTips/Grid/ButtonEnemy")));
 			play.Click("RightTips/Grid/ButtonEnemy");
-			Assert.True(play.Until(() => play.Tree("AttackMessage(Clone)").Contains("label=\"Raiders\"")));
+			Assert.True(play.Until(() => play.Tree("AttackMessage(Clone)").Contains("label=\"Vega\"")));
 			play.Click("AttackMessage(Clone)/bg/BtnClose");
 			Assert.Empty(Host.exceptions);
 		}

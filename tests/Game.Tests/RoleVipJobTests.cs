@@ -11,9 +11,11 @@ public class RoleVipJobTests
 	const string Res = "MainUIPanel(Clone)/AnchorTR/ResourcePanel/";
 	const string Yes = "AlertPanel(Clone)/button_Yes";
 
-	static Play Start()
+	/// <summary>The main city of a new role, made by the server stand-in with the given settings.</summary>
+	static Play Start(System.Action<GameServer.Server> settings = null)
 	{
 		Play play = new Play();
+		if (settings != null) settings(play.server);
 		play.ToMainCity("Nova");
 		return play;
 	}
@@ -47,6 +49,13 @@ public class RoleVipJobTests
 		using (Play play = Start())
 		{
 			Open(play, Res + "ButtonSet", "VipPanel(Clone)/PayPage");
+			// the first recharge's rewards (FirstBlood): two Governing Books and a Gold Boost, on both pages
+			foreach (string page in new[] { "PayPage", "SummarizePage" })
+			{
+				string rewards = "VipPanel(Clone)/" + page + "/rewards/";
+				Assert.Equal("0 sprite=" + ItemConfig.GetPicByID(31) + "\n  Label label=\"X2\"", play.Tree(rewards + "0"));
+				Assert.Equal("1 sprite=" + ItemConfig.GetPicByID(11) + "\n  Label label=\"X1\"", play.Tree(rewards + "1"));
+			}
 			string options = play.Tree("VipPanel(Clone)/PayPage/payOption/Grid");
 			Assert.Contains("label=\"Handful of Diamonds\"", options);
 			Assert.Contains("label=\"$4.99\"", options);
@@ -134,10 +143,9 @@ public class RoleVipJobTests
 	[Fact]
 	public void H6_StaminaWithTooFewDiamondsOffersRecharge()
 	{
-		using (Play play = Start())
+		using (Play play = Start(server => server.RoleDiamonds = 4))
 		{
 			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/playerInfo");
-			PlayerData.playerInfo.diamond = 4;
 			play.Click("RolePanel(Clone)/playerInfo/Button");
 			play.Click(Yes);
 			Assert.Contains("Not enough diamonds", play.Tree("AlertPanel(Clone)/Label_Content"));
@@ -150,9 +158,8 @@ public class RoleVipJobTests
 	[Fact]
 	public void H7_GoverningRaisedBuyingTheBookWhenNoneLeft()
 	{
-		using (Play play = Start())
+		using (Play play = Start(server => server.RoleLevel = 5))
 		{
-			PlayerData.playerInfo.level = 5;
 			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageRole");
 			play.Click("RolePanel(Clone)/PageRole/Container/Grid/1");
 			play.Click("RolePanel(Clone)/PageRole/RoleUP");
@@ -186,10 +193,8 @@ public class RoleVipJobTests
 	[Fact]
 	public void H9_SkillRaisedThenAllReset()
 	{
-		using (Play play = Start())
+		using (Play play = Start(server => { server.RoleLevel = 5; server.RoleBadges = 10; }))
 		{
-			PlayerData.playerInfo.energy.needBadge = 10;
-			PlayerData.playerInfo.level = 5;
 			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageSkill");
 			play.Click("RolePanel(Clone)/TabBar/skill");
 			int id = PlayerSkillConfig.ids[1];

@@ -206,18 +206,6 @@ public class SocialJobTests
 		}
 	}
 
-	/// <summary>The program quits and starts again; the quick login finds the role.</summary>
-	static void Relogin(Play play)
-	{
-		GameManager.LoginOut();
-		Host.Reset();
-		Player.Start("http://127.0.0.1:" + play.server.HttpPort + "/", "127.0.0.1");
-		Sees(play, "LoginPanel(Clone)/bg");
-		play.Click("LoginPanel(Clone)/bg");
-		Sees(play, "MainUIPanel(Clone)");
-		play.Frames(10);
-	}
-
 	const string Before = "GuildPanel(Clone)/Joinbefore/", After = "GuildPanel(Clone)/Joinafter/";
 
 	static InGuildRep Found(Other leader, string name)
@@ -322,7 +310,7 @@ public class SocialJobTests
 			eve.Send(PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = nova });
 			eve.Receive<CommonRep>(PACKET_GUILD_MEMBER_INVITE_REP);
 			// invitations are fetched at login: Nova comes back
-			Relogin(play);
+			play.Relogin();
 			OpenGuild(play, "Joinbefore");
 			// one invitation a page: Eve's is on the second
 			play.Click(Before + "InvitePage/ButtonR");
@@ -421,7 +409,7 @@ public class SocialJobTests
 			bob.Send(PACKET_GUILD_AGREED_REQ, invite.guildinfo);
 			Assert.True(bob.Receive<InGuildRep>(PACKET_GUILD_AGREED_REP).isSuccess);
 			// G14 (the member list is fetched at login): Bob's row, made an elite, whispered and kicked
-			Relogin(play);
+			play.Relogin();
 			OpenGuild(play, "Joinafter");
 			string row = Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID;
 			Sees(play, row);
@@ -432,6 +420,9 @@ public class SocialJobTests
 				bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
 				return bob.Receive<InGuildRep>(PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Find(m => m.name == "Bob").job == 2;
 			}, 100));
+			// an elite has no right to kick: Bob's kick of the leader is refused
+			bob.Send(PACKET_GUILD_KICK_REQ, new GuildMemberInfo { uID = Me.PlayerID });
+			Assert.False(bob.Receive<CommonRep>(PACKET_GUILD_KICK_REP).isSuccess);
 			play.Click(Members + "ExistingPage/Tips/PM");
 			Sees(play, Chat + "BtnSend");
 			play.Type(Chat + "Input", "welcome");
@@ -541,7 +532,7 @@ public class SocialJobTests
 			play.ToMainCity("Nova");
 			bob.Send(PACKET_GUILD_MEMBER_INVITE_REQ, new GuildMemberInfo { uID = Me.PlayerID });
 			bob.Receive<CommonRep>(PACKET_GUILD_MEMBER_INVITE_REP);
-			Relogin(play);
+			play.Relogin();
 			OpenGuild(play, "Joinbefore");
 			play.Click(Before + "GuildPage/GuildList/0");
 			play.Click(Before + "Tips/Apply");

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using pb;
 using UnityEngine;
 using Xunit;
@@ -23,9 +25,31 @@ public class TaskJobTests
 		play.ToMainCity("Nova");
 		play.Click("GuideArrowPanel(Clone)/Lnpc/Button");
 		play.Click("AlertPanel(Clone)/button_Yes");
+		CheckIn(play);
+	}
+
+	/// <summary>The week's check-in, once it shows, is taken: the window goes and today's reward is in the bag.</summary>
+	static void CheckIn(Play play)
+	{
 		Assert.True(play.Until(() => play.Shows("Loginreward(Clone)/BtnEnter")));
+		int reward = PlayerData.playerInfo.weekRewards.rewardInfo.rewards[0].ID, had = Backpack(reward);
 		play.Click("Loginreward(Clone)/BtnEnter");
-		Assert.True(play.Until(() => !play.Shows("Loginreward(Clone)")));
+		Assert.True(play.Until(() => !play.Shows("Loginreward(Clone)") && Backpack(reward) == had + 1));
+	}
+
+	/// <summary>Notes the server stand-in's requests and replies from now on.</summary>
+	static StringWriter Log(Play play)
+	{
+		StringWriter log = new StringWriter();
+		play.server.Log = TextWriter.Synchronized(log);
+		return log;
+	}
+
+	/// <summary>Waits until the stand-in's notes hold the line count times, then frames for the program to take the answer.</summary>
+	static void Noted(Play play, StringWriter log, string line, int count)
+	{
+		Assert.True(play.Until(() => { lock (play.server.Log) return Regex.Matches(log.ToString(), line).Count == count; }));
+		play.Frames(20);
 	}
 
 	static void OpenTaskBook(Play play)
@@ -70,12 +94,16 @@ public class TaskJobTests
 		}
 	}
 
-	/// <summary>The finished story task comes first and is claimed once; claiming it again gives nothing.</summary>
+	/// <summary>
+	/// The finished story task comes first and is claimed once; claiming it again is refused, and
+	/// the claim after that gives its own reward only.
+	/// </summary>
 	[Fact]
 	public void F2_AMainLineRewardIsClaimedOnce()
 	{
 		using (Play play = new Play())
 		{
+			StringWriter log = Log(play);
 			Ready(play);
 			OpenTaskBook(play);
 			int books = Backpack(31);
@@ -85,7 +113,10 @@ public class TaskJobTests
 			Assert.Equal(books + 1, Backpack(31));
 			play.Click("TaskPanel(Clone)/Tips/btnOk");
 			play.Click("TaskPanel(Clone)/PlotlinePage/btnFulfil");
-			Assert.True(play.Until(() => play.Shows("AutoAlertPrefab(Clone)")));
+			Noted(play, log, "<- PACKET_GET_TASK_REWARD_REQ", 2);
+			string basic = "TaskPanel(Clone)/AchievementPage/Container/Grid/" + TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.BASIC_TYPE).uID;
+			play.Click(basic + "/finished/BtnGet");
+			Assert.True(play.Until(() => Host.Resolve(basic) == null));
 			Assert.False(play.Shows("TaskPanel(Clone)/Tips"));
 			Assert.Equal(books + 1, Backpack(31));
 			Assert.Empty(Host.exceptions);
@@ -184,7 +215,7 @@ public class TaskJobTests
 		}
 	}
 
-	/// <summary>The week's check-in shows by itself; once taken it is not offered again.</summary>
+	/// <summary>The week's check-in shows by itself; taken, its reward is in the bag and it is not offered again.</summary>
 	[Fact]
 	public void F6_TheWeeksCheckInIsTakenOnce()
 	{
@@ -197,8 +228,7 @@ public class TaskJobTests
 			Assert.True(play.Until(() => play.Shows("Loginreward(Clone)")));
 			Assert.Equal("Check-in day 1 of this week.", Text("Loginreward(Clone)/checktime"));
 			Assert.Equal("Gold Boost", Text("Loginreward(Clone)/0/Label"));
-			play.Click("Loginreward(Clone)/BtnEnter");
-			Assert.True(play.Until(() => !play.Shows("Loginreward(Clone)")));
+			CheckIn(play);
 			OpenTaskBook(play);
 			play.Click("TaskPanel(Clone)/AnchorTR/Button");
 			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
@@ -208,20 +238,28 @@ public class TaskJobTests
 		}
 	}
 
-	/// <summary>The login button opens the month's rewards; today's is taken and then offered no more.</summary>
+	/// <summary>
+	/// The login button opens the month's rewards; today's is taken into the bag, a second tap on it
+	/// is refused, and it is then offered no more.
+	/// </summary>
 	[Fact]
 	public void F7_TodaysLoginRewardIsTakenOnce()
 	{
 		using (Play play = new Play())
 		{
+			StringWriter log = Log(play);
 			Ready(play);
 			play.Click("MainUIPanel(Clone)/AnchorTR/RightTips/Grid/ButtonLogin");
 			Assert.True(play.Until(() => play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet")));
+			int reward = PlayerData.playerInfo.dailyReward.rewardInfos[0].rewards[0].ID, had = Backpack(reward);
 			play.Click("DailyRewardPanel(Clone)/Group/0");
-			Assert.True(play.Until(() => PlayerData.playerInfo.dailyReward.count == 1));
+			Assert.True(play.Until(() => PlayerData.playerInfo.dailyReward.count == 1 && Backpack(reward) == had + 1));
 			Assert.False(play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet"));
-			Assert.Equal("Signed in 1 days in a row.", Text("DailyRewardPanel(Clone)/ContinuousNumber"));
 			Assert.Equal(1f, Host.Resolve("DailyRewardPanel(Clone)/Group/0/Sprite").GetComponent<UISprite>().alpha);
+			play.Click("DailyRewardPanel(Clone)/Group/0");
+			Noted(play, log, "-> PACKET_GET_30REWARD_REP", 2);
+			Assert.Equal("Signed in 1 days in a row.", Text("DailyRewardPanel(Clone)/ContinuousNumber"));
+			Assert.Equal(had + 1, Backpack(reward));
 			play.Click("DailyRewardPanel(Clone)/ButtonClose");
 			play.Frames(2);
 			play.Click("MainUIPanel(Clone)/AnchorTR/RightTips/Grid/ButtonLogin");
