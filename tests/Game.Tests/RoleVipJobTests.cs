@@ -268,10 +268,8 @@ public class RoleVipJobTests
 	[Fact]
 	public void I1_I2_NoClosesTheDialogUnchangedAndTheToastFadesAway()
 	{
-		using (Play play = Start())
+		using (Play play = Start(server => { server.RoleBadges = 10; server.RoleLevel = 5; }))
 		{
-			PlayerData.playerInfo.energy.needBadge = 10;
-			PlayerData.playerInfo.level = 5;
 			Open(play, Hud + "ButtonRole", "RolePanel(Clone)/PageSkill");
 			play.Click("RolePanel(Clone)/PageSkill/SkillUp");
 			Assert.True(play.Until(() => Host.Resolve("AutoAlertPrefab(Clone)") != null));
