@@ -260,7 +260,7 @@ public class ShipTips : MonoBehaviour
         //读表
         UIManager.LoadPicture(warShipTips.Find("Item").GetComponent<UISprite>(), OwnShipConfig.GetPicByID(id), true);
         warShipTips.Find("LabelName").GetComponent<UILabel>().text = OwnShipConfig.GetNameByID(id) + " ×" + ShipUpTimeManager.GetShipNumByID(id);
-        warShipTips.Find("LabelDescription").GetComponent<UILabel>().text = OwnShipConfig.GetIntroductionByID(id);
+        warShipTips.Find("LabelDescription").GetComponent<UILabel>().text = ModelShipConfig.GetIntroductionByID(id);
 
         Transform attrParent = warShipTips.Find("attr");
         attrParent.Find("LabelAtk").GetComponent<UILabel>().text = AttributeValue(AttributeType.atk, id);

@@ -57,7 +57,7 @@ public class CityJobTests
 			Assert.Contains("LabelName label=\"Ark Shipyard\"", city);
 			Assert.DoesNotContain("LabelName label=\"Arena\"", city);
 			Assert.Contains("ShipNumTag(Clone)\n    Label label=\"10\"", city);
-			Assert.True(play.Shows("/ShipStand/101"));
+			Assert.True(play.Shows("/ShipStand/1"));
 
 			// A drag to the left moves the camera right, up to its right limit.
 			Transform camera = Camera.main.transform;
@@ -204,7 +204,7 @@ public class CityJobTests
 		using (Play play = new Play())
 		{
 			play.ToMainCity("Nova");
-			play.Hit("/ShipStand/101");
+			play.Hit("/ShipStand/1");
 			play.Click("MainCityDragPanel(Clone)/bg");
 			Assert.True(play.Until(() => play.Shows("ShipTips(Clone)/OwnShipTips")));
 			play.Frames(2);

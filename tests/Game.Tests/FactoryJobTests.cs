@@ -33,8 +33,16 @@ public class FactoryJobTests
 			play.ToMainCity("Nova");
 			Func<pb.InProdutionWarship> line = () => yard == 4 ? PlayerData.playerInfo.warshipInProduc : PlayerData.playerInfo.warshipInProduc2;
 			Open(play, yard, "ShipFactory(Clone)");
-			int ship = 101, had = Have(ship);
+			int ship = 1, had = Have(ship);
 			string page = "ShipFactory(Clone)/";
+			// The arrows walk the ships, each with its description; back at the first, Left hides.
+			Assert.Equal("A fast frigate that strikes first.", Label(page + "PageMake/LabelDescription"));
+			play.Click(page + "PageMake/Container/ButtonRight");
+			Assert.Equal("Destroyer", Label(page + "PageMake/LabelName"));
+			Assert.Equal("A destroyer with heavy guns.", Label(page + "PageMake/LabelDescription"));
+			play.Click(page + "PageMake/Container/ButtonLeft");
+			Assert.Equal("Frigate", Label(page + "PageMake/LabelName"));
+			Assert.False(play.Shows(page + "PageMake/Container/ButtonLeft"));
 			// D1: one job (VIP 0 has one queue place); a second is refused with the pay prompt.
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1));
@@ -92,32 +100,33 @@ public class FactoryJobTests
 			Func<int> queued = () => PlayerData.playerInfo.warshipInUpdate.warShipsInProduction.Count;
 			Open(play, 5, "ShipUpFactory(Clone)");
 			string page = "ShipUpFactory(Clone)/";
-			int before = Have(101), after = Have(103);
+			int before = Have(1), after = Have(3);
 			// D4: two Frigates go in; the queue shows the Heavy Frigates they become.
 			play.Click(page + "TabBar/ToggleMake");
+			Assert.StartsWith("A frigate refitted with a stronger hull.", Label(page + "PageMake/LabelDescription"));
 			play.Click(page + "PageMake/ButtonPlus");
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => queued() == 1));
-			Assert.Equal(before - 2, Have(101));
-			Assert.Equal(OwnShipConfig.GetNameByID(103), Label(page + "PageQueue/ShipInfo/shipname"));
+			Assert.Equal(before - 2, Have(1));
+			Assert.Equal(OwnShipConfig.GetNameByID(3), Label(page + "PageQueue/ShipInfo/shipname"));
 			// D5: speed up gives the upgraded ships; cancel gives the old ones back; the timer finishes one.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click("AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => queued() == 0));
-			Assert.Equal(after + 2, Have(103));
+			Assert.Equal(after + 2, Have(3));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => queued() == 1));
 			play.Frames(25);
 			play.Click(page + "PageQueue/ButtonCancel");
 			Assert.True(play.Until(() => queued() == 0));
-			Assert.Equal(before - 2, Have(101));
+			Assert.Equal(before - 2, Have(1));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => queued() == 1));
 			Assert.True(play.Until(() => queued() == 0));
 			play.Frames(60);
-			Assert.Equal(after + 3, Have(103));
+			Assert.Equal(after + 3, Have(3));
 			Assert.Empty(Host.exceptions);
 		}
 	}

@@ -30,7 +30,7 @@ public class FormationJobTests
 	{
 		Other bob = new Other(play.server, "Bob");
 		BattleCardReq defence = new BattleCardReq();
-		defence.formationInfos.Add(new FormationInfo { loc = 1, shipID = 102, shipCount = 4 });
+		defence.formationInfos.Add(new FormationInfo { loc = 1, shipID = 2, shipCount = 4 });
 		bob.Send(PacketID.PACKET_SET_FORMATION_REQ, defence);
 		return bob;
 	}
@@ -294,8 +294,8 @@ public class FormationJobTests
 		using (Play play = new Play())
 		{
 			play.ToMainCity("Nova");
-			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 1, ID = 101, count = 3, gold = 300, diamond = 3 });
-			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 2, ID = 102, count = 2, gold = 200, diamond = 2 });
+			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 1, ID = 1, count = 3, gold = 300, diamond = 3 });
+			PlayerData.playerInfo.warshipRepairInfo.Add(new WarshipRepairInfo { uID = 2, ID = 2, count = 2, gold = 200, diamond = 2 });
 			ToDefence(play);
 			play.Click("Formation(Clone)/TabBar/togRepair");
 			string grid = "Formation(Clone)/PageRepair/Container/Grid/";
