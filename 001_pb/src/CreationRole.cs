@@ -119,8 +119,8 @@ public class CreationRole : MonoBehaviour
 			req.account = LocalDataer.accountName;
 		}
 		
-		// Adds the listener on every send, so repeated presses can register onCreate more than
-		// once.
+		// Adds the listener on every send; onCreate removes it when the reply comes, so a refused
+		// name leaves none behind for the next press.
 		Messenger.AddListener<byte[]>(PacketID.PACKET_CREATE_ROLE_REP,onCreate);
 		NetService.SendPacket (PacketID.PACKET_CREATE_ROLE_REQ, req);
 	}
@@ -142,6 +142,7 @@ public class CreationRole : MonoBehaviour
 	
     void onCreate(byte[] bytes)
     {
+		Messenger.RemoveListener<byte[]>(PacketID.PACKET_CREATE_ROLE_REP,onCreate);
         pb.CreateRoleRep msg = NetService.ProtoDeserialize<pb.CreateRoleRep>(bytes);
 		Debug.Log ("onCreate() "+msg.isSucceed);
 		if (msg.isSucceed) {

@@ -94,18 +94,16 @@ public static class UIManager
 	}
 
 	/// <summary>
-	/// Greys the button and stops it taking touches.
+	/// Greys the button's colour only: it still takes touches, and its handler makes its own checks.
 	/// </summary>
 	public static void SetButtonColorToGray(GameObject go)
 	{
 		go.GetComponent<UISprite>().color = grayColor;
-		SetUIButtonEnabled(go, false);
 	}
 
 	public static void ResetButtonColorToNormal(GameObject go)
 	{
 		go.GetComponent<UISprite>().color = Color.white;
-		SetUIButtonEnabled(go, true);
 	}
 
 	public static void SetPictureColorToGray(UISprite sprite)

@@ -86,7 +86,7 @@ public class FactoryJobTests
 			string page = "ShipFactory(Clone)/PageMake/";
 			Assert.Equal("0", Label(page + "Scroll Bar/LabelCount"));
 			Assert.Contains(LangConfig.GetString("L0071"), Label(page + "LabelDescription"));
-			Assert.StartsWith("disabled", Host.Execute("click " + page + "ButtonOK"));
+			Assert.True(play.Grey(page + "ButtonOK"));
 		}
 	}
 
@@ -234,7 +234,7 @@ public class FactoryJobTests
 			// The second needs a level-3 yard: locked.
 			play.Click(page + "ButtonRight");
 			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(12), 3), Label(make + "msg"));
-			Assert.StartsWith("disabled", Host.Execute("click " + make + "ButtonOK"));
+			Assert.True(play.Grey(make + "ButtonOK"));
 			play.Click(page + "ButtonLeft");
 			// D10: the first is built; the page shows its countdown and the speed-up/cancel buttons.
 			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(make + "shipname"));

@@ -241,14 +241,28 @@ public class LoginTests : IDisposable
 	}
 
 	[Fact]
-	public void A7_ATooLongNameIsRefused()
+	public void A7_ATooLongOrTakenNameIsRefusedAndOkTakesAnother()
 	{
-		Boot();
-		Click("UIRoot/LoginPanel(Clone)/bg");
-		UntilCreationRole();
-		Type("UIRoot/CreationRole(Clone)/Input", "Commander Nova");
-		Click("UIRoot/CreationRole(Clone)/ButtonOK");
-		Assert.Equal(LangConfig.GetString("L0118"), Label("UIRoot/AlertPanel(Clone)/Label_Content"));
+		using (Other bob = new Other(server, "Bob"))
+		{
+			Boot();
+			Click("UIRoot/LoginPanel(Clone)/bg");
+			UntilCreationRole();
+			Type("UIRoot/CreationRole(Clone)/Input", "Commander Nova");
+			Click("UIRoot/CreationRole(Clone)/ButtonOK");
+			Assert.Equal(LangConfig.GetString("L0118"), Label("UIRoot/AlertPanel(Clone)/Label_Content"));
+			// The server refuses a taken name; the greyed OK still takes the next one, and the game starts once.
+			Type("UIRoot/CreationRole(Clone)/Input", "Bob");
+			Click("UIRoot/CreationRole(Clone)/ButtonOK");
+			Assert.True(Until(() => AutoAlertText() == "the name is taken or empty"));
+			Type("UIRoot/CreationRole(Clone)/Input", "Nova");
+			Click("UIRoot/CreationRole(Clone)/ButtonOK");
+			Assert.True(Until(() => SceneManager.nowScene == SceneManager.Scenes.Fight));
+			bob.Send(PacketID.PACKET_CHAT_SEND_REQ, new pb.MessageInfo { type = pb.MessageType.MSG_CHAT_TYPE_ALL_PLAYER });
+			Assert.True(Until(() => ChatMessageManager.chatMsgs.Count > 0));
+			Host.Frame();
+			Assert.Single(ChatMessageManager.chatMsgs);
+		}
 	}
 
 	[Fact]

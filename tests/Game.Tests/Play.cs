@@ -36,6 +36,9 @@ public sealed class Play : IDisposable
 
 	public bool Shows(string path) { GameObject g = Host.Resolve(path); return g != null && g.activeInHierarchy; }
 
+	/// <summary>The button at path is greyed (it still takes touches: its handler or the server refuses).</summary>
+	public bool Grey(string path) { return Host.Resolve(path).GetComponent<UISprite>().color.Equals(Color.gray); }
+
 	/// <summary>Quick login, the role made with its name, and the main city up.</summary>
 	public void ToMainCity(string roleName = "Tester")
 	{

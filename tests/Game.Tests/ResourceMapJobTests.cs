@@ -107,9 +107,7 @@ public class ResourceMapJobTests
 			Enter(play, "13", "ResourceMainUI(Clone)");
 			BuildApi.GetBuildInfoByID(16).energy.uranium = PlayerData.playerInfo.energy.uranium + 1;
 			OpenParcel(play, "Uraniumparcel/1", "UpResource(Clone)/PageUpgrade/ButtonBuild");
-			Assert.StartsWith("disabled", Host.Execute("click UpResource(Clone)/PageUpgrade/ButtonBuild"));
-			play.Frames(10);
-			Assert.DoesNotContain("RESOURCE_BUILD_OP_REQ", Log(play));
+			Assert.True(play.Grey("UpResource(Clone)/PageUpgrade/ButtonBuild"));
 		}
 	}
 

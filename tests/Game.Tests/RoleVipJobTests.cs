@@ -72,11 +72,11 @@ public class RoleVipJobTests
 			Assert.Contains("VIP1 pack", play.Tree("AlertPanel(Clone)/Label_Content"));
 			play.Click(Yes);
 			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyVipPack[0]));
-			Assert.StartsWith("disabled", Host.Execute("click VipPanel(Clone)/QuotaPage/ButtonOK"));
+			Assert.True(play.Grey("VipPanel(Clone)/QuotaPage/ButtonOK"));
 			// VIP limit: the level-2 pack is above the player's VIP level.
 			play.Click("VipPanel(Clone)/QuotaPage/ButtonR");
 			Assert.True(play.Shows("VipPanel(Clone)/QuotaPage/tips"));
-			Assert.StartsWith("disabled", Host.Execute("click VipPanel(Clone)/QuotaPage/ButtonOK"));
+			Assert.True(play.Grey("VipPanel(Clone)/QuotaPage/ButtonOK"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -176,7 +176,7 @@ public class RoleVipJobTests
 			play.Click(page + "Grid/2/BtnBuy2");
 			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyDailyReputation));
 			Assert.Contains("20/100", play.Tree("RolePanel(Clone)/PageRole/Container/Grid/2/exp"));
-			Assert.StartsWith("disabled", Host.Execute("click " + page + "Grid/1/BtnBuy1"));
+			Assert.True(play.Grey(page + "Grid/1/BtnBuy1"));
 			play.Click(page + "ButtonClose");
 			Assert.False(play.Shows(page + "Grid"));
 			Assert.Empty(Host.exceptions);

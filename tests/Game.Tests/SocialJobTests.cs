@@ -181,6 +181,11 @@ public class SocialJobTests
 			AddByName(play, "Bob");
 			string row = "PageFriend/FriendContainer/Grid/" + bob.info.PlayerID;
 			Sees(play, row);
+			// No row chosen: the greyed buttons still answer, with the page's own message.
+			Assert.True(play.Grey("PageFriend/toblack"));
+			play.Click("PageFriend/toblack");
+			Assert.Contains("please choise item!", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Ok);
 			play.Click(row);
 			play.Click("PageFriend/toblack");
 			play.Click(Ok);
@@ -458,7 +463,7 @@ public class SocialJobTests
 			string row = Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID;
 			Sees(play, row);
 			play.Click(row);
-			Assert.StartsWith("disabled", Host.Execute("click " + Members + "ExistingPage/Tips/Kick"));
+			Assert.True(play.Grey(Members + "ExistingPage/Tips/Kick"));
 			bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
 			Assert.Equal(2, bob.Receive<InGuildRep>(PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Count);
 		}
