@@ -153,6 +153,7 @@ namespace GameServer
 			ReportInfo report = new ReportInfo { attacker = s.Info.RoleName, victim = target.info.RoleName, level = target.info.level,
 				point = team.point, isWin = true, energy = new Energy(),
 				battleContent = Battle(s, team.formationInfos, BattleContentPlayerType.Player, target.info.RoleName, target.info.formationInfo) };
+			report.battleContent.teams[1].playerID = target.info.PlayerID;   // the base's side, whose player may replay it
 			MailInfo mail = new MailInfo { uID = NewUid(), sender = target.info.RoleName, recipient = s.Info.RoleName, subject = "Battle report",
 				mailContent = new MailContent { type = MailType.Report, reportInfo = report }, isNew = true,
 				time = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm") };

@@ -313,32 +313,47 @@ public class FormationJobTests
 		}
 	}
 
-	/// <summary>E10: the fleet reaches the base; its report mail is opened and the battle replayed to the win window.</summary>
+	/// <summary>The report mail opened from the city and its battle replayed.</summary>
+	static void Replay(Play play, long uid)
+	{
+		play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail");
+		Assert.True(play.Until(() => play.Shows("PageReport/Container/Grid/" + uid)));
+		play.Click("PageReport/Container/Grid/" + uid);
+		play.Click("Reportmessage/Button/BtnReplay");
+		Assert.True(play.Until(() => play.Shows("BattleWordPanel(Clone)")));
+	}
+
+	/// <summary>E10: the fleet reaches the base; its report mail is opened and the battle replayed to the win window.
+	/// The one attacked replays the battle that his side lost: the lose window.</summary>
 	[Fact]
 	public void E10_BattleReplayedFromTheFleetsReport()
 	{
 		using (Play play = new Play())
-		using (Neighbour(play))
+		using (Other bob = Neighbour(play))
 		{
 			play.ToMainCity("Nova");
 			play.server.WorkSeconds = 1;
 			SendFleet(play);
 			Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 1));
-			long uid = PlayerData.playerInfo.mailInfos[0].uID;
 			play.Click("Formation(Clone)/AnchorTR/Button");
 			Assert.True(play.Until(() => play.Shows("WorldMap(Clone)/AnchorBL/BtnHome")));
 			play.Click("WorldMap(Clone)/AnchorBL/BtnHome");
 			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail")));
 			play.Frames(5);
-			play.Click("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail");
-			Assert.True(play.Until(() => play.Shows("PageReport/Container/Grid/" + uid)));
-			play.Click("PageReport/Container/Grid/" + uid);
-			play.Click("Reportmessage/Button/BtnReplay");
-			Assert.True(play.Until(() => play.Shows("BattleWordPanel(Clone)")));
+			Replay(play, PlayerData.playerInfo.mailInfos[0].uID);
 			Assert.Contains("label=\"4\"", play.Tree("BattleWordPanel(Clone)/Anchor/Right/ChipBar1"));   // Bob's destroyers
 			Assert.True(play.Until(() => play.Shows("FightWinPanel(Clone)/ButtonOK")));
 			play.Click("FightWinPanel(Clone)/ButtonOK");
-			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)/AnchorBR/MainBar/panel/ButtonMail")));
+			play.Frames(5);
+
+			PlaceAttackReq attack = new PlaceAttackReq { point = PlayerData.playerInfo.currentPoint };
+			attack.formationInfos.Add(new FormationInfo { loc = 1, shipID = 2, shipCount = 4 });
+			bob.Send(PacketID.PACKET_WORLDMAP_ATTACK_REQ, attack);
+			bob.Send(PacketID.PACKET_WT_FINISH_REQ, new WTSpeedUpOrInwardReq { uID = bob.Receive<WTSpeedUpOrInwardRep>(PacketID.PACKET_WORLDMAP_ATTACK_REP).warshipTeamInfo.uID });
+			Assert.True(play.Until(() => PlayerData.playerInfo.mailInfos.Count == 2));
+			Replay(play, PlayerData.playerInfo.mailInfos[1].uID);
+			Assert.True(play.Until(() => play.Shows("FightLosePanel(Clone)/ButtonOK")));
 			Assert.Empty(Host.exceptions);
 		}
 	}

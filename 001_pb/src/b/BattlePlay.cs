@@ -136,8 +136,17 @@ namespace b
         void ShowResult()
         {
             actionIndex = -1;
-            // The verdict is the left (first) team's.
-            WindowsManager.LoadWindow(content.teams[0].isWin ? WindowsManager.Windows.FightWinPanel : WindowsManager.Windows.FightLosePanel);
+            // The verdict is the viewing player's team's; the left (first) team's when he is in neither.
+            pb.BattleContentTeam team = content.teams[0];
+            for (int i = 0; i < content.teams.Count; i++)
+            {
+                if (content.teams[i].playerID == PlayerData.playerInfo.PlayerID)
+                {
+                    team = content.teams[i];
+                    break;
+                }
+            }
+            WindowsManager.LoadWindow(team.isWin ? WindowsManager.Windows.FightWinPanel : WindowsManager.Windows.FightLosePanel);
         }
     }
 }
