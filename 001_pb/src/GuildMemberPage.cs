@@ -474,7 +474,7 @@ public class GuildMemberPage : MonoBehaviour {
 				Messenger.AddListener<byte[]>(PacketID.PACKET_GUILD_MEMBER_REQUEST_AGREED_REP, ConsentRep);
 				NetService.SendPacket(PacketID.PACKET_GUILD_MEMBER_REQUEST_AGREED_REQ, info);
 			}else {
-				AutoAlert.Show(LangConfig.GetString("L0065"));
+				AutoAlert.Show(LangConfig.GetString("L0120"));
 			}
 			break;
 		case "Refuse":

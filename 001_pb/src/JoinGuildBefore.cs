@@ -262,8 +262,8 @@ public class JoinGuildBefore : MonoBehaviour
         switch (go.name)
         {
             case "ButtonL":
-                // The page sent to the server is this local counter after the step. It is not
-                // taken from the reply's currPage.
+                // The page sent to the server is this counter after the step; the counter is the
+                // last reply's currPage, set in InitGuildListTag.
                 listCurrPage--;
                 break;
             case "ButtonR":

@@ -189,7 +189,7 @@ public class CityJobTests
 			play.Click("BuildPage/BtnUp");
 			Assert.True(play.Until(() => play.Shows("BuildPage/BtnSUP")));
 			play.Click("BuildPage/BtnSUP");
-			Assert.Contains("Finish it now for 10 diamonds?", AlertText(play));
+			Assert.Contains("Spend 10 diamonds to do it now?", AlertText(play));
 			play.Click("AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => play.Tree("BuildPage/Container/Grid/0:1/name").Contains("Lv:2")));
 			Assert.True(play.Until(() => play.Shows("BuildPage/BtnUp")));

@@ -308,6 +308,7 @@ public class ResourceMapJobTests
 			ToFields(play);
 			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
 			play.Click(Card + "resourceInfo/other/BtnCollect");
+			Assert.Contains("Bookmark Crystal Field(X", play.Tree("AlertPanel(Clone)/Label_Content"));
 			Confirm(play);
 			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1));
 			pb.CollectInfo mark = PlayerData.playerInfo.collectInfos[0];

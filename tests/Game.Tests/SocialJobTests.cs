@@ -494,6 +494,10 @@ public class SocialJobTests
 			play.Click(Members + "RequestPage/Consent");
 			Sees(play, Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID);
 			play.Click(Members + "RequestPage/Container/Grid/2");
+			// a full guild takes no one (the stand-in's guild holds 30: the client's copy is filled)
+			GuildManager.GuildInfo.memlimit = GuildManager.GuildInfo.memnum;
+			play.Click(Members + "RequestPage/Consent");
+			Assert.True(play.Until(() => Host.Tree(null).Contains(LangConfig.GetString("L0120"))));
 			play.Click(Members + "RequestPage/DenyAll");
 			Assert.True(play.Until(() => play.Shows(Members + "RequestPage/Tips") && !play.Shows(Members + "Request/TIPS")));
 			max.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);

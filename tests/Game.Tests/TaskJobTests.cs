@@ -105,7 +105,7 @@ public class TaskJobTests
 			Assert.True(play.Until(() => play.Shows(Daily + "BtnSpeedUp")));
 			Assert.Equal("Progress: 0/1", Text(Daily + "Container/2/schedule"));
 			play.Click(Daily + "BtnSpeedUp");
-			Yes(play, "Finish it now for 15 diamonds?");
+			Yes(play, "Spend 15 diamonds to do it now?");
 			Assert.True(play.Until(() => PlayerData.playerInfo.dailyTaskuID == -1));
 			Assert.False(play.Shows(Daily + "BtnSpeedUp"));
 
@@ -152,7 +152,7 @@ public class TaskJobTests
 			long accepted = PlayerData.playerInfo.dailyTaskuID;
 			before = TaskManager.dailyTasks.Select(t => t.uID).ToArray();
 			play.Click(Daily + "BtnRefresh");
-			Yes(play, "Finish it now for " + BuildApi.GetNeedDiamondBySpeed(TaskManager.time) + " diamonds?");
+			Yes(play, "Spend " + BuildApi.GetNeedDiamondBySpeed(TaskManager.time) + " diamonds to do it now?");
 			Assert.True(play.Until(() => TaskManager.dailyTasks.Count(t => !before.Contains(t.uID)) == 4));
 			Assert.Equal(accepted, TaskManager.dailyTasks[0].uID);   // the accepted task stays, in its place
 			Assert.Equal("Progress: 0/1", Text(Daily + "Container/2/schedule"));
