@@ -1,6 +1,6 @@
 // Stand-in for the Play800 platform SDK wrapper (platform sign-in and billing). Sign-in uses the
 // device's local account and calls the game back by name, as the native SDK calls into the
-// engine; billing answers "unpaid" unless a test sets otherwise.
+// engine; billing always answers "unpaid": nothing is ever bought here.
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -8,11 +8,6 @@ using UnityEngine;
 public class Play800Interaction
 {
 	static Play800Interaction instance;
-
-	/// <summary>
-	/// The billing side's answer to Recharge. Only a test sets it; nothing is ever bought here.
-	/// </summary>
-	public static bool paid;
 
 	public static Play800Interaction getInstance()
 	{
@@ -55,7 +50,7 @@ public class Play800Interaction
 
 	public void Recharge()
 	{
-		Debug.Log("Play800Interaction::Recharge() " + (paid ? "paid" : "unpaid"));
+		Debug.Log("Play800Interaction::Recharge() unpaid");
 	}
 
 	static void CallGame(string typeName, string method)

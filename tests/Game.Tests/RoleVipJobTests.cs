@@ -52,8 +52,10 @@ public class RoleVipJobTests
 			Assert.Contains("label=\"$4.99\"", options);
 			int diamonds = PlayerData.playerInfo.diamond;
 			play.Click("VipPanel(Clone)/PayPage/payOption/Grid/2");
-			play.Click("VipPanel(Clone)/PayPage/recharge");
-			play.Frames(20);
+			// the program's output, as from ./run.sh: the recharge reaches billing, which answers unpaid
+			System.IO.StringWriter output = new System.IO.StringWriter();
+			Host.Run(new System.IO.StringReader("click VipPanel(Clone)/PayPage/recharge\nframes 20"), output);
+			Assert.Contains("Play800Interaction::Recharge() unpaid", output.ToString());
 			Assert.Equal(diamonds, PlayerData.playerInfo.diamond);
 			Assert.True(play.Shows("VipPanel(Clone)/PayPage/recharge"));
 			Assert.Empty(Host.exceptions);
