@@ -57,7 +57,7 @@ public class CityJobTests
 			Assert.Contains("LabelName label=\"Ark Shipyard\"", city);
 			Assert.DoesNotContain("LabelName label=\"Arena\"", city);
 			Assert.Contains("ShipNumTag(Clone)\n    Label label=\"10\"", city);
-			Assert.True(play.Shows("/ShipStand/101"));
+			Assert.True(play.Shows("/ShipStand/1"));
 
 			// A drag to the left moves the camera right, up to its right limit.
 			Transform camera = Camera.main.transform;
@@ -201,7 +201,7 @@ public class CityJobTests
 			play.Click("BuildPage/BtnUp");
 			Assert.True(play.Until(() => play.Shows("BuildPage/BtnSUP")));
 			play.Click("BuildPage/BtnSUP");
-			Assert.Contains("Finish it now for 10 diamonds?", AlertText(play));
+			Assert.Contains("Spend 10 diamonds to do it now?", AlertText(play));
 			play.Click("AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => play.Tree("BuildPage/Container/Grid/0:1/name").Contains("Lv:2")));
 			Assert.True(play.Until(() => play.Shows("BuildPage/BtnUp")));
@@ -234,7 +234,7 @@ public class CityJobTests
 		using (Play play = new Play())
 		{
 			play.ToMainCity("Nova");
-			play.Hit("/ShipStand/101");
+			play.Hit("/ShipStand/1");
 			play.Click("MainCityDragPanel(Clone)/bg");
 			Assert.True(play.Until(() => play.Shows("ShipTips(Clone)/OwnShipTips")));
 			play.Frames(2);

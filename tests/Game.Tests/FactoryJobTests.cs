@@ -42,8 +42,16 @@ public class FactoryJobTests
 			Func<pb.InProdutionWarship> line = () => yard == 4 ? PlayerData.playerInfo.warshipInProduc : PlayerData.playerInfo.warshipInProduc2;
 			Func<pb.WarShipInfo> timed = () => yard == 4 ? WarshipTimeManager.info : SecondShipFactoryManager.info;
 			Open(play, yard, "ShipFactory(Clone)");
-			int ship = 101, had = Have(ship);
+			int ship = 1, had = Have(ship);
 			string page = "ShipFactory(Clone)/";
+			// The arrows walk the ships, each with its description; back at the first, Left hides.
+			Assert.Equal("A fast frigate that strikes first.", Label(page + "PageMake/LabelDescription"));
+			play.Click(page + "PageMake/Container/ButtonRight");
+			Assert.Equal("Destroyer", Label(page + "PageMake/LabelName"));
+			Assert.Equal("A destroyer with heavy guns.", Label(page + "PageMake/LabelDescription"));
+			play.Click(page + "PageMake/Container/ButtonLeft");
+			Assert.Equal("Frigate", Label(page + "PageMake/LabelName"));
+			Assert.False(play.Shows(page + "PageMake/Container/ButtonLeft"));
 			// D1: one job (VIP 0 has one queue place); a second is refused with the pay prompt.
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => line().warShipsInProduction.Count == 1));
@@ -95,7 +103,7 @@ public class FactoryJobTests
 			string page = "ShipFactory(Clone)/PageMake/";
 			Assert.Equal("0", Label(page + "Scroll Bar/LabelCount"));
 			Assert.Contains(LangConfig.GetString("L0071"), Label(page + "LabelDescription"));
-			Assert.StartsWith("disabled", Host.Execute("click " + page + "ButtonOK"));
+			Assert.True(play.Grey(page + "ButtonOK"));
 		}
 	}
 
@@ -109,33 +117,34 @@ public class FactoryJobTests
 			Func<int> queued = () => PlayerData.playerInfo.warshipInUpdate.warShipsInProduction.Count;
 			Open(play, 5, "ShipUpFactory(Clone)");
 			string page = "ShipUpFactory(Clone)/";
-			int before = Have(101), after = Have(103);
+			int before = Have(1), after = Have(3);
 			// D4: two Frigates go in; the queue shows the Heavy Frigates they become.
 			play.Click(page + "TabBar/ToggleMake");
+			Assert.StartsWith("A frigate refitted with a stronger hull.", Label(page + "PageMake/LabelDescription"));
 			play.Click(page + "PageMake/ButtonPlus");
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => queued() == 1));
-			Assert.Equal(before - 2, Have(101));
-			Assert.Equal(OwnShipConfig.GetNameByID(103), Label(page + "PageQueue/ShipInfo/shipname"));
+			Assert.Equal(before - 2, Have(1));
+			Assert.Equal(OwnShipConfig.GetNameByID(3), Label(page + "PageQueue/ShipInfo/shipname"));
 			// D5: speed up gives the upgraded ships; cancel gives the old ones back, even in the job's last
 			// second (the timer's finish is refused); the timer finishes one, once.
 			play.Click(page + "PageQueue/ButtonQuick");
 			play.Click("AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => queued() == 0));
-			Assert.Equal(after + 2, Have(103));
+			Assert.Equal(after + 2, Have(3));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => ShipUpTimeManager.info != null && ShipUpTimeManager.info.leftTime == 0));
 			play.Frames(LastSecond);
 			play.Click(page + "PageQueue/ButtonCancel");
 			Assert.True(play.Until(() => queued() == 0));
-			Assert.Equal(before - 2, Have(101));
+			Assert.Equal(before - 2, Have(1));
 			play.Click(page + "TabBar/ToggleMake");
 			play.Click(page + "PageMake/ButtonOK");
 			Assert.True(play.Until(() => queued() == 1));
 			Assert.True(play.Until(() => queued() == 0));
 			play.Frames(60);
-			Assert.Equal(after + 3, Have(103));
+			Assert.Equal(after + 3, Have(3));
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -241,7 +250,7 @@ public class FactoryJobTests
 			// The second needs a level-3 yard: locked.
 			play.Click(page + "ButtonRight");
 			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(12), 3), Label(make + "msg"));
-			Assert.StartsWith("disabled", Host.Execute("click " + make + "ButtonOK"));
+			Assert.True(play.Grey(make + "ButtonOK"));
 			play.Click(page + "ButtonLeft");
 			// D10: the first is built; the page shows its countdown and the speed-up/cancel buttons.
 			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(make + "shipname"));

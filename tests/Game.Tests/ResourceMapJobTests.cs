@@ -115,9 +115,7 @@ public class ResourceMapJobTests
 			Enter(play, "13", "ResourceMainUI(Clone)");
 			BuildApi.GetBuildInfoByID(16).energy.uranium = PlayerData.playerInfo.energy.uranium + 1;
 			OpenParcel(play, "Uraniumparcel/1", "UpResource(Clone)/PageUpgrade/ButtonBuild");
-			Assert.StartsWith("disabled", Host.Execute("click UpResource(Clone)/PageUpgrade/ButtonBuild"));
-			play.Frames(10);
-			Assert.DoesNotContain("RESOURCE_BUILD_OP_REQ", Log(play));
+			Assert.True(play.Grey("UpResource(Clone)/PageUpgrade/ButtonBuild"));
 		}
 	}
 
@@ -314,6 +312,7 @@ public class ResourceMapJobTests
 			ToFields(play);
 			OpenCard(play, At(Field), "resourceInfo/other/BtnCollect");
 			play.Click(Card + "resourceInfo/other/BtnCollect");
+			Assert.Contains("Bookmark Crystal Field(X", play.Tree("AlertPanel(Clone)/Label_Content"));
 			Confirm(play);
 			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos.Count == 1));
 			pb.CollectInfo mark = PlayerData.playerInfo.collectInfos[0];

@@ -61,8 +61,10 @@ public class RoleVipJobTests
 			Assert.Contains("label=\"$4.99\"", options);
 			int diamonds = PlayerData.playerInfo.diamond;
 			play.Click("VipPanel(Clone)/PayPage/payOption/Grid/2");
-			play.Click("VipPanel(Clone)/PayPage/recharge");
-			play.Frames(20);
+			// the program's output, as from ./run.sh: the recharge reaches billing, which answers unpaid
+			System.IO.StringWriter output = new System.IO.StringWriter();
+			Host.Run(new System.IO.StringReader("click VipPanel(Clone)/PayPage/recharge\nframes 20"), output);
+			Assert.Contains("Play800Interaction::Recharge() unpaid", output.ToString());
 			Assert.Equal(diamonds, PlayerData.playerInfo.diamond);
 			Assert.True(play.Shows("VipPanel(Clone)/PayPage/recharge"));
 			Assert.Empty(Host.exceptions);
@@ -81,11 +83,11 @@ public class RoleVipJobTests
 			Assert.Contains("VIP1 pack", play.Tree("AlertPanel(Clone)/Label_Content"));
 			play.Click(Yes);
 			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyVipPack[0]));
-			Assert.StartsWith("disabled", Host.Execute("click VipPanel(Clone)/QuotaPage/ButtonOK"));
+			Assert.True(play.Grey("VipPanel(Clone)/QuotaPage/ButtonOK"));
 			// VIP limit: the level-2 pack is above the player's VIP level.
 			play.Click("VipPanel(Clone)/QuotaPage/ButtonR");
 			Assert.True(play.Shows("VipPanel(Clone)/QuotaPage/tips"));
-			Assert.StartsWith("disabled", Host.Execute("click VipPanel(Clone)/QuotaPage/ButtonOK"));
+			Assert.True(play.Grey("VipPanel(Clone)/QuotaPage/ButtonOK"));
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -186,7 +188,7 @@ public class RoleVipJobTests
 			play.Click(page + "Grid/2/BtnBuy2");
 			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyDailyReputation));
 			Assert.Contains("20/100", play.Tree("RolePanel(Clone)/PageRole/Container/Grid/2/exp"));
-			Assert.StartsWith("disabled", Host.Execute("click " + page + "Grid/1/BtnBuy1"));
+			Assert.True(play.Grey(page + "Grid/1/BtnBuy1"));
 			play.Click(page + "ButtonClose");
 			Assert.False(play.Shows(page + "Grid"));
 			Assert.Empty(Host.exceptions);

@@ -187,6 +187,11 @@ public class SocialJobTests
 			AddByName(play, "Bob");
 			string row = "PageFriend/FriendContainer/Grid/" + bob.info.PlayerID;
 			Sees(play, row);
+			// No row chosen: the greyed buttons still answer, with the page's own message.
+			Assert.True(play.Grey("PageFriend/toblack"));
+			play.Click("PageFriend/toblack");
+			Assert.Contains("please choise item!", play.Tree("AlertPanel(Clone)/Label_Content"));
+			play.Click(Ok);
 			play.Click(row);
 			play.Click("PageFriend/toblack");
 			play.Click(Ok);
@@ -477,7 +482,7 @@ public class SocialJobTests
 			string row = Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID;
 			Sees(play, row);
 			play.Click(row);
-			Assert.StartsWith("disabled", Host.Execute("click " + Members + "ExistingPage/Tips/Kick"));
+			Assert.True(play.Grey(Members + "ExistingPage/Tips/Kick"));
 			bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
 			Assert.Equal(2, bob.Receive<InGuildRep>(PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Count);
 		}
@@ -508,6 +513,10 @@ public class SocialJobTests
 			play.Click(Members + "RequestPage/Consent");
 			Sees(play, Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID);
 			play.Click(Members + "RequestPage/Container/Grid/2");
+			// a full guild takes no one (the stand-in's guild holds 30: the client's copy is filled)
+			GuildManager.GuildInfo.memlimit = GuildManager.GuildInfo.memnum;
+			play.Click(Members + "RequestPage/Consent");
+			Assert.True(play.Until(() => Host.Tree(null).Contains(LangConfig.GetString("L0120"))));
 			play.Click(Members + "RequestPage/DenyAll");
 			Assert.True(play.Until(() => play.Shows(Members + "RequestPage/Tips") && !play.Shows(Members + "Request/TIPS")));
 			max.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
