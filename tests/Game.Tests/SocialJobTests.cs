@@ -482,7 +482,11 @@ public class SocialJobTests
 			string row = Members + "ExistingPage/Container/Grid/" + bob.info.PlayerID;
 			Sees(play, row);
 			play.Click(row);
+			// greyed, the kick still goes out: the server refuses it
 			Assert.True(play.Grey(Members + "ExistingPage/Tips/Kick"));
+			play.Click(Members + "ExistingPage/Tips/Kick");
+			play.Frames(30);
+			Assert.True(play.Shows(row));
 			bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
 			Assert.Equal(2, bob.Receive<InGuildRep>(PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Count);
 		}
