@@ -641,7 +641,8 @@ namespace UnityEngine
 			finally { Out = old; }
 		}
 
-		/// The screen: the live hierarchy (or the part under PATH), indented, with each widget's state.
+		/// The screen: the live hierarchy (or the part under PATH), indented, with each widget's state
+		/// (a sprite's colour where it is not white).
 		public static string Tree(string path)
 		{
 			StringBuilder sb = new StringBuilder();
@@ -663,7 +664,12 @@ namespace UnityEngine
 			{
 				if (c.destroyed) continue;
 				if (c is UILabel label) sb.Append(" label=\"").Append(Escape(label.text)).Append('"');
-				else if (c is UISprite sprite) sb.Append(" sprite=").Append(sprite.spriteName);
+				else if (c is UISprite sprite)
+				{
+					sb.Append(" sprite=").Append(sprite.spriteName);
+					// A greyed button still takes touches: its colour tells it.
+					if (!sprite.color.Equals(Color.white)) sb.Append(" color=").Append(sprite.color);
+				}
 				else if (c is UIToggle toggle) sb.Append(" toggle=").Append(toggle.value ? "on" : "off");
 				else if (c is UIInput input) sb.Append(" input=\"").Append(Escape(input.value)).Append('"');
 				else if (c is UIProgressBar bar) sb.Append(" value=").Append(bar.value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
