@@ -34,8 +34,6 @@ public class FactoryJobTests
 		using (Play play = new Play())
 		{
 			play.server.WorkSeconds = 5;
-			System.IO.StringWriter log = new System.IO.StringWriter();
-			play.server.Log = System.IO.TextWriter.Synchronized(log);
 			play.ToMainCity("Nova");
 			play.Click("GuideArrowPanel(Clone)/Lnpc/Button");
 			play.Click("AlertPanel(Clone)/button_Yes");
@@ -87,7 +85,7 @@ public class FactoryJobTests
 			Assert.Contains(LangConfig.GetString("L0008", OwnShipConfig.GetNameByID(ship)), play.Tree());
 			play.Frames(60);
 			Assert.Equal(had + 2, Have(ship));
-			Assert.Equal(2, Regex.Matches(log.ToString(), "<- PACKET_WARSHIP_BUILD_FINISH_REQ").Count);   // the refused one, then this
+			Assert.Equal(2, Regex.Matches(play.Notes(), "<- PACKET_WARSHIP_BUILD_FINISH_REQ").Count);   // the refused one, then this
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -280,8 +278,6 @@ public class FactoryJobTests
 		using (Play play = new Play())
 		{
 			play.server.WorkSeconds = 3;
-			System.IO.StringWriter log = new System.IO.StringWriter();
-			play.server.Log = System.IO.TextWriter.Synchronized(log);
 			play.ToMainCity("Nova");
 			Open(play, 12, "MotherShipPanel(Clone)");
 			string page = "MotherShipPanel(Clone)/PageMake/", info = page + "shipInfo/";
@@ -290,7 +286,7 @@ public class FactoryJobTests
 			// D11: the build finishes on its timer, with one finish request.
 			Assert.True(play.Until(() => Status(1) == pb.MotherShipStatus.Have));
 			play.Frames(60);
-			Assert.Single(Regex.Matches(log.ToString(), "<- PACKET_MOTHERSHIP_BUILD_FINISH_REQ"));
+			Assert.Single(Regex.Matches(play.Notes(), "<- PACKET_MOTHERSHIP_BUILD_FINISH_REQ"));
 			Assert.True(play.Shows(info + "shipunit"));
 			// D12: the first equipment goes up a level, then back to 0.
 			Assert.Equal("LV.0", Label(info + "shipunit/Button0/lv"));

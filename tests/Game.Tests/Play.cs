@@ -9,10 +9,12 @@ using Xunit;
 public sealed class Play : IDisposable
 {
 	public readonly GameServer.Server server = new GameServer.Server(0, 0);
+	readonly System.IO.StringWriter notes = new System.IO.StringWriter();
 
 	public Play()
 	{
 		Host.Reset();
+		server.Log = System.IO.TextWriter.Synchronized(notes);
 		server.Start();
 		Player.Start("http://127.0.0.1:" + server.HttpPort + "/", "127.0.0.1");
 	}
@@ -35,6 +37,9 @@ public sealed class Play : IDisposable
 	public void Hit(string path) { Assert.Equal("", Host.Execute("hit " + path)); }
 
 	public string Tree(string path = null) { return Host.Tree(path); }
+
+	/// <summary>The requests and replies the server stand-in has noted so far (on its own threads).</summary>
+	public string Notes() { lock (server.Log) return notes.ToString(); }
 
 	public bool Shows(string path) { GameObject g = Host.Resolve(path); return g != null && g.activeInHierarchy; }
 

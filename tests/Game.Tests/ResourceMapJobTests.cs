@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -11,17 +10,11 @@ public class ResourceMapJobTests
 	static Play Start(int workSeconds = 60, string neighbour = null)
 	{
 		Play play = new Play();
-		play.server.Log = TextWriter.Synchronized(log = new StringWriter());
 		play.server.WorkSeconds = workSeconds;
 		if (neighbour != null) MakeRole(play, neighbour);
 		play.ToMainCity("Nova");
 		return play;
 	}
-
-	static StringWriter log;
-
-	/// <summary>The requests and replies so far (the server notes them on its own threads).</summary>
-	static string Log(Play play) { lock (play.server.Log) return log.ToString(); }
 
 	static void Enter(Play play, string building, string screen)
 	{
@@ -325,7 +318,7 @@ public class ResourceMapJobTests
 			// a label left empty is not sent
 			play.Click(row + "beizhu");
 			play.Frames(10);
-			Assert.DoesNotContain("COLLECT_UPDATE_REQ", Log(play));
+			Assert.DoesNotContain("COLLECT_UPDATE_REQ", play.Notes());
 			play.Type(row + "InputBZ", "mine");
 			play.Click(row + "beizhu");
 			Assert.True(play.Until(() => PlayerData.playerInfo.collectInfos[0].label == "mine"));

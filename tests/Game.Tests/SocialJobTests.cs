@@ -485,7 +485,8 @@ public class SocialJobTests
 			// greyed, the kick still goes out: the server refuses it
 			Assert.True(play.Grey(Members + "ExistingPage/Tips/Kick"));
 			play.Click(Members + "ExistingPage/Tips/Kick");
-			play.Frames(30);
+			Assert.True(play.Until(() => play.Notes().Contains("-> PACKET_GUILD_KICK_REP")));
+			play.Frames(2);
 			Assert.True(play.Shows(row));
 			bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);
 			Assert.Equal(2, bob.Receive<InGuildRep>(PACKET_GUILD_MEMBER_INFO_REP).memberInfos.Count);

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using pb;
@@ -37,18 +36,10 @@ public class TaskJobTests
 		Assert.True(play.Until(() => !play.Shows("Loginreward(Clone)") && Backpack(reward) == had + 1));
 	}
 
-	/// <summary>Notes the server stand-in's requests and replies from now on.</summary>
-	static StringWriter Log(Play play)
-	{
-		StringWriter log = new StringWriter();
-		play.server.Log = TextWriter.Synchronized(log);
-		return log;
-	}
-
 	/// <summary>Waits until the stand-in's notes hold the line count times, then frames for the program to take the answer.</summary>
-	static void Noted(Play play, StringWriter log, string line, int count)
+	static void Noted(Play play, string line, int count)
 	{
-		Assert.True(play.Until(() => { lock (play.server.Log) return Regex.Matches(log.ToString(), line).Count == count; }));
+		Assert.True(play.Until(() => Regex.Matches(play.Notes(), line).Count == count));
 		play.Frames(20);
 	}
 
@@ -103,7 +94,6 @@ public class TaskJobTests
 	{
 		using (Play play = new Play())
 		{
-			StringWriter log = Log(play);
 			Ready(play);
 			OpenTaskBook(play);
 			int books = Backpack(31);
@@ -113,7 +103,7 @@ public class TaskJobTests
 			Assert.Equal(books + 1, Backpack(31));
 			play.Click("TaskPanel(Clone)/Tips/btnOk");
 			play.Click("TaskPanel(Clone)/PlotlinePage/btnFulfil");
-			Noted(play, log, "<- PACKET_GET_TASK_REWARD_REQ", 2);
+			Noted(play, "<- PACKET_GET_TASK_REWARD_REQ", 2);
 			string basic = "TaskPanel(Clone)/AchievementPage/Container/Grid/" + TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.BASIC_TYPE).uID;
 			play.Click(basic + "/finished/BtnGet");
 			Assert.True(play.Until(() => Host.Resolve(basic) == null));
@@ -252,7 +242,6 @@ public class TaskJobTests
 	{
 		using (Play play = new Play())
 		{
-			StringWriter log = Log(play);
 			Ready(play);
 			play.Click("MainUIPanel(Clone)/AnchorTR/RightTips/Grid/ButtonLogin");
 			Assert.True(play.Until(() => play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet")));
@@ -262,7 +251,7 @@ public class TaskJobTests
 			Assert.False(play.Shows("DailyRewardPanel(Clone)/Group/0/CanGet"));
 			Assert.Equal(1f, Host.Resolve("DailyRewardPanel(Clone)/Group/0/Sprite").GetComponent<UISprite>().alpha);
 			play.Click("DailyRewardPanel(Clone)/Group/0");
-			Noted(play, log, "-> PACKET_GET_30REWARD_REP", 2);
+			Noted(play, "-> PACKET_GET_30REWARD_REP", 2);
 			Assert.Equal("Signed in 1 days in a row.", Text("DailyRewardPanel(Clone)/ContinuousNumber"));
 			Assert.Equal(had + 1, Backpack(reward));
 			play.Click("DailyRewardPanel(Clone)/ButtonClose");
