@@ -69,6 +69,14 @@ namespace GameServer
 			return rows;
 		}
 
+		/// <summary>The row of a design table with that ID.</summary>
+		static Dictionary<string, string> Row(string name, int id)
+		{
+			Dictionary<string, string> row = ConfigRows(name).Find(x => x.ContainsKey("ID") && x["ID"] == id.ToString());
+			if (row == null) throw new KeyNotFoundException("no " + name + " row " + id);
+			return row;
+		}
+
 		static List<int> First(List<int> ids, int count)
 		{
 			return ids.GetRange(0, Math.Min(count, ids.Count));
@@ -92,7 +100,7 @@ namespace GameServer
 			PlayerInfo p = new PlayerInfo
 			{
 				PlayerID = NewUid(), RoleName = req.RoleName, isMale = req.isMale,
-				level = RoleLevel, exp = 0, expLimit = 100, vipLevel = 0, vipExp = 0, vipExpLimit = 100,
+				level = RoleLevel, exp = 0, expLimit = 100, vipLevel = RoleVipLevel, vipExp = 0, vipExpLimit = 100,
 				power = 100, powerLimit = 100, combatPower = 100, governingLevel = 1, leadTroops = 100, otherTroops = 0,
 				reputation = 0, limitReputation = 100, reputationLevel = 1, diamond = RoleDiamonds,
 				achievement = 0, achievementLimit = 100, technologyPoint = 100, dailyTaskuID = -1, baseBuildCount = 1,

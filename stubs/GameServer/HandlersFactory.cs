@@ -1,6 +1,8 @@
 // The game server stand-in (stubs/GameServer): answers to the factories: warship building and
 // upgrading, research, item production and motherships. A job goes into the record's queue with its
-// end time; finishing or speeding up moves it into what the player has; cancelling drops it. No costs.
+// end time; finishing or speeding up moves it into what the player has; cancelling drops it. No costs;
+// a job of no count, or one that a design table puts above its building's level, is refused.
+using System;
 using System.Collections.Generic;
 using pb;
 
@@ -11,15 +13,20 @@ namespace GameServer
 		void AddFactoryHandlers()
 		{
 			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_BUILD_REQ, (s, r) =>
-				Send(s, PacketID.PACKET_WARSHIP_BUILD_REP, Queue(Line(s, r.buildID), r.ID, r.count)));
+			{
+				Needs(s, r.buildID, Row("OwnShip", r.ID)["Level"]);
+				Made(r.count);
+				Send(s, PacketID.PACKET_WARSHIP_BUILD_REP, Queue(Line(s, r.buildID), r.ID, r.count));
+			}, r => PacketID.PACKET_WARSHIP_BUILD_REP);
 			// Upgrade: ID is the ShipUpdate row, uID the ship before it (as the client sends them); the
 			// job makes the row's After ship, which the reply names.
 			On<WarShipBuildReq>(PacketID.PACKET_WARSHIP_UPDATE_REQ, (s, r) =>
 			{
+				Made(r.count);
 				Ships(s.Info.warShipsIsHave, (int)r.uID, -r.count);
 				Dictionary<string, string> row = ConfigRows("ShipUpdate").Find(x => x["ID"] == r.ID.ToString());
 				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, int.Parse(row["After"]), r.count));
-			});
+			}, r => PacketID.PACKET_WARSHIP_UPDATE_REP);
 			// A job no longer queued (cancelled, or finished already) is refused with the paired reply.
 			On<WarShipBuildFinishReq>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REQ, (s, r) =>
 			{
@@ -50,12 +57,15 @@ namespace GameServer
 					count = w.count, producID = Active(s.Info.warshipInUpdate) });
 			}, r => PacketID.PACKET_WARSHIP_UPDATE_CANCEL_REP);
 
-			// Research: producID names the tech (by ID) that is running.
+			// Research: producID names the tech (by ID) that is running. A tech goes no higher than the
+			// role's reputation level, and needs the Tech Center's level that its row names.
 			On<BuildOperateReq>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_REQ, (s, r) =>
 			{
-				BuildInfo b = Begin(Find(s.Info.techInProduc.technologyInfos, r.uID, r.ID));
-				Send(s, PacketID.PACKET_TECHNOLOGY_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = b, producID = Research(s) });
-			});
+				BuildInfo b = Find(s.Info.techInProduc.technologyInfos, r.uID, r.ID);
+				Needs(s, TechCenterID, Row("technology", b.ID)["NeedBuilding LV"]);
+				if (b.level >= s.Info.reputationLevel) throw new InvalidOperationException("tech " + b.ID + " is at the reputation level");
+				Send(s, PacketID.PACKET_TECHNOLOGY_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = Begin(b), producID = Research(s) });
+			}, r => PacketID.PACKET_TECHNOLOGY_BUILD_OP_REP);
 			On<BuildOperateReq>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_FINISH_REQ, (s, r) =>
 			{
 				BuildInfo b = Finish(Find(s.Info.techInProduc.technologyInfos, r.uID, r.ID));
@@ -74,11 +84,12 @@ namespace GameServer
 
 			On<ItemBuildReq>(PacketID.PACKET_ITEM_BUILD_REQ, (s, r) =>
 			{
+				Made(r.count);
 				ItemInfo item = new ItemInfo { ID = r.ID, uID = NewUid(), count = r.count, isOperate = true, leftTime = WorkSeconds,
 					totalTime = WorkSeconds, energy = new Energy() };
 				s.Info.itemInProduc.itemsInProduction.Add(item);
 				Send(s, PacketID.PACKET_ITEM_BUILD_REP, new ItemBuildRep { isSuccess = true, itemInfo = item, producID = ItemActive(s) });
-			});
+			}, r => PacketID.PACKET_ITEM_BUILD_REP);
 			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_FINISH_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_ITEM_BUILD_FINISH_REP, ItemDone(s, r.uID, true)), r => PacketID.PACKET_ITEM_BUILD_FINISH_REP);
 			On<ItemBuildFinishReq>(PacketID.PACKET_ITEM_BUILD_SPEED_UP_REQ, (s, r) =>
@@ -88,13 +99,14 @@ namespace GameServer
 
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_REQ, (s, r) =>
 			{
+				Needs(s, MotherShipDockID, Row("MotherShip", r.ID)["Level"]);
 				MotherShipInfo m = s.Info.motherShipInfos.Find(x => x.ID == r.ID && x.status == MotherShipStatus.All);
 				if (m == null) s.Info.motherShipInfos.Add(m = new MotherShipInfo { ID = r.ID, uID = NewUid(), energy = new Energy() });
 				m.status = MotherShipStatus.Prodution;
 				m.leftTime = m.totalTime = WorkSeconds;
 				s.account.motherShipEnds[m.uID] = Now() + WorkSeconds;
 				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_REP, new MotherShipRep { isSuccess = true, motherShipInfo = m });
-			});
+			}, r => PacketID.PACKET_MOTHERSHIP_BUILD_REP);
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REP, MotherShip(s, r, MotherShipStatus.Have)), r => PacketID.PACKET_MOTHERSHIP_BUILD_FINISH_REP);
 			On<MotherShipReq>(PacketID.PACKET_MOTHERSHIP_BUILD_SPEED_UP_REQ, (s, r) =>
@@ -113,6 +125,21 @@ namespace GameServer
 				skill.isUnlocked = true;
 				Send(s, PacketID.PACKET_MOTHERSHIP_SKILL_UPDATE_REP, new MotherShipEquipSkillRep { isSuccess = true, motherShipSkillInfo = skill });
 			});
+		}
+
+		/// <summary>The Tech Center and the Mothership Dock (the client's TechConfig.techCenterID and the dock's building).</summary>
+		const int TechCenterID = 2, MotherShipDockID = 12;
+
+		/// <summary>Refuses what a design table's level column puts above the role's level of that city building.</summary>
+		void Needs(Session s, int building, string level)
+		{
+			if (int.Parse(level) > City(s, 0, building).level) throw new InvalidOperationException("building " + building + " is below Lv." + level);
+		}
+
+		/// <summary>Refuses a job that makes nothing.</summary>
+		static void Made(int count)
+		{
+			if (count < 1) throw new InvalidOperationException("a count of " + count);
 		}
 
 		/// <summary>The reply to a warship job's finish follows the yard: 11 TWO_BUILD_FINISH_REP, 5 UPDATE_BUILD_FINISH_REP, else FINISH_REP.</summary>

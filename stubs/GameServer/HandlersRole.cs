@@ -1,6 +1,9 @@
 // The game server stand-in (stubs/GameServer): answers to the role (governing level, commander
 // skills, stamina, reputation), VIP packs, the bag and shop. No prices are charged. Diamonds are
-// never sold: there is no billing here, so a purchase answers "unpaid" (isSuccess false).
+// never sold: there is no billing here, so a purchase answers "unpaid" (isSuccess false). A second
+// reputation buy in a day, a VIP pack above the VIP level or bought already, and an item the Item
+// table marks unusable (status 0) are refused.
+using System;
 using System.Collections.Generic;
 using pb;
 
@@ -43,17 +46,20 @@ namespace GameServer
 			});
 			On<ReputationBuyReq>(PacketID.PACKET_REPUTATION_BUY_REQ, (s, r) =>
 			{
+				if (s.Info.isBuyDailyReputation) throw new InvalidOperationException("today's reputation is bought");
 				s.Info.isBuyDailyReputation = true;
 				s.Info.reputation += 10 * (int)r.type;
 				Send(s, PacketID.PACKET_REPUTATION_BUY_REP, new ReputationBuyRep { isSuccess = true, reputation = s.Info.reputation,
 					limitReputation = s.Info.limitReputation, reputationLevel = s.Info.reputationLevel });
-			});
+			}, r => PacketID.PACKET_REPUTATION_BUY_REP);
 			On<VipPackBuyReq>(PacketID.PACKET_BUY_VIPPACK_REQ, (s, r) =>
 			{
 				while (s.Info.isBuyVipPack.Count < r.buyVipLevel) s.Info.isBuyVipPack.Add(false);
+				if (r.buyVipLevel > s.Info.vipLevel || s.Info.isBuyVipPack[r.buyVipLevel - 1])
+					throw new InvalidOperationException("the VIP" + r.buyVipLevel + " pack is above the VIP level or bought");
 				s.Info.isBuyVipPack[r.buyVipLevel - 1] = true;   // the client keeps VIP n at n - 1
 				Send(s, PacketID.PACKET_BUY_VIPPACK_REP, Ok());
-			});
+			}, r => PacketID.PACKET_BUY_VIPPACK_REP);
 			On<DiamondBuyReq>(PacketID.PACKET_BUY_DIAMOND_REQ, (s, r) =>
 				Send(s, PacketID.PACKET_BUY_DIAMOND_REP, new CommonRep { isSuccess = false }));
 
@@ -62,9 +68,10 @@ namespace GameServer
 			{
 				ItemInfo item = s.Info.itemsInBackpack.Find(i => r.uID != 0 ? i.uID == r.uID : i.ID == r.ID);
 				if (item == null || item.count <= 0) throw new KeyNotFoundException("no item " + r.ID + " in the backpack");
+				if (Row("Item", item.ID)["status"] == "0") throw new InvalidOperationException("item " + item.ID + " is not for use");
 				item.count--;
 				Send(s, PacketID.PACKET_ITEM_USE_REP, new ItemBuildRep { isSuccess = true, itemInfo = item, buffInfo = Buff(s, item.ID) });
-			});
+			}, r => PacketID.PACKET_ITEM_USE_REP);
 			On<ItemBuildReq>(PacketID.PACKET_ITEM_BUY_REQ, (s, r) =>
 			{
 				ItemInfo item = Items(s, r.ID, System.Math.Max(1, r.count));

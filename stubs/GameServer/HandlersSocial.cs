@@ -118,12 +118,14 @@ namespace GameServer
 				guilds.Remove(g);
 				Send(s, PacketID.PACKET_GUILD_DISMISS_REP, Ok());
 			});
-			// Only the leader (job 1) kicks; anyone else is refused.
+			// Only the leader (job 1) kicks, and not himself; anything else is refused.
 			On<GuildMemberInfo>(PacketID.PACKET_GUILD_KICK_REQ, (s, r) =>
 			{
 				Guild g = MyGuild(s);
 				if (g.jobs[s.account] != 1) throw new System.InvalidOperationException("only the leader kicks");
-				Leave(g, Member(g, r.uID));
+				Account kicked = Member(g, r.uID);
+				if (kicked == s.account) throw new System.InvalidOperationException("the leader does not kick himself");
+				Leave(g, kicked);
 				Send(s, PacketID.PACKET_GUILD_KICK_REP, Ok());
 			}, r => PacketID.PACKET_GUILD_KICK_REP);
 			On<GuildMemberInfo>(PacketID.PACKET_GUILD_MEMBER_UPDATE_REQ, (s, r) =>

@@ -1,7 +1,7 @@
 // The game server stand-in (stubs/GameServer): answers to the task book (claiming, daily tasks,
 // refreshing) and the sign-in rewards. Tasks live beside the record; new ones go out as SYNC_TASK_INFO.
-// A task no longer there (claimed already) or a sign-in reward taken already is refused with the
-// paired reply; a sign-in reward goes into the backpack (SYNC itemsInBackpack).
+// A task no longer there (claimed already) or not done, or a sign-in reward taken already, is refused
+// with the paired reply; a sign-in reward goes into the backpack (SYNC itemsInBackpack).
 using System;
 using System.Collections.Generic;
 using pb;
@@ -14,7 +14,9 @@ namespace GameServer
 		{
 			On<TaskInfo>(PacketID.PACKET_GET_TASK_REWARD_REQ, (s, r) =>
 			{
-				Task(s, r.uID).isFinished = true;
+				TaskInfo done = Task(s, r.uID);
+				if (done.process < done.processLimit) throw new InvalidOperationException("task " + r.uID + " is not done");
+				done.isFinished = true;
 				s.account.tasks.RemoveAll(t => t.uID == r.uID);
 				if (s.Info.dailyTaskuID == r.uID) s.Info.dailyTaskuID = -1;
 				Send(s, PacketID.PACKET_GET_TASK_REWARD_REP, Ok());

@@ -1,8 +1,9 @@
-// The game server stand-in (stubs/GameServer): answers to the resource-area buildings and the world
-// map (places, spying, fleets out, repairs, bookmarks). Fleets march, are recalled or arrive only
-// when the client asks; a fleet sent at another player's base warns that player (NEW_ENEMY_TEAM);
-// reaching it, it brings a report of rounds built from the two formations (HandlersBattle), no
-// battle rules, and the warships the defence lost go into its owner's repair list.
+// The game server stand-in (stubs/GameServer): answers to the resource-area buildings (none above the
+// command centre's level) and the world map (places, spying, fleets out, repairs, bookmarks). Fleets
+// march, are recalled or arrive only when the client asks; a fleet sent at another player's base warns
+// that player (NEW_ENEMY_TEAM); reaching it, it brings a report of rounds built from the two
+// formations (HandlersBattle), no battle rules, and the warships the defence lost go into its owner's
+// repair list.
 using System.Collections.Generic;
 using pb;
 
@@ -18,6 +19,13 @@ namespace GameServer
 				BuildInfo b = r.uID != 0 ? Find(s.Info.resourceInfos, r.uID, 0) : s.Info.resourceInfos.Find(x => x.LocIndex == r.locIndex && !x.isUnlock);
 				if (b == null) throw new KeyNotFoundException("parcel " + r.locIndex + " is locked or built");
 				if (r.uID == 0) { b.ID = r.ID; b.level = 0; b.limitLevel = 30; b.isUnlock = true; }
+				// At the command centre's level it goes no higher: refused, its record unchanged (the client reads it first).
+				if (b.level >= City(s, 0, 1).level)
+				{
+					if (Log != null) Log.WriteLine("   refused: the command centre is at Lv." + b.level);
+					Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { buildInfo = b });
+					return;
+				}
 				Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = Begin(b) });
 			});
 			On<BuildOperateReq>(PacketID.PACKET_RESOURCE_BUILD_OP_FINISH_REQ, (s, r) =>

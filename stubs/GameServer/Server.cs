@@ -27,6 +27,8 @@ namespace GameServer
 		public int RoleLevel = Setting("GAMESERVER_ROLE_LEVEL", 1);
 		/// <summary>A new role's badges (setting GAMESERVER_ROLE_BADGES).</summary>
 		public int RoleBadges = Setting("GAMESERVER_ROLE_BADGES", 0);
+		/// <summary>A new role's VIP level: 0, as VIP comes from paying and nothing is paid here; only a test's own code raises it (no setting).</summary>
+		public int RoleVipLevel;
 		/// <summary>A new role's diamonds (setting GAMESERVER_ROLE_DIAMONDS).</summary>
 		public int RoleDiamonds = Setting("GAMESERVER_ROLE_DIAMONDS", 1000);
 		/// <summary>A new role's gold, silicate, crystal and uranium, each (setting GAMESERVER_ROLE_RESOURCES).</summary>

@@ -30,7 +30,7 @@ public class CityJobTests
 	}
 
 	/// <summary>The base-state building list, its tag of the given building picked.</summary>
-	static void BuildList(Play play, int id)
+	internal static void BuildList(Play play, int id)
 	{
 		play.Click("MainUIPanel(Clone)/AnchorTR/ResourcePanel/ButtonState");
 		Assert.True(play.Until(() => play.Shows("Statistics(Clone)/BuildPage")));

@@ -47,6 +47,13 @@ public class FactoryJobTests
 			play.Click(page + "PageMake/Container/ButtonRight");
 			Assert.Equal("Destroyer", Label(page + "PageMake/LabelName"));
 			Assert.Equal("A destroyer with heavy guns.", Label(page + "PageMake/LabelDescription"));
+			// the Heavy Frigate needs a Lv.2 yard: its grey build is refused and nothing is queued
+			play.Click(page + "PageMake/Container/ButtonRight");
+			Assert.True(play.Grey(page + "PageMake/ButtonOK"));
+			play.Click(page + "PageMake/ButtonOK");
+			play.Refused("building " + yard + " is below Lv.2");
+			Assert.Empty(line().warShipsInProduction);
+			play.Click(page + "PageMake/Container/ButtonLeft");
 			play.Click(page + "PageMake/Container/ButtonLeft");
 			Assert.Equal("Frigate", Label(page + "PageMake/LabelName"));
 			Assert.False(play.Shows(page + "PageMake/Container/ButtonLeft"));
@@ -102,6 +109,9 @@ public class FactoryJobTests
 			Assert.Equal("0", Label(page + "Scroll Bar/LabelCount"));
 			Assert.Contains(LangConfig.GetString("L0071"), Label(page + "LabelDescription"));
 			Assert.True(play.Grey(page + "ButtonOK"));
+			play.Click(page + "ButtonOK");
+			play.Refused("a count of 0");
+			Assert.Empty(PlayerData.playerInfo.warshipInProduc.warShipsInProduction);
 		}
 	}
 
@@ -174,6 +184,9 @@ public class FactoryJobTests
 			Assert.Equal(1, info().level);
 			play.Click(page + "TabBar/ToggleMake");
 			Assert.Contains(LangConfig.GetString("L0072"), Label(page + "PageMake/msg"));
+			play.Click(page + "PageMake/ButtonOK");
+			play.Refused("tech " + tech + " is at the reputation level");
+			Assert.False(info().isOperate);
 			// The carousel dragged to the next tech: cancel leaves it; the timer finishes one level, once.
 			play.Drag(page + "PageMake/Items/grid/" + (100 + tech), -200, 0);
 			tech = TechConfig.ids[1];
@@ -187,6 +200,14 @@ public class FactoryJobTests
 			play.Frames(60);
 			Assert.Equal(1, info().level);
 			Assert.Empty(TechTimeManager.operateTechIds);
+			// the third needs a Lv.2 Tech Center: its grey research is refused
+			play.Drag(page + "PageMake/Items/grid/" + (100 + tech), -200, 0);
+			tech = TechConfig.ids[2];
+			play.Click(page + "TabBar/ToggleMake");
+			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(2), 2), Label(page + "PageMake/msg"));
+			play.Click(page + "PageMake/ButtonOK");
+			play.Refused("building 2 is below Lv.2");
+			Assert.False(info().isOperate);
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -249,6 +270,9 @@ public class FactoryJobTests
 			play.Click(page + "ButtonRight");
 			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(12), 3), Label(make + "msg"));
 			Assert.True(play.Grey(make + "ButtonOK"));
+			play.Click(make + "ButtonOK");
+			play.Refused("building 12 is below Lv.3");
+			Assert.Equal(pb.MotherShipStatus.All, Status(2));
 			play.Click(page + "ButtonLeft");
 			// D10: the first is built; the page shows its countdown and the speed-up/cancel buttons.
 			Assert.Equal(MotherShipConfig.GetNameByID(1), Label(make + "shipname"));

@@ -41,6 +41,16 @@ public sealed class Play : IDisposable
 	/// <summary>The requests and replies the server stand-in has noted so far (on its own threads).</summary>
 	public string Notes() { lock (server.Log) return notes.ToString(); }
 
+	/// <summary>
+	/// Waits until the server stand-in notes a refusal for that reason, then frames (at least 40 ms)
+	/// for the program to take its reply.
+	/// </summary>
+	public void Refused(string why)
+	{
+		Assert.True(Until(() => System.Text.RegularExpressions.Regex.IsMatch(Notes(), "refused: .*" + System.Text.RegularExpressions.Regex.Escape(why))), "not refused: " + why);
+		Frames(40);
+	}
+
 	public bool Shows(string path) { GameObject g = Host.Resolve(path); return g != null && g.activeInHierarchy; }
 
 	/// <summary>The button at path is greyed (it still takes touches: its handler or the server refuses).</summary>

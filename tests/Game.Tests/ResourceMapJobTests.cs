@@ -112,6 +112,19 @@ public class ResourceMapJobTests
 		}
 	}
 
+	/// <summary>The command centre raised to Lv.2 from the base-state list, back in the city (a mine goes no higher than the centre).</summary>
+	static void RaiseCentre(Play play)
+	{
+		int work = play.server.WorkSeconds;
+		play.server.WorkSeconds = 1;
+		CityJobTests.BuildList(play, 1);
+		play.Click("BuildPage/BtnUp");
+		Assert.True(play.Until(() => BuildApi.GetBuildInfoByID(BuildConfig.CenterID).level == 2));
+		play.server.WorkSeconds = work;
+		play.Click("Statistics(Clone)/AnchorTR/Button");
+		Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)")));
+	}
+
 	[Fact]
 	public void C3_UpgradesAMineThatFinishesByItself()
 	{
@@ -119,9 +132,19 @@ public class ResourceMapJobTests
 		{
 			BuildCrystalMine(play);
 			Assert.True(play.Until(() => play.Tree("BuildBar(Clone)").Contains("Label label=\"1\""), 600));
-			BuildApi.GetBuildInfoByID(BuildConfig.CenterID).level = 5;
+			// at the command centre's level the upgrade is grey: tapped, it is refused and the mine stays
 			OpenParcel(play, "OtherParcel/2", "UpResource(Clone)/PageUpgrade/ButtonUpgrade");
+			Assert.True(play.Grey("UpResource(Clone)/PageUpgrade/ButtonUpgrade"));
+			play.Click("UpResource(Clone)/PageUpgrade/ButtonUpgrade");
+			play.Refused("the command centre is at Lv.1");
+			Assert.False(play.Shows("UpResource(Clone)/Progress"));
 			Assert.Contains("label=\"Crystal Mine LV:1\"", play.Tree("UpResource(Clone)"));
+			play.Click("UpResource(Clone)/AnchorTR/Button");
+			play.Click("ResourceMainUI(Clone)/AnchorTR/ResourcePanel/Button");
+			Assert.True(play.Until(() => play.Shows("MainUIPanel(Clone)"), 600));
+			RaiseCentre(play);
+			Enter(play, "13", "ResourceMainUI(Clone)");
+			OpenParcel(play, "OtherParcel/2", "UpResource(Clone)/PageUpgrade/ButtonUpgrade");
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonUpgrade");
 			Assert.True(play.Until(() => play.Shows("UpResource(Clone)/Progress")));
 			Assert.True(play.Until(() => play.Tree("UpResource(Clone)").Contains("label=\"Crystal Mine LV:2\""), 600));
@@ -136,8 +159,8 @@ public class ResourceMapJobTests
 	{
 		using (Play play = Start())
 		{
+			RaiseCentre(play);
 			BuildCrystalMine(play);
-			BuildApi.GetBuildInfoByID(BuildConfig.CenterID).level = 5;
 			play.Frames(40);
 			OpenParcel(play, "OtherParcel/2", "UpResource(Clone)/PageUpgrade/ButtonSpeedUp");
 			play.Click("UpResource(Clone)/PageUpgrade/ButtonSpeedUp");

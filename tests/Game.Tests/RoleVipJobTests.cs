@@ -74,9 +74,8 @@ public class RoleVipJobTests
 	[Fact]
 	public void H3_VipPackBoughtOnceAndAboveTheVipLevelNot()
 	{
-		using (Play play = Start())
+		using (Play play = Start(server => server.RoleVipLevel = 1))
 		{
-			PlayerData.playerInfo.vipLevel = 1;
 			Open(play, Hud + "BtnVip", "VipPanel(Clone)/QuotaPage");
 			play.Click("VipPanel(Clone)/bg/tog/Quota");
 			play.Click("VipPanel(Clone)/QuotaPage/ButtonOK");
@@ -84,10 +83,18 @@ public class RoleVipJobTests
 			play.Click(Yes);
 			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyVipPack[0]));
 			Assert.True(play.Grey("VipPanel(Clone)/QuotaPage/ButtonOK"));
-			// VIP limit: the level-2 pack is above the player's VIP level.
+			// the grey is tapped: bought already, it is refused
+			play.Click("VipPanel(Clone)/QuotaPage/ButtonOK");
+			play.Click(Yes);
+			play.Refused("the VIP1 pack");
+			// VIP limit: the level-2 pack is above the player's VIP level, and is refused
 			play.Click("VipPanel(Clone)/QuotaPage/ButtonR");
 			Assert.True(play.Shows("VipPanel(Clone)/QuotaPage/tips"));
 			Assert.True(play.Grey("VipPanel(Clone)/QuotaPage/ButtonOK"));
+			play.Click("VipPanel(Clone)/QuotaPage/ButtonOK");
+			play.Click(Yes);
+			play.Refused("the VIP2 pack");
+			Assert.False(PlayerData.playerInfo.isBuyVipPack[1]);
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -117,6 +124,18 @@ public class RoleVipJobTests
 			Assert.Contains("Supply Crate", play.Tree("AlertPanel(Clone)/Label_Content"));
 			play.Click(Yes);
 			Assert.True(play.Until(() => play.Shows(bag + "BagPage/Container/Grid/21")));
+			// a Governing Book bought is not for use: its grey Use is refused and the book stays
+			play.Click(bag + "bg/tog/ToggleShop");
+			play.Frames(40);
+			play.Click(bag + "ShopPage/Container/Grid/31");
+			play.Click(bag + "ShopPage/ButtonOK");
+			play.Click(Yes);
+			Assert.True(play.Until(() => play.Shows(bag + "BagPage/Container/Grid/31")));
+			play.Click(bag + "BagPage/Container/Grid/31");
+			Assert.True(play.Grey(bag + "BagPage/ButtonOK"));
+			play.Click(bag + "BagPage/ButtonOK");
+			play.Refused("item 31 is not for use");
+			Assert.Equal(1, ItemTimeManager.GetBagItemInfoByID(31).count);
 			Assert.Empty(Host.exceptions);
 		}
 	}
@@ -189,6 +208,9 @@ public class RoleVipJobTests
 			Assert.True(play.Until(() => PlayerData.playerInfo.isBuyDailyReputation));
 			Assert.Contains("20/100", play.Tree("RolePanel(Clone)/PageRole/Container/Grid/2/exp"));
 			Assert.True(play.Grey(page + "Grid/1/BtnBuy1"));
+			play.Click(page + "Grid/1/BtnBuy1");
+			play.Refused("today's reputation is bought");
+			Assert.Contains("20/100", play.Tree("RolePanel(Clone)/PageRole/Container/Grid/2/exp"));
 			play.Click(page + "ButtonClose");
 			Assert.False(play.Shows(page + "Grid"));
 			Assert.Empty(Host.exceptions);

@@ -462,6 +462,14 @@ public class SocialJobTests
 			play.Click(Chat + "BtnSend");
 			Assert.Equal(MessageType.MSG_CHAT_TYPE_WHISPER, bob.Receive<MessageInfo>(PACKET_CHAT_SEND_REP).type);
 			play.Click(Chat + "BtnClose");
+			// the leader's own card: its grey kick is refused, and he stays
+			string mine = Members + "ExistingPage/Container/Grid/" + Me.PlayerID;
+			play.Click(mine);
+			Assert.True(play.Grey(Members + "ExistingPage/Tips/Kick"));
+			play.Click(Members + "ExistingPage/Tips/Kick");
+			play.Refused("the leader does not kick himself");
+			Assert.True(play.Shows(mine));
+			play.Click(row);
 			play.Click(Members + "ExistingPage/Tips/Kick");
 			Assert.True(play.Until(() => Host.Resolve(row) == null));
 			bob.Send(PACKET_GUILD_MEMBER_INFO_REQ, null);

@@ -104,6 +104,13 @@ public class TaskJobTests
 			play.Click("TaskPanel(Clone)/Tips/btnOk");
 			play.Click("TaskPanel(Clone)/PlotlinePage/btnFulfil");
 			Noted(play, "<- PACKET_GET_TASK_REWARD_REQ", 2);
+			// the unfinished one (0/1) is grey: its claim is refused and pays nothing
+			play.Click("TaskPanel(Clone)/PlotlinePage/Container/Grid/BUILD_TYPE");
+			Assert.True(play.Grey("TaskPanel(Clone)/PlotlinePage/btnFulfil"));
+			play.Click("TaskPanel(Clone)/PlotlinePage/btnFulfil");
+			play.Refused("is not done");
+			Assert.False(play.Shows("TaskPanel(Clone)/Tips"));
+			Assert.Equal(0, Backpack(1));
 			string basic = "TaskPanel(Clone)/AchievementPage/Container/Grid/" + TaskManager.achievementTasks.Find(t => t.achiveType == AchiveType.BASIC_TYPE).uID;
 			play.Click(basic + "/finished/BtnGet");
 			Assert.True(play.Until(() => Host.Resolve(basic) == null));
