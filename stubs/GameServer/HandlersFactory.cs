@@ -24,8 +24,7 @@ namespace GameServer
 			{
 				Made(r.count);
 				Ships(s.Info.warShipsIsHave, (int)r.uID, -r.count);
-				Dictionary<string, string> row = ConfigRows("ShipUpdate").Find(x => x["ID"] == r.ID.ToString());
-				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, int.Parse(row["After"]), r.count));
+				Send(s, PacketID.PACKET_WARSHIP_UPDATE_REP, Queue(s.Info.warshipInUpdate, int.Parse(Row("ShipUpdate", r.ID)["After"]), r.count));
 			}, r => PacketID.PACKET_WARSHIP_UPDATE_REP);
 			// A job no longer queued (cancelled, or finished already) is refused with the paired reply.
 			On<WarShipBuildFinishReq>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REQ, (s, r) =>

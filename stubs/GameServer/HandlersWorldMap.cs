@@ -22,8 +22,7 @@ namespace GameServer
 				// At the command centre's level it goes no higher: refused, its record unchanged (the client reads it first).
 				if (b.level >= City(s, 0, 1).level)
 				{
-					if (Log != null) Log.WriteLine("   refused: the command centre is at Lv." + b.level);
-					Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { buildInfo = b });
+					Refuse(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { buildInfo = b }, "the command centre is at Lv." + b.level);
 					return;
 				}
 				Send(s, PacketID.PACKET_RESOURCE_BUILD_OP_REP, new BuildOperateRep { isSuccess = true, buildInfo = Begin(b) });

@@ -237,9 +237,15 @@ namespace GameServer
 					return;
 				}
 				// The paired reply with every field at its default: success false.
-				if (Log != null) Log.WriteLine("   refused: " + e.Message);
-				Send(session, handler.refusal(request), null);
+				Refuse(session, handler.refusal(request), null, e.Message);
 			}
+		}
+
+		/// <summary>Notes why a request is refused and sends its paired reply (body null: every field at its default).</summary>
+		void Refuse(Session session, PacketID reply, object body, string why)
+		{
+			if (Log != null) Log.WriteLine("   refused: " + why);
+			Send(session, reply, body);
 		}
 
 		void Fail(Session session, PacketID id, string content)
