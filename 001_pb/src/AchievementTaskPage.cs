@@ -31,6 +31,7 @@ public class AchievementTaskPage : MonoBehaviour
     private List<TogTask> toggleTasks = new List<TogTask>();
     private pb.TaskInfo currTaskInfo;
     private pb.AchiveType currTaskType = pb.AchiveType.BASIC_TYPE;
+    private bool waitingReward;
 
     void Awake()
     {
@@ -181,6 +182,10 @@ public class AchievementTaskPage : MonoBehaviour
 
     void OnBtnClick(GameObject go)
     {
+        if (waitingReward)
+        {
+            return;
+        }
 
         UISoundPlayer.PlayUiClickSound();
 
@@ -202,6 +207,7 @@ public class AchievementTaskPage : MonoBehaviour
         {
             return;
         }
+        waitingReward = true;
         NetService.SendPacket(PacketID.PACKET_GET_TASK_REWARD_REQ, currTaskInfo);
         Messenger.AddListener<byte[]>(PacketID.PACKET_GET_TASK_REWARD_REP, OnFinishTask);
     }
@@ -210,6 +216,7 @@ public class AchievementTaskPage : MonoBehaviour
     {
         pb.CommonRep rep = NetService.ProtoDeserialize<pb.CommonRep>(bytes);
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_GET_TASK_REWARD_REP, OnFinishTask);
+        waitingReward = false;
         if (rep.isSuccess)
         {
             // On success, the achievement count, the row and the backpack are updated locally,
