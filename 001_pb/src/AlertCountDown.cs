@@ -44,15 +44,16 @@ public class AlertCountDown : MonoBehaviour
         m_tf_transform = transform;
         m_lbl_countDown = m_tf_transform.FindChild("Label_Time").GetComponent<UILabel>();
         m_lbl_content = m_tf_transform.FindChild("Label_Content").GetComponent<UILabel>();
-        // The callback runs before Close, so it can call Show again and reuse the still-existing
+        // The panel is closed before the callback runs, so the callback can call Show to open a new
         // panel.
         UIEventListener.Get(m_tf_transform.FindChild("button_Yes").gameObject).onClick = delegate (GameObject go)
         {
-            if (m_cb_callbackYes != null)
-            {
-                m_cb_callbackYes();
-            }
+            Callback callbackYes = m_cb_callbackYes;
             Close();
+            if (callbackYes != null)
+            {
+                callbackYes();
+            }
         };
         UIEventListener.Get(m_tf_transform.FindChild("button_No").gameObject).onClick = delegate (GameObject go)
         {
@@ -77,6 +78,7 @@ public class AlertCountDown : MonoBehaviour
         if (s_go_alert != null)
         {
             UIManager.DeleteUI(s_go_alert);
+            s_go_alert = null;
         }
     }
 }
