@@ -67,6 +67,7 @@ public class BagPanel : MonoBehaviour
     Dictionary<int, UISprite> shopItemBgs = new Dictionary<int, UISprite>();
 
     GameObject btnUse;
+    bool isWaitingUseRep = false;
     void Awake()
     {
 
@@ -187,6 +188,7 @@ public class BagPanel : MonoBehaviour
         }
 
         bagTable.GetComponent<UIGrid>().repositionNow = true;
+        RefreshDisplaye();
     }
 
     private void AddBagItem(pb.ItemInfo info)
@@ -611,6 +613,9 @@ public class BagPanel : MonoBehaviour
         }
       
 
+        if (isWaitingUseRep) return;
+        isWaitingUseRep = true;
+
         pb.ItemBuildReq req = new pb.ItemBuildReq();
         req.ID=currBagGoodsID;
         NetService.SendPacket(PacketID.PACKET_ITEM_USE_REQ, req); 
@@ -622,6 +627,7 @@ public class BagPanel : MonoBehaviour
     void ItemUseReq(byte[] bytes)
     {  
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_ITEM_USE_REP, ItemUseReq);
+        isWaitingUseRep = false;
         pb.ItemBuildRep rep = NetService.ProtoDeserialize<pb.ItemBuildRep>(bytes);
         if (rep.isSuccess)
         {
