@@ -62,8 +62,7 @@ public class BuffStatePage : MonoBehaviour
 
     /// <summary>
     /// buffIds must be loaded before InitBuffPageInfo. updateBaseBuff is subscribed after the rows
-    /// exist because UpdateBuffState indexes buffStates[id], which throws KeyNotFoundException for
-    /// an ID with no row.
+    /// exist, since UpdateBuffState skips an ID that has no row.
     /// </summary>
     void Start()
     {
@@ -128,12 +127,16 @@ public class BuffStatePage : MonoBehaviour
     }
 
     /// <summary>
-    /// Redraws one row from config, bag count and the current buff info. The id must already have a
-    /// row in buffStates.
+    /// Redraws one row from config, bag count and the current buff info. An id with no row in
+    /// buffStates is ignored.
     /// </summary>
     private void UpdateBuffState(int id)
     {
-        BuffState bItem = buffStates[id];
+        BuffState bItem;
+        if (!buffStates.TryGetValue(id, out bItem))
+        {
+            return;
+        }
         UIManager.LoadPicture(bItem.icon, ItemConfig.GetPicByID(id), true);
         bItem.name.text = ItemConfig.GetNameByID(id);
         bItem.dialog.text = ItemConfig.GetDialogByID(id);
