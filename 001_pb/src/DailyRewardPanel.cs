@@ -143,8 +143,9 @@ public class DailyRewardPanel : MonoBehaviour
         {
             //补发物品
             int index = int.Parse(currGo.name);
-            // The late-claim marker is destroyed here but its key stays in addRewardTips.
+            // The late-claim marker is destroyed here and its key removed from addRewardTips.
             Destroy(addRewardTips[index].gameObject);
+            addRewardTips.Remove(index);
             pb.RewardInfo info = PlayerData.playerInfo.dailyReward.rewardInfos[index];
             info.received = true;
             PlayerData.playerInfo.dailyReward.rewardInfos[index] = info;
