@@ -102,6 +102,11 @@ public class DailyTaskPage : MonoBehaviour {
         // 0-2 taken the task goes to slot 3.
         int dailyTasksCount = indexToId.Count;
         if (dailyTasksCount < 5) {
+            foreach (KeyValuePair<int, long> kv in indexToId) {
+                if (kv.Value == info.uID) {
+                    return kv.Key;
+                }
+            }
             return dailyTasksCount;
         }
         // All slots are full. A task already shown keeps its slot; otherwise it takes the first
@@ -234,9 +239,13 @@ public class DailyTaskPage : MonoBehaviour {
     /// <param name="go">Go.</param>
     void OnTaskClick(GameObject go) {
         UISoundPlayer.PlayUiClickSound();
-        // The slot object's name is its index. Throws if the slot was never filled, and
-        // currTaskInfo is null if the uID has left dailyTasks.
-        currTaskInfo = GetTaskInfoByID(indexToId[int.Parse(go.name)]);
+        // The slot object's name is its index. Taps on a slot never filled, or whose uID has
+        // left dailyTasks, are ignored.
+        int index = int.Parse(go.name);
+        if (!indexToId.ContainsKey(index) || null == GetTaskInfoByID(indexToId[index])) {
+            return;
+        }
+        currTaskInfo = GetTaskInfoByID(indexToId[index]);
         Debug.Log("OnTaskClick:" + currTaskInfo.uID);
         ChangTaskBtn();
     }
@@ -330,6 +339,9 @@ public class DailyTaskPage : MonoBehaviour {
     /// 领取日常任务
     /// </summary>
     void GetTaskReq() {
+        if (null == currTaskInfo) {
+            return;
+        }
         // The reply listener is added after sending and removed in the reply handler, so each
         // request handles one reply; two quick clicks add it twice.
         NetService.SendPacket(PacketID.PACKET_GET_DAILY_TASK_REQ, currTaskInfo);
