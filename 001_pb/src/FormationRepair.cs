@@ -22,6 +22,7 @@ public class FormationRepair : MonoBehaviour
     private GameObject btnDiamondAll;
 
     private long currRepairID;
+    private bool isRepairing;
 
     private void Awake()
     {
@@ -167,6 +168,8 @@ public class FormationRepair : MonoBehaviour
     {
         // The listener is added for each request and removed on the first reply. Single and all
         // repairs share this reply packet id but use different handlers.
+        if (isRepairing) return;
+        isRepairing = true;
         Messenger.AddListener<byte[]>(PacketID.PACKET_WT_REPAIR_REP, OnRepairRep);
         pb.WTRepairReq req = new pb.WTRepairReq();
         req.uID = currRepairID;
@@ -178,6 +181,7 @@ public class FormationRepair : MonoBehaviour
     private void OnRepairRep(byte[] bytes)
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_WT_REPAIR_REP, OnRepairRep);
+        isRepairing = false;
         pb.CommonRep rep = NetService.ProtoDeserialize<pb.CommonRep>(bytes);
         if (rep.isSuccess)
         {
@@ -214,6 +218,8 @@ public class FormationRepair : MonoBehaviour
 
     private void OnRepairAllReq(bool isdiamond)
     {
+        if (isRepairing) return;
+        isRepairing = true;
         Messenger.AddListener<byte[]>(PacketID.PACKET_WT_REPAIR_REP, OnRepairAllRep);
         pb.WTRepairReq req = new pb.WTRepairReq();
         // uID is left unset when repairing all.
@@ -225,6 +231,7 @@ public class FormationRepair : MonoBehaviour
     private void OnRepairAllRep(byte[] bytes)
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_WT_REPAIR_REP, OnRepairAllRep);
+        isRepairing = false;
         pb.CommonRep rep = NetService.ProtoDeserialize<pb.CommonRep>(bytes);
         if (rep.isSuccess)
         {
