@@ -141,9 +141,9 @@ public class GuideArrowMono : MonoBehaviour
 
         nowBounds = new Bounds();
         nowBounds.center = base.transform.InverseTransformPoint(b.center);
-        // The size goes through InverseTransformPoint rather than InverseTransformVector, so it
-        // also picks up the panel's position offset, not only its scale.
-        nowBounds.size = base.transform.InverseTransformPoint(b.size);
+        // The size goes through InverseTransformVector rather than InverseTransformPoint, so it
+        // picks up only the panel's scale, not its position offset.
+        nowBounds.size = base.transform.InverseTransformVector(b.size);
         Debug.Log("nowBounds=" + nowBounds.center + " " + nowBounds.size);
 
 

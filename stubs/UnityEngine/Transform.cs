@@ -80,6 +80,7 @@ namespace UnityEngine
 			else rotation = q * rotation;
 		}
 		public Vector3 InverseTransformPoint(Vector3 point) { return point - position; }
+		public Vector3 InverseTransformVector(Vector3 vector) { return vector; }
 
 		/// Path "a/b/c" below this object; "/A/b" from a root. On a placeholder a missing child is made.
 		public Transform Find(string name)
