@@ -63,19 +63,19 @@ public  class GuideCfg
     }
 
     /// <summary>
-    /// Returns the ID of whichever row with this SeriesID the Hashtable yields first, and that
-    /// order is not file order. Returns -1 when no row matches.
+    /// Returns the ID of the first row in file order with this SeriesID.
+    /// Returns -1 when no row matches.
     /// </summary>
     public static int GetSeriesFirstGuide(int sid)
     {
         Hashtable tb;
         string strSID = sid.ToString();
-        foreach (DictionaryEntry item in htDatas)
+        foreach (int item in idList)
         {
-            tb = (Hashtable)item.Value;
+            tb = (Hashtable)htDatas[item];
             if (tb["SeriesID"].ToString() == strSID)
             {
-                return System.Convert.ToInt32(item.Key);
+                return item;
             }
         }
         return -1;
