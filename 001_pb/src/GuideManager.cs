@@ -173,6 +173,8 @@ public class GuideManager
     /// </summary>
     public static void JumpGuide()
     {
+        if (timerID != 0)
+            TimerManager.UnRegister(timerID);
         nowGuide = null;
         timerID = 0;
         DontClickAnythingPanel.HideDontClickAnythingPanel();
