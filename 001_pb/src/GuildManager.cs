@@ -204,6 +204,7 @@ public static class GuildManager
     {
         int num = memberInfos.Count;
 		eliteCount = 0;
+        myGuildJob = -1;
         for( int i = 0; i < num; ++i )
         {
             if (memberInfos[i].job == elite_Job)
