@@ -9,8 +9,8 @@ public class HurtLabel : MonoBehaviour {
 	UILabel		lab;
 
 	/// <summary>
-	/// Pool of reusable damage popups: a fresh one is listed as active, but one taken from
-	/// sleepObjs is not added back to activeObjs.
+	/// Pool of reusable damage popups: a fresh one is listed as active, and one taken from
+	/// sleepObjs is added back to activeObjs.
 	/// </summary>
 	static List<HurtLabel> activeObjs = new List<HurtLabel>();
 	static List<HurtLabel> sleepObjs = new List<HurtLabel>();
@@ -28,6 +28,7 @@ public class HurtLabel : MonoBehaviour {
 		{
 			hurt = sleepObjs[0] ;
 			sleepObjs.RemoveAt(0);
+			activeObjs.Add(hurt);
 		}
 		return hurt;
 	}
@@ -36,15 +37,15 @@ public class HurtLabel : MonoBehaviour {
 	{
 		int num = activeObjs.Count;
 		for(int i=0; i<num; i++){
-			// Destroy here takes the component, not its GameObject, so the label objects
-			// themselves stay in the scene.
-			GameObject.Destroy(activeObjs[i]);
+			// Destroy here takes the label's GameObject, so the label objects are removed
+			// from the scene.
+			GameObject.Destroy(activeObjs[i].gameObject);
 		}
 		activeObjs.Clear();
 
 		num = sleepObjs.Count;
 		for(int i=0; i<num; i++){
-			GameObject.Destroy(sleepObjs[i]);
+			GameObject.Destroy(sleepObjs[i].gameObject);
 		}
 		sleepObjs.Clear();
 	}
