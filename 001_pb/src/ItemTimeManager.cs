@@ -21,9 +21,12 @@ public static class ItemTimeManager
 
     public static bool newItem = false;
 
+    static bool finishListening = false;
+
     public static void Init()
     {
         timeID = 0;
+        finishListening = false;
         newItem = false;
         StartTime();
     }
@@ -70,13 +73,17 @@ public static class ItemTimeManager
                 return;
         }
 
-        // At zero, a finish request is sent on every tick until the reply removes the entry,
-        // adding a listener each time.
+        // At zero, a finish request is sent on every tick until the reply removes the entry;
+        // one listener waits for the reply.
         if(0 < info.leftTime)
             info.leftTime--;
         else
         {
-            Messenger.AddListener<byte[]>(PacketID.PACKET_ITEM_BUILD_FINISH_REP, OnShipBuildFinish);
+            if(!finishListening)
+            {
+                finishListening = true;
+                Messenger.AddListener<byte[]>(PacketID.PACKET_ITEM_BUILD_FINISH_REP, OnShipBuildFinish);
+            }
             ItemBuildFinishReq req = new ItemBuildFinishReq();
             req.uID = info.uID;
             NetService.SendPacket(PacketID.PACKET_ITEM_BUILD_FINISH_REQ, req);
@@ -86,6 +93,7 @@ public static class ItemTimeManager
     static void OnShipBuildFinish(byte[] bytes)
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_ITEM_BUILD_FINISH_REP, OnShipBuildFinish);
+        finishListening = false;
         ItemBuildFinishRep rep = NetService.ProtoDeserialize<ItemBuildFinishRep>(bytes);
         if(rep.isSuccess)
         {
