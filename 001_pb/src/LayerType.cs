@@ -17,7 +17,7 @@ public static class LayerType
     /// <summary>
     /// 层数总和
     /// </summary>
-    public static readonly int LAYER_COUNT = LAYER_EFFECT + 1;
+    public static int LAYER_COUNT = LAYER_EFFECT + 1;
 
     /// <summary>
     /// Each field stays 0 until this runs. NameToLayer returns -1 for any layer name missing from
@@ -37,5 +37,6 @@ public static class LayerType
         LAYER_BUILD = LayerMask.NameToLayer("Build");
         LAYER_ACTER = LayerMask.NameToLayer("Acter");
         LAYER_EFFECT = LayerMask.NameToLayer("Effect");
+        LAYER_COUNT = LAYER_EFFECT + 1;
     }
 }
