@@ -46,6 +46,7 @@ public class MotherShipInfoPanel : MonoBehaviour
 
     int currUpType;
     int currIndex;
+    bool equipUpPending;
 
 
     GameObject btnReset;
@@ -399,10 +400,12 @@ public class MotherShipInfoPanel : MonoBehaviour
 
                 if (currUpType == 1)
                 {
+                    if (equipUpPending)
+                        break;
+                    equipUpPending = true;
                     NetService.SendPacket(PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REQ, usereq);
                     // The reply listener is registered after the request is sent and removed again
-                    // by the handler; a second click before the reply adds a second registration
-                    // of the same handler.
+                    // by the handler; clicks before the reply arrives send nothing.
                     Messenger.AddListener<byte[]>(PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REP, OnMotherShipEquipUpRep);
                 }
                 else if (currUpType == 2)
@@ -438,6 +441,7 @@ public class MotherShipInfoPanel : MonoBehaviour
         // Removes the one-time listener first, so it is dropped even when the reply reports
         // failure.
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_MOTHERSHIP_EQUIP_UPDATE_REP, OnMotherShipEquipUpRep);
+        equipUpPending = false;
 
         MotherShipEquipSkillRep rep = NetService.ProtoDeserialize<MotherShipEquipSkillRep>(bytes);
         // On failure nothing changes and the tips panel stays open.
