@@ -327,9 +327,12 @@ public class MotherShipPanel : MonoBehaviour
         currMotherShipID = MotherShipConfig.ids[shipIndex];
         info = MothershipTimeManager.GetMotherShipInfoByID(currMotherShipID);
 
-        // A config ship with no player record leaves the page as it was.
+        // A config ship with no player record leaves the page as it was, minus the action buttons.
         if (info == null)
         {
+            btnmake.SetActive(false);
+            btnupspeed.SetActive(false);
+            btncanel.SetActive(false);
             return;
         }
 
