@@ -256,6 +256,10 @@ public static class MothershipTimeManager
     /// </summary>
     private static void AssignmentMotherShipInfo(pb.MotherShipInfo oldinfo, pb.MotherShipInfo newinfo)
     {
+        if (ReferenceEquals(oldinfo, newinfo))
+        {
+            return;
+        }
         oldinfo.uID = newinfo.uID;
         oldinfo.energy = newinfo.energy;
         oldinfo.ID = newinfo.ID;
