@@ -150,7 +150,7 @@ public class MovingControl : MonoBehaviour {
             Transform tmpTF; UISprite[] sprites;
             float num = 1;
             int index = -1;
-            float distance = System.Math.Abs((thisTF.localPosition.x + gridTF.localPosition.x) / gridWidth);
+            float distance = -(thisTF.localPosition.x + gridTF.localPosition.x) / gridWidth;
             int mindex = (int)distance;
             // Rounds to the nearest item; exactly half rounds down.
             if (0.5f < distance - mindex)
