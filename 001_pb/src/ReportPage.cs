@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 using pb;
 
 public class ReportPage : MonoBehaviour {
@@ -22,6 +23,8 @@ public class ReportPage : MonoBehaviour {
 	GameObject btnReplay;
 
 	long currMailUid;
+
+	Queue<long> pendingDelUids = new Queue<long>();
 
 	MailInfo currmailinfo;
 
@@ -128,6 +131,7 @@ public class ReportPage : MonoBehaviour {
 		Messenger.AddListener<byte[]> (PacketID.PACKET_DELETE_MAIL_REP, OnDelMailRep);
 		MailDeleteReq req = new MailDeleteReq ();
 		req.uID.Add (currMailUid);
+		pendingDelUids.Enqueue (currMailUid);
 		NetService.SendPacket(PacketID.PACKET_DELETE_MAIL_REQ, req);
 	}
 
@@ -136,12 +140,13 @@ public class ReportPage : MonoBehaviour {
 		// listener behind.
 		Messenger.RemoveListener<byte[]> (PacketID.PACKET_DELETE_MAIL_REP, OnDelMailRep);
 		CommonRep rep = NetService.ProtoDeserialize<CommonRep> (bytes);
+		long delUid = pendingDelUids.Count > 0 ? pendingDelUids.Dequeue () : currMailUid;
 		
 		if (rep.isSuccess) {
-			MailManager.RemoveMailByUid(currMailUid);
-			// currMailUid is read again when the reply arrives, so opening or deleting another
-			// mail in between changes which row is removed.
-			DelMailObj(currMailUid);
+			MailManager.RemoveMailByUid(delUid);
+			// The uid recorded when the request was sent is used, so opening or deleting another
+			// mail in between does not change which row is removed.
+			DelMailObj(delUid);
 			AutoAlert.Show(LangConfig.GetString("L0033"));
 			MailPanel.instance.UpdateNewMailTips(MailType.Report);
 		}
