@@ -331,9 +331,17 @@ public class ResStatePage : MonoBehaviour
         if (rep.isSuccess)
         {
             Debug.Log("@dev===>ItemUseReq!!");
-            // Bag counts shown in the panel are not redrawn here; they refresh only when the panel
-            // is rebuilt for another energy type.
+            // The bag count and Use/Buy buttons of the used item are redrawn in the panel here.
             ItemTimeManager.UpdateItemIsHave(rep.itemInfo);
+            UILabel labNum = null;
+            if (itemsNum.TryGetValue(currItemID, out labNum))
+            {
+                pb.ItemInfo info = ItemTimeManager.GetBagItemInfoByID(currItemID);
+                bool hasItem = null != info && 0 < info.count;
+                labNum.text = hasItem ? "x" + info.count.ToString() : "x0";
+                labNum.transform.parent.Find("BtnBuy").gameObject.SetActive(!hasItem);
+                labNum.transform.parent.Find("BtnUse").gameObject.SetActive(hasItem);
+            }
             BaseStateManager.RefreshPlayerBuffList(rep.buffInfo);
             AutoAlert.Show(LangConfig.GetString("L0037"));
         }
