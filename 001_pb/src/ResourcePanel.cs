@@ -13,6 +13,7 @@ public class ResourcePanel : MonoBehaviour {
     private readonly int id = 14;//首次ID
 
     private ResourceMakeComp[] resMakeComp = new ResourceMakeComp[2];
+    private bool waitingRep;
     private void Awake() {
         thisTF = transform;
         UIEventListener.Get(thisTF.Find("AnchorTL/Button").gameObject).onClick = OnBtnHelp;
@@ -51,9 +52,12 @@ public class ResourcePanel : MonoBehaviour {
             req.ID = id + curID;
             req.locIndex = index;
             NetService.SendPacket(PacketID.PACKET_RESOURCE_BUILD_OP_REQ, req);
-            // The listener is registered on each click and removed on the first reply, so several
-            // clicks before a reply stack handlers.
-            Messenger.AddListener<byte[]>(PacketID.PACKET_RESOURCE_BUILD_OP_REP, OnResMakeRep);
+            // The listener is registered once while a reply is pending and removed on the reply
+            // or when the panel is destroyed.
+            if (!waitingRep) {
+                waitingRep = true;
+                Messenger.AddListener<byte[]>(PacketID.PACKET_RESOURCE_BUILD_OP_REP, OnResMakeRep);
+            }
         }
     }
     [System.Serializable]
@@ -68,6 +72,7 @@ public class ResourcePanel : MonoBehaviour {
 
     private void OnResMakeRep(byte[] bytes) {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_RESOURCE_BUILD_OP_REP, OnResMakeRep);
+        waitingRep = false;
         pb.BuildOperateRep rep = NetService.ProtoDeserialize<pb.BuildOperateRep>(bytes);
         // On failure the panel stays open.
         if (rep.isSuccess) {
@@ -85,5 +90,12 @@ public class ResourcePanel : MonoBehaviour {
         ResourceMainUI.instance.ShowUIs();
         ResourceAreaRay.instance.MoveBack();
         UIManager.DeleteUI(this.gameObject);
+    }
+
+    private void OnDestroy() {
+        if (waitingRep) {
+            waitingRep = false;
+            Messenger.RemoveListener<byte[]>(PacketID.PACKET_RESOURCE_BUILD_OP_REP, OnResMakeRep);
+        }
     }
 }
