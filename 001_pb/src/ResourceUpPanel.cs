@@ -37,6 +37,8 @@ public class ResourceUpPanel : MonoBehaviour
 	/// </summary>
 	private readonly int id = 16;
     private Transform tfBuild;
+    private RenderTexture rt;
+    private Camera modelCamera;
 	
     void Awake()
 	{
@@ -98,8 +100,9 @@ public class ResourceUpPanel : MonoBehaviour
         }
         // The model camera renders into this texture and the UI texture shows it, so the rotating
         // model appears inside the panel.
-        RenderTexture rt = new RenderTexture(512, 512, 10);
-        base.transform.Find("/obj/Camera").GetComponent<Camera>().targetTexture = rt;
+        rt = new RenderTexture(512, 512, 10);
+        modelCamera = base.transform.Find("/obj/Camera").GetComponent<Camera>();
+        modelCamera.targetTexture = rt;
         thisTF.Find("BuildTexture").GetComponent<UITexture>().mainTexture = rt;
 	}
 	
@@ -397,6 +400,16 @@ public class ResourceUpPanel : MonoBehaviour
 		resShower.Destroy();
         resShower = null;
         info = null;
+        if (null != modelCamera && modelCamera.targetTexture == rt)
+        {
+            modelCamera.targetTexture = null;
+        }
+        if (null != rt)
+        {
+            rt.Release();
+            Destroy(rt);
+            rt = null;
+        }
         if (-1 == index)
 		{
 	        ResTimeManager.onTimeOver -= Refurbish;

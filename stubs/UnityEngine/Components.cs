@@ -81,6 +81,7 @@ namespace UnityEngine
 	{
 		public int depth;
 		public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
+		public void Release() { }
 	}
 
 	public class TextAsset : Object
