@@ -664,7 +664,8 @@ public class RolePanel : MonoBehaviour
 		Messenger.RemoveListener<byte[]>( PacketID.PACKET_ROLE_SKILL_UPDATE_REP , OnUpSkillRep );
 		var rep = NetService.ProtoDeserialize<pb.PlayerUpdateRep>(bytes);
 		if(rep.isSuccess){
-			UpdatePlayerSkill(rep.skillInfo);
+			if( !UpdatePlayerSkill(rep.skillInfo) )
+				PlayerData.playerInfo.playerSkillInfo.Add(rep.skillInfo);
 			PlayerData.playerInfo.energy.needBadge = rep.badge;
 			// The reply's skill id must be a key in skillItems.
 			skillItems[ rep.skillInfo.ID ].labLv.text = "Lv:"+rep.skillInfo.level;
