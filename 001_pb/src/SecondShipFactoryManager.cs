@@ -12,10 +12,12 @@ public static class SecondShipFactoryManager {
 	public static OnTimeOver onTimeOver = null;
 
 	private static uint timeID = 0;
+	private static bool waitingFinishRep = false;
 	public static pb.WarShipInfo info;
 
 	public static void Init(){
 		timeID = 0;
+		waitingFinishRep = false;
 		StartTime();
 	}
 
@@ -56,7 +58,10 @@ public static class SecondShipFactoryManager {
 		}else{
 			// At zero the finish request is sent again every tick until a successful reply removes
 			// the entry.
-			Messenger.AddListener<byte[]>(PacketID.PACKET_WARSHIP_TWO_BUILD_FINISH_REP, OnShipBuildFinish);
+			if(!waitingFinishRep){
+				waitingFinishRep = true;
+				Messenger.AddListener<byte[]>(PacketID.PACKET_WARSHIP_TWO_BUILD_FINISH_REP, OnShipBuildFinish);
+			}
 			pb.WarShipBuildFinishReq m_WarShipBuildFinishReq = new pb.WarShipBuildFinishReq();
 			m_WarShipBuildFinishReq.ID = info.ID;
 			m_WarShipBuildFinishReq.uID = info.uID;
@@ -67,6 +72,7 @@ public static class SecondShipFactoryManager {
 
 	static void OnShipBuildFinish( byte[] bytes ){
 		Messenger.RemoveListener<byte[]>(PacketID.PACKET_WARSHIP_TWO_BUILD_FINISH_REP, OnShipBuildFinish);
+		waitingFinishRep = false;
 		pb.WarShipBuildFinishRep m_WarShipBuildFinishRep = NetService.ProtoDeserialize<pb.WarShipBuildFinishRep>(bytes);
 		if(m_WarShipBuildFinishRep.isSuccess){
 			Debug.Log("@dev===>OnShipBuildFinish!!");
