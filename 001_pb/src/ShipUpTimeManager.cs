@@ -11,11 +11,13 @@ public static class ShipUpTimeManager
     public static OnTimeOver onTimeOver = null;
 
     private static uint timeID = 0;
+    private static bool isWaitingFinish = false;
     public static pb.WarShipInfo info;
 
     public static void Init()
     {        
         timeID = 0;
+        isWaitingFinish = false;
         StartTime();
     }
 
@@ -71,7 +73,12 @@ public static class ShipUpTimeManager
         {            		  
 
             // Once leftTime reaches 0, this branch runs on every tick until a successful reply
-            // removes the entry. Each time it adds another listener and sends another request.
+            // removes the entry. A new listener and request are only sent when no reply is pending.
+            if (isWaitingFinish)
+            {
+                return;
+            }
+            isWaitingFinish = true;
             Messenger.AddListener<byte[]>(PacketID.PACKET_WARSHIP_UPDATE_BUILD_FINISH_REP, OnShipBuildFinish);
             pb.WarShipBuildFinishReq req = new pb.WarShipBuildFinishReq();
             req.ID = info.ID;	
@@ -84,6 +91,7 @@ public static class ShipUpTimeManager
     static void OnShipBuildFinish(byte[] bytes)
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_WARSHIP_UPDATE_BUILD_FINISH_REP, OnShipBuildFinish);
+        isWaitingFinish = false;
         pb.WarShipBuildFinishRep rep = NetService.ProtoDeserialize<pb.WarShipBuildFinishRep>(bytes);
 		if(rep.isSuccess)
 		{								
@@ -125,6 +133,12 @@ public static class ShipUpTimeManager
             }
         }
 		
+		if (index == -1)
+		{
+			StartTime();
+			return;
+		}
+		
 		if(!isSuccess)
 		{
 			ID = ShipUpdateConfig.GetBeforeShipidByAfterShipid(ID);	
@@ -140,7 +154,7 @@ public static class ShipUpTimeManager
 			if(ID == shipsIsHave[i].ID)
 			{
 				isInShips = true;
-				// index is -1 if uid is not found in the queue, and then this access throws.
+				// index is valid here, since a uid not found in the queue returns early.
 				shipsIsHave[i].count += ships[index].count;
 				break;
 			}
@@ -172,8 +186,8 @@ public static class ShipUpTimeManager
             {
                 isHave = true;
                 ship = PlayerData.playerInfo.warshipInUpdate.warShipsInProduction[i];
-                ship = info;
-                return;
+                PlayerData.playerInfo.warshipInUpdate.warShipsInProduction[i] = info;
+                break;
             }
 		 }
         if (!isHave)
