@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Globalization;
 using UnityEngine;
 
 
@@ -62,10 +63,10 @@ public static class SkillConfig
     }
     public static float GetShootTimeByID(int id)
     {
-        // float.Parse uses the current culture, so a decimal point may fail to parse under
+        // Parsed with the invariant culture, so a decimal point reads the same under
         // cultures that use a comma separator.
         if (htDatas.ContainsKey(id))
-            return float.Parse(((Hashtable)htDatas[id])["shootTime"].ToString());
+            return float.Parse(((Hashtable)htDatas[id])["shootTime"].ToString(), CultureInfo.InvariantCulture);
         else
             return 0;
     }
