@@ -7,7 +7,7 @@ public class SkillNameLabel : MonoBehaviour {
 	UILabel		lab;
 	
 	/// <summary>
-	/// Same pooling rules as HurtLabel: reused labels are not listed in activeObjs again.
+	/// Same pooling rules as HurtLabel: reused labels are listed in activeObjs again.
 	/// </summary>
 	static List<SkillNameLabel> activeObjs = new List<SkillNameLabel>();
 	static List<SkillNameLabel> sleepObjs = new List<SkillNameLabel>();
@@ -24,6 +24,7 @@ public class SkillNameLabel : MonoBehaviour {
 		{
 			hurt = sleepObjs[0] ;
 			sleepObjs.RemoveAt(0);
+			activeObjs.Add(hurt);
 		}
 		return hurt;
 	}
@@ -32,13 +33,13 @@ public class SkillNameLabel : MonoBehaviour {
 	{
 		int num = activeObjs.Count;
 		for(int i=0; i<num; i++){
-			GameObject.Destroy(activeObjs[i]);
+			GameObject.Destroy(activeObjs[i].gameObject);
 		}
 		activeObjs.Clear();
 		
 		num = sleepObjs.Count;
 		for(int i=0; i<num; i++){
-			GameObject.Destroy(sleepObjs[i]);
+			GameObject.Destroy(sleepObjs[i].gameObject);
 		}
 		sleepObjs.Clear();
 	}
