@@ -93,6 +93,12 @@ public class TechMakePage : MonoBehaviour
             go.name = (100+tmpID).ToString();
             tmpSprite = go.transform.Find("icon").GetComponent<UISprite>();
             UIManager.LoadPicture(tmpSprite, TechConfig.GetIconByID(tmpID), true);
+            if (TechConfig.GetNeedLvByID(tmpID) > currTechCenterLv)
+            {
+                UIManager.SetPictureColorToGray(tmpSprite);
+                NGUITools.AddChild(tmpSprite.gameObject, lockIcon).transform.SetAsFirstSibling();
+                lockTech[tmpID] = tmpSprite;
+            }
 
             go.AddComponent<MovCtrlContents>().movingControl = mc;            
             go.SetActive(true);

@@ -56,6 +56,8 @@ namespace UnityEngine
 			list.Insert(System.Math.Max(0, System.Math.Min(index, list.Count)), this);
 		}
 
+		public void SetAsFirstSibling() { SetSiblingIndex(0); }
+
 		public Vector3 position
 		{
 			get { return parentTf == null ? localPosition : parentTf.position + localPosition; }
