@@ -20,6 +20,9 @@ public static class TechTimeManager
     
     private static uint timeID = 0;
 
+    // Set while a finish request is awaiting its reply, so the timer sends it only once.
+    private static bool finishReqPending = false;
+
     /// <summary>
     /// Fills operateTechIds from unlocked techs that are operating, then starts the timer. info is
     /// reused as the loop variable and reset by StartTime.
@@ -27,6 +30,7 @@ public static class TechTimeManager
     public static void Init()
     {
         timeID = 0u;
+        finishReqPending = false;
         operateTechIds.Clear();
         int count = PlayerData.playerInfo.techInProduc.technologyInfos.Count;
         for (int i = 0; i < count; i++)
@@ -71,8 +75,9 @@ public static class TechTimeManager
         {
             info.updateLeftTime--;
         }
-        else
+        else if (!finishReqPending)
         {
+            finishReqPending = true;
             Messenger.AddListener<byte[]>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_FINISH_REP, new Callback<byte[]>(OnFinishUpRep));
             BuildOperateReq buildOperateReq = new BuildOperateReq();
             buildOperateReq.uID = info.uID;
@@ -84,6 +89,7 @@ public static class TechTimeManager
     private static void OnFinishUpRep(byte[] bytes)
     {
         Messenger.RemoveListener<byte[]>(PacketID.PACKET_TECHNOLOGY_BUILD_OP_FINISH_REP, new Callback<byte[]>(OnFinishUpRep));
+        finishReqPending = false;
         BuildOperateCompleteRep buildOperateCompleteRep = NetService.ProtoDeserialize<BuildOperateCompleteRep>(bytes);
         if (buildOperateCompleteRep.isSuccess)
         {
