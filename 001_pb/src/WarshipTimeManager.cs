@@ -9,6 +9,7 @@ using pb;
 public static class WarshipTimeManager 
 {
 	private static uint timeID;
+	private static bool finishPending = false;
 	public static WarShipInfo info = null;
 	public delegate void OnTimeOver();
 	public static OnTimeOver onTimeOver = null;
@@ -16,6 +17,7 @@ public static class WarshipTimeManager
 	public static void Init()
 	{
 		timeID = 0;
+		finishPending = false;
 		StartTime();
 	}
 	
@@ -68,10 +70,11 @@ public static class WarshipTimeManager
 		{
 			info.leftTime --;
 		}
-		else
+		else if(!finishPending)
 		{
-			// While leftTime is 0 this sends a finish request on every tick, adding a listener
-			// each time, until the reply removes the entry.
+			// When leftTime is 0 this sends one finish request and adds one listener, then
+			// waits for the reply before sending again.
+			finishPending = true;
 			Messenger.AddListener<byte[]>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REP, OnShipBuildFinish);
 			WarShipBuildFinishReq req = new WarShipBuildFinishReq();
 			req.ID = info.ID;
@@ -85,6 +88,7 @@ public static class WarshipTimeManager
 	static void OnShipBuildFinish(byte[] bytes)
 	{
 		Messenger.RemoveListener<byte[]>(PacketID.PACKET_WARSHIP_BUILD_FINISH_REP,OnShipBuildFinish);
+		finishPending = false;
 		WarShipBuildFinishRep data = NetService.ProtoDeserialize<WarShipBuildFinishRep>(bytes);
 		if(data.isSuccess)
 		{
