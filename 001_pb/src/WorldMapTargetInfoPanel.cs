@@ -227,13 +227,18 @@ public class WorldMapTargetInfoPanel : MonoBehaviour
                 break;
 
             case "BtnReturn":
+                pb.WarshipTeamInfo returnTeam = WorldMapManager.GetWarshipTeamInfoByPoint(info.point);
+                // Nothing is sent if no team is at the point, for example after it was recalled or
+                // arrived.
+                if (returnTeam == null)
+                {
+                    break;
+                }
                 // The listener is added before sending so that the reply cannot be missed. Each
                 // press adds another listener, and each reply removes only one.
                 Messenger.AddListener<byte[]>(PacketID.PACKET_WT_INWARD_REP, OnReturnRep);
                 pb.WTSpeedUpOrInwardReq req = new pb.WTSpeedUpOrInwardReq();
-                // This throws if no team is at the point. The return button shows only for a held
-                // point, which normally has a team.
-                req.uID = WorldMapManager.GetWarshipTeamInfoByPoint(info.point).uID;
+                req.uID = returnTeam.uID;
                 NetService.SendPacket(PacketID.PACKET_WT_INWARD_REQ, req);
                 break;
         }
