@@ -304,6 +304,10 @@ public class CityJobTests
 			play.Click("AlertPanel(Clone)/button_Ok");
 			Assert.True(play.Until(() => play.Shows("BagPanel(Clone)")));
 			Assert.False(Centre().isOperate);
+			// it opens on the chests: the bag's boosts, built half a second later, stay filtered out
+			string boost = "BagPanel(Clone)/Content/BagPage/Container/Grid/11";
+			Assert.True(play.Until(() => Host.Resolve(boost) != null));
+			Assert.False(Host.Resolve(boost).activeSelf);
 
 			// The one queue taken by the centre: another upgrade offers a higher VIP level.
 			Back(play);

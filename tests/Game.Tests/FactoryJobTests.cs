@@ -203,6 +203,7 @@ public class FactoryJobTests
 			// the third needs a Lv.2 Tech Center: its grey research is refused
 			play.Drag(page + "PageMake/Items/grid/" + (100 + tech), -200, 0);
 			tech = TechConfig.ids[2];
+			Assert.True(play.Grey(page + "PageMake/Items/grid/" + (100 + tech) + "/icon"));
 			play.Click(page + "TabBar/ToggleMake");
 			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(2), 2), Label(page + "PageMake/msg"));
 			play.Click(page + "PageMake/ButtonOK");

@@ -197,6 +197,7 @@ public class ResourceMapJobTests
 			Assert.Contains("label=\"x5\"", play.Tree("ResourcePage/IncreaseProduction"));
 			play.Click("IncreaseProduction/Container/Grid/11/BtnUse");
 			Assert.True(play.Until(() => ItemTimeManager.GetBagItemInfoByID(11).count == 4));
+			Assert.Contains("label=\"x4\"", play.Tree("IncreaseProduction/Container/Grid/11/num"));
 			Assert.Contains(PlayerData.playerInfo.buffInfos, b => b.ID == 11);
 			play.Click("IncreaseProduction/ButtonClose");
 			play.Click("ResourcePage/Container/Grid/4/BtnAdd");

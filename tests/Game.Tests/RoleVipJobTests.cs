@@ -360,6 +360,10 @@ public class RoleVipJobTests
 			const string grid = "ItemFactory(Clone)/PageMake/Container/Grid/";
 			Assert.True(play.Until(() => play.Shows(grid + "12")));
 			play.Frames(60);
+			// dragged right past the first item, it springs back to the first
+			play.Drag(grid + "11", 200, 0);
+			play.Frames(60);
+			Assert.True(Host.Resolve(grid + "11/CurrBackground").GetComponent<UISprite>().enabled);
 			play.Drag(grid + "11", -200, 0);
 			play.Frames(60);
 			Assert.True(Host.Resolve(grid + "12/CurrBackground").GetComponent<UISprite>().enabled);
