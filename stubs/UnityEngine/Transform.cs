@@ -56,6 +56,8 @@ namespace UnityEngine
 			list.Insert(System.Math.Max(0, System.Math.Min(index, list.Count)), this);
 		}
 
+		public void SetAsFirstSibling() { SetSiblingIndex(0); }
+
 		public Vector3 position
 		{
 			get { return parentTf == null ? localPosition : parentTf.position + localPosition; }
@@ -80,6 +82,7 @@ namespace UnityEngine
 			else rotation = q * rotation;
 		}
 		public Vector3 InverseTransformPoint(Vector3 point) { return point - position; }
+		public Vector3 InverseTransformVector(Vector3 vector) { return vector; }
 
 		/// Path "a/b/c" below this object; "/A/b" from a root. On a placeholder a missing child is made.
 		public Transform Find(string name)
