@@ -179,13 +179,11 @@ public static class ShipUpTimeManager
         bool isHave = false;
 
 		int num = PlayerData.playerInfo.warshipInUpdate.warShipsInProduction.Count;
-        pb.WarShipInfo ship = null;
         for (int i = 0; i < num;i++)
         {
             if (info.uID == PlayerData.playerInfo.warshipInUpdate.warShipsInProduction[i].uID)
             {
                 isHave = true;
-                ship = PlayerData.playerInfo.warshipInUpdate.warShipsInProduction[i];
                 PlayerData.playerInfo.warshipInUpdate.warShipsInProduction[i] = info;
                 break;
             }
