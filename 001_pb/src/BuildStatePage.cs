@@ -300,7 +300,7 @@ public class BuildStatePage : MonoBehaviour
             BaseResShow brs = new BaseResShow(tempTF);
             brs.Show(info.energy);
 
-            if (info.ID == 1)  //中心建筑无需提示所需的前置城建等级
+            if (info.ID == BuildConfig.CenterID)  //中心建筑无需提示所需的前置城建等级
             {
                 tempTF.Find("needcenterlv").GetComponent<UILabel>().text = string.Empty;
             }

@@ -4,8 +4,9 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// Keys 95 to 113 (MailInfo to OPType, and Write for PageTurnReq, whose Read opens PMS.11) and key
-/// 159 (GetRewardReq). Field numbers follow the pb classes; a bare enum is written as field 1.
+/// Keys 95 to 113 (MailInfo to OPType, and Write for PageTurnReq, whose Read opens
+/// ProtoModelSerializer.PageTurnToPlayerGuide.cs) and key 159 (GetRewardReq). Field numbers follow
+/// the pb classes; a bare enum is written as field 1.
 /// </summary>
 public sealed partial class ProtoModelSerializer : TypeModel
 {

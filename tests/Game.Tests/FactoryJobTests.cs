@@ -205,7 +205,7 @@ public class FactoryJobTests
 			tech = TechConfig.ids[2];
 			Assert.True(play.Grey(page + "PageMake/Items/grid/" + (100 + tech) + "/icon"));
 			play.Click(page + "TabBar/ToggleMake");
-			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(2), 2), Label(page + "PageMake/msg"));
+			Assert.Contains(LangConfig.GetString("L0053", BuildConfig.GetNameByID(TechConfig.techCenterID), 2), Label(page + "PageMake/msg"));
 			play.Click(page + "PageMake/ButtonOK");
 			play.Refused("building 2 is below Lv.2");
 			Assert.False(info().isOperate);
