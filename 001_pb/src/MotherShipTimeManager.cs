@@ -247,11 +247,6 @@ public static class MothershipTimeManager
     }
 
     /// <summary>
-    /// backup
-    /// </summary>
-    static List<pb.MotherShipEquipInfo> temp1;
-    static List<pb.MotherShipSkillInfo> temp2;
-    /// <summary>
     /// beacuse method refer not copy we need manual copy it
     /// </summary>
     private static void AssignmentMotherShipInfo(pb.MotherShipInfo oldinfo, pb.MotherShipInfo newinfo)
@@ -267,13 +262,11 @@ public static class MothershipTimeManager
         oldinfo.leftTime = newinfo.leftTime;
         oldinfo.totalTime = newinfo.totalTime;
         
-        temp1 = oldinfo.equip;
-        temp2 = oldinfo.skill;
         // Both lists are cleared first and then refilled, so no stale equipment or skills remain.
-        temp1.Clear();
-        temp2.Clear();
-        temp1.AddRange(newinfo.equip);
-        temp2.AddRange(newinfo.skill);
+        oldinfo.equip.Clear();
+        oldinfo.skill.Clear();
+        oldinfo.equip.AddRange(newinfo.equip);
+        oldinfo.skill.AddRange(newinfo.skill);
     }
 
     /// <summary>
