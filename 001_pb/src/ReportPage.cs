@@ -140,7 +140,7 @@ public class ReportPage : MonoBehaviour {
 		// listener behind.
 		Messenger.RemoveListener<byte[]> (PacketID.PACKET_DELETE_MAIL_REP, OnDelMailRep);
 		CommonRep rep = NetService.ProtoDeserialize<CommonRep> (bytes);
-		long delUid = pendingDelUids.Count > 0 ? pendingDelUids.Dequeue () : currMailUid;
+		long delUid = pendingDelUids.Dequeue ();
 		
 		if (rep.isSuccess) {
 			MailManager.RemoveMailByUid(delUid);
