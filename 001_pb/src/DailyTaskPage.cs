@@ -242,10 +242,11 @@ public class DailyTaskPage : MonoBehaviour {
         // The slot object's name is its index. Taps on a slot never filled, or whose uID has
         // left dailyTasks, are ignored.
         int index = int.Parse(go.name);
-        if (!indexToId.ContainsKey(index) || null == GetTaskInfoByID(indexToId[index])) {
+        pb.TaskInfo info = indexToId.ContainsKey(index) ? GetTaskInfoByID(indexToId[index]) : null;
+        if (null == info) {
             return;
         }
-        currTaskInfo = GetTaskInfoByID(indexToId[index]);
+        currTaskInfo = info;
         Debug.Log("OnTaskClick:" + currTaskInfo.uID);
         ChangTaskBtn();
     }
