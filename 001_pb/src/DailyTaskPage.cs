@@ -98,31 +98,27 @@ public class DailyTaskPage : MonoBehaviour {
     /// <returns>界面索引</returns>
     /// <param name="info">任务信息</param>
     int RefreshTaskUiIndex(pb.TaskInfo info) {
-        // While fewer than five slots are taken, a new task gets the next free slot: with slots
-        // 0-2 taken the task goes to slot 3.
-        int dailyTasksCount = indexToId.Count;
-        if (dailyTasksCount < 5) {
-            foreach (KeyValuePair<int, long> kv in indexToId) {
-                if (kv.Value == info.uID) {
-                    return kv.Key;
-                }
-            }
-            return dailyTasksCount;
-        }
-        // All slots are full. A task already shown keeps its slot; otherwise it takes the first
-        // slot whose uID is no longer in dailyTasks, i.e. the one TaskManager dropped.
-        dailyTasksCount = TaskManager.dailyTasks.Count;
-        List<int> remainderList = new List<int>();
+        // A task already shown keeps its slot.
         foreach (KeyValuePair<int, long> kv in indexToId) {
             if (kv.Value == info.uID) {
                 return kv.Key;
             }
-            else {
-                for (int i = 0; i < dailyTasksCount; i++) {
-                    if (kv.Value == TaskManager.dailyTasks[i].uID){
-                        remainderList.Add(kv.Key);
-                        break;
-                    }
+        }
+        // While fewer than five slots are taken, a new task gets the next free slot: with slots
+        // 0-2 taken the task goes to slot 3.
+        int dailyTasksCount = indexToId.Count;
+        if (dailyTasksCount < 5) {
+            return dailyTasksCount;
+        }
+        // All slots are full: a new task takes the first slot whose uID is no longer in
+        // dailyTasks, i.e. the one TaskManager dropped.
+        dailyTasksCount = TaskManager.dailyTasks.Count;
+        List<int> remainderList = new List<int>();
+        foreach (KeyValuePair<int, long> kv in indexToId) {
+            for (int i = 0; i < dailyTasksCount; i++) {
+                if (kv.Value == TaskManager.dailyTasks[i].uID){
+                    remainderList.Add(kv.Key);
+                    break;
                 }
             }
         }
