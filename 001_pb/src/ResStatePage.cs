@@ -223,7 +223,6 @@ public class ResStatePage : MonoBehaviour
                 GameObject goUse = null;
                 GameObject goBuy = null;
                 UILabel labNumtemp = null;
-                pb.ItemInfo itemInfo = null;
                 int itemId = 0;
                 
                     for (int i = 0; i < itemCount; i++)
@@ -243,32 +242,24 @@ public class ResStatePage : MonoBehaviour
                         tfTemp.Find("dialog").GetComponent<UILabel>().text = ItemConfig.GetDialogByID(itemId);
                         labNumtemp = tfTemp.Find("num").GetComponent<UILabel>();
                         itemsNum.Add(itemId, labNumtemp);
-
-                        itemInfo = ItemTimeManager.GetBagItemInfoByID(itemId);
-                        if (null == itemInfo)
-                        {
-                            labNumtemp.text = "x0";
-                            goBuy.SetActive(true);
-                            goUse.SetActive(false);
-                        }
-                        else if (1 > itemInfo.count)
-                        {
-                            labNumtemp.text = "x0";
-                            goBuy.SetActive(true);
-                            goUse.SetActive(false);
-                        }
-                        else
-                        {
-                            labNumtemp.text = "x"+itemInfo.count.ToString();
-                            goBuy.SetActive(false);
-                            goUse.SetActive(true);
-                        }
+                        ShowItemNum(labNumtemp, itemId);
                         goTemp.SetActive(true);
                     }
                 itemGrid.GetComponent<UIGrid>().repositionNow = true;
             }
         }
         increasePanel.SetActive(true);
+    }
+    /// <summary>
+    /// The bag count of an item row, with Use when the bag holds some and Buy when it holds none.
+    /// </summary>
+    void ShowItemNum(UILabel labNum, int itemId)
+    {
+        pb.ItemInfo info = ItemTimeManager.GetBagItemInfoByID(itemId);
+        bool hasItem = null != info && 0 < info.count;
+        labNum.text = hasItem ? "x" + info.count.ToString() : "x0";
+        labNum.transform.parent.Find("BtnBuy").gameObject.SetActive(!hasItem);
+        labNum.transform.parent.Find("BtnUse").gameObject.SetActive(hasItem);
     }
     void OnItemClick(GameObject go)
     {
@@ -336,11 +327,7 @@ public class ResStatePage : MonoBehaviour
             UILabel labNum = null;
             if (itemsNum.TryGetValue(currItemID, out labNum))
             {
-                pb.ItemInfo info = ItemTimeManager.GetBagItemInfoByID(currItemID);
-                bool hasItem = null != info && 0 < info.count;
-                labNum.text = hasItem ? "x" + info.count.ToString() : "x0";
-                labNum.transform.parent.Find("BtnBuy").gameObject.SetActive(!hasItem);
-                labNum.transform.parent.Find("BtnUse").gameObject.SetActive(hasItem);
+                ShowItemNum(labNum, currItemID);
             }
             BaseStateManager.RefreshPlayerBuffList(rep.buffInfo);
             AutoAlert.Show(LangConfig.GetString("L0037"));
