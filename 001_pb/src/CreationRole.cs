@@ -170,6 +170,9 @@ public class CreationRole : MonoBehaviour
 			Debug.Log("1movie time: " + System.DateTime.Now);
 			SceneManager.LoadToScene(SceneManager.Scenes.Fight);
 			Debug.Log("2movie time: " + System.DateTime.Now);
+		} else {
+			// A name the server refuses gives OK back; the server's error packet says why.
+			UIManager.ResetButtonColorToNormal(thisTF.Find("ButtonOK").gameObject);
 		}
 	}
 

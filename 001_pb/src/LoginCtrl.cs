@@ -17,7 +17,6 @@ public static class LoginCtrl
 	{
 		LocalDataer.isGuestLogin = false;
 		LocalDataer.accountName = account;
-		LocalDataer.accountPassword = pwd;
 
 		pb.LoginReq req = new pb.LoginReq();
 		req.account = account;

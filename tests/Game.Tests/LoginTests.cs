@@ -137,6 +137,8 @@ public class LoginTests : IDisposable
 		UntilCreationRole();
 		Assert.False(LocalDataer.isGuestLogin);
 		Assert.Equal("pilot", LocalDataer.accountName);
+		// The password goes to the server only, never to the device's preferences.
+		Assert.Null(LocalDataer.accountPassword);
 	}
 
 	[Fact]
@@ -252,10 +254,11 @@ public class LoginTests : IDisposable
 			Type("UIRoot/CreationRole(Clone)/Input", "Commander Nova");
 			Click("UIRoot/CreationRole(Clone)/ButtonOK");
 			Assert.Equal(LangConfig.GetString("L0118"), Label("UIRoot/AlertPanel(Clone)/Label_Content"));
-			// The server refuses a taken name; the greyed OK still takes the next one, and the game starts once.
+			// The server refuses a taken name; OK comes back from grey and takes the next one, and the game starts once.
 			Type("UIRoot/CreationRole(Clone)/Input", "Bob");
 			Click("UIRoot/CreationRole(Clone)/ButtonOK");
 			Assert.True(Until(() => AutoAlertText() == "the name is taken or empty"));
+			Assert.Equal(Color.white, Find("UIRoot/CreationRole(Clone)/ButtonOK").GetComponent<UISprite>().color);
 			Type("UIRoot/CreationRole(Clone)/Input", "Nova");
 			Click("UIRoot/CreationRole(Clone)/ButtonOK");
 			Assert.True(Until(() => SceneManager.nowScene == SceneManager.Scenes.Fight));
